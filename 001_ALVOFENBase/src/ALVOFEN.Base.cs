@@ -84,7 +84,7 @@ namespace ALVOFEN.Base
         /// <summary>
         /// 忽略背景擦除消息
         /// </summary>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // Skipping background erase means the control paints over its old content without
             // first clearing it.

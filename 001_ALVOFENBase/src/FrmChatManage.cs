@@ -257,13 +257,13 @@ namespace ALVOFEN.Base
 
                 DialogResult result = frmMesBox.ShowDialog();
 
-                // Yes disposes the whole form. No cancels the close. Any other result removes only
-                // the selected conversation and keeps the form open.
-                if (result == DialogResult.Yes)
+                // OK (first button) disposes the whole form. Cancel cancels the close. Any other
+                // result removes only the selected conversation and keeps the form open.
+                if (result == DialogResult.OK)
                 {
                     isClose = true;
                 }
-                else if (result == DialogResult.No)
+                else if (result == DialogResult.Cancel)
                 {
                     e.Cancel = true;
                     return;

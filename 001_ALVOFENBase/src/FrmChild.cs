@@ -270,7 +270,7 @@ namespace ALVOFEN.Base
         /// 重写窗口函数，屏蔽背景擦除消息
         /// </summary>
         /// <param name="m"></param>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // 0x0014 is WM_ERASEBKGND. Swallowing it stops Windows from clearing the background
             // before OnPaint runs, which avoids flicker over the skinned background. Removing this

@@ -7,8 +7,6 @@ using ALVOFEN.Utility;
 using System.Threading;
 using ALVOFEN.WinControl.BaseForm;
 using ALVOFEN.WinControl;
-using ALVOFEN.Base.Dialogs;
-using ALVOFEN.Base.Base;
 using ALVOFEN.Base.Interface;
 using ALVOFEN.Base.Properties;
 
@@ -162,7 +160,7 @@ namespace ALVOFEN.Base
             this.tabMain.TabPages.Clear();
             foreach (MenuForm item in list)
             {
-                Tuple<TabPage, bool> tp = GetTabPage(item);
+                System.Tuple<TabPage, bool> tp = GetTabPage(item);
                 DockForm(tp.Item1, item.Form as FrmManage);
             }
         }
@@ -174,7 +172,7 @@ namespace ALVOFEN.Base
         public void Add(MenuForm item)
         {
             this.ucFormList.AddItem(item);
-            Tuple<TabPage, bool> tp = GetTabPage(item);
+            System.Tuple<TabPage, bool> tp = GetTabPage(item);
             // Only a newly created page gets the form docked. An existing page is just selected.
             if (tp.Item2)
             {
@@ -242,7 +240,7 @@ namespace ALVOFEN.Base
         /// <param name="item"></param>
         public void ActivateChild(MenuForm item)
         {
-            Tuple<TabPage, bool> tp = GetTabPage(item);
+            System.Tuple<TabPage, bool> tp = GetTabPage(item);
             if (tp.Item1.Controls.Count > 0)
             {
                 this.ucFormList.SeleteItem(item);
@@ -437,14 +435,14 @@ namespace ALVOFEN.Base
         /// </summary>
         /// <param name="item"></param>
         /// <returns>Item1标签页;Item2true 是否需要创建标签页</returns>
-        private Tuple<TabPage, bool> GetTabPage(MenuForm item)
+        private System.Tuple<TabPage, bool> GetTabPage(MenuForm item)
         {
             // 查询控件的集合
             foreach (TabPage iControl in tabMain.TabPages)
             {
                 if (iControl.Text == item.FormID)
                 {
-                    return new Tuple<TabPage, bool>(iControl, false);
+                    return new System.Tuple<TabPage, bool>(iControl, false);
                 }
             }
 
@@ -460,7 +458,7 @@ namespace ALVOFEN.Base
 
             // Item2 true means the page was just added and is still empty.
             tabMain.TabPages.Add(page);
-            return new Tuple<TabPage, bool>(page, true);
+            return new System.Tuple<TabPage, bool>(page, true);
             #endregion
         }
         #endregion

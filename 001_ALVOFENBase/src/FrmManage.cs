@@ -325,8 +325,7 @@ namespace ALVOFEN.Base
             if (assembly == null)
                 return;
 
-            // Forward slashes in the assembly path become backslashes before it is passed on.
-            string location = assembly.Location.Replace("/", "\\");
+            string location = assembly.Location;
             if (String.IsNullOrEmpty(location))
                 return;
 
@@ -404,9 +403,8 @@ namespace ALVOFEN.Base
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            // Removes this window from the GWinform registry under the key that ToString()
-            // returns.
-            GWinform.Singleton.Remove(this.ToString());
+            // Removes this window from the GWinform registry, which is keyed by the full type name.
+            GWinform.Singleton.Remove(this.GetType().ToString());
         }
 
 

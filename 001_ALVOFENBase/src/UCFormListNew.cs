@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALVOFEN.Base.Properties;
+using ALVOFEN.WinControl;
 
 
 namespace ALVOFEN.Base

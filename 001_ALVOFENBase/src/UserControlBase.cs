@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ALVOFEN.Base.Interface;
 using System.Threading;
 using System.Drawing;
-using ALVOFEN.Base.Base;
 using ALVOFEN.Base.Comm;
 
 namespace ALVOFEN.Base

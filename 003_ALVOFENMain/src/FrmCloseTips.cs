@@ -33,7 +33,7 @@ namespace ALVOFEN.Main
         {
             // Stored inverted: "1" means keep showing this dialog, so ticking "don't remind me"
             // saves "0". Load reads it back the same way.
-            GParamHelper.UpdateCommParmByEnum(EnumCommParam.ExitMessage, !chkCue.Checked ? "1":"0");
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.ExitTips, !chkCue.Checked ? "1":"0");
             GParamHelper.UpdateCommParmByEnum(EnumCommParam.ExitMin, rdMin.Checked ? "1" : "0");
 
             this.IsFinish = true;
@@ -53,7 +53,7 @@ namespace ALVOFEN.Main
         private void FrmCloseTips_Load(object sender, EventArgs e)
         {
             // Any value other than "1" leaves the box ticked.
-            chkCue.Checked = GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMessage) == ("1") ? false:true;
+            chkCue.Checked = GParamHelper.GetCommParmByEnum(EnumCommParam.ExitTips) == ("1") ? false:true;
             rdMin.Checked = GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMin) == ("1") ? true:false;
             // Set explicitly so exactly one option is selected. Any ExitMin value other than "1"
             // selects quit.

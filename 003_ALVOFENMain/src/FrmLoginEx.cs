@@ -11,6 +11,7 @@ using ALVOFEN.Main.Entity;
 using ALVOFEN.Main.Properties;
 using ALVOFEN.Main.Bll;
 using ALVOFEN.Base.Interface;
+using ALVOFEN.Main.Prow.Login;
 
 namespace ALVOFEN.Main
 {
@@ -68,7 +69,7 @@ namespace ALVOFEN.Main
             btnRegister.LinkBehavior = LinkBehavior.HoverUnderline;
             btnFindPwd.LinkBehavior = LinkBehavior.HoverUnderline;
             txtPwd.UseSystemPasswordChar = true;
-            this.Shadow = GParamHelper.GetCommParmByEnum(EnumCommParam.Option_FrmIsShadow) == "1";
+            this.Shadow = GParamHelper.GetCommParmByEnum(EnumCommParam.StartWindowShadow) == "1";
         }
 
         private void InitUserControl()
@@ -107,7 +108,7 @@ namespace ALVOFEN.Main
                 this.menuStripId.Items.Add(item);
             }
 
-            string userId = GParamHelper.GetCommParmByEnum(EnumCommParam.Default_Login);
+            string userId = GParamHelper.GetCommParmByEnum(EnumCommParam.UserLoginId);
    
             UserData userinfo = _listUser.Find(m => m.UserID == userId);
             if (userinfo != null)
@@ -176,15 +177,15 @@ namespace ALVOFEN.Main
                         }
 
                         //判断ini文件中的详细设置
-                        if (GParamHelper.GetCommParmByEnum(EnumCommParam.Option_AfreshLogin) == "1")
+                        if (GParamHelper.GetCommParmByEnum(EnumCommParam.UserChange) == "1")
                         {
                             islogin = false;
-                            GParamHelper.UpdateCommParmByEnum(EnumCommParam.Option_AfreshLogin, "0");
+                            GParamHelper.UpdateCommParmByEnum(EnumCommParam.UserChange, "0");
                         }
 
-                        if (GParamHelper.GetCommParmByEnum(EnumCommParam.ShopSetting_LastSeccessLogin) == "1")
+                        if (GParamHelper.GetCommParmByEnum(EnumCommParam.CommMainWindowModeAutoLogin) == "1")
                         {
-                            string defaultuserid = GParamHelper.GetCommParmByEnum(EnumCommParam.Default_Login);
+                            string defaultuserid = GParamHelper.GetCommParmByEnum(EnumCommParam.UserLoginId);
                             UserData userinfo = _listUser.Find(m => m.UserID == defaultuserid);
                             if (userinfo != null)
                             {
@@ -195,7 +196,7 @@ namespace ALVOFEN.Main
                                 islogin = true;
                             }
 
-                            GParamHelper.UpdateCommParm(EnumCommParam.ShopSetting_LastSeccessLogin.ToString(), "0");
+                            GParamHelper.UpdateCommParm(EnumCommParam.CommMainWindowModeAutoLogin.ToString(), "0");
                         }
 
                         //是否自动登录

@@ -96,7 +96,7 @@ namespace ALVOFEN.Main
                 if (GMsgBox.ShowYesNo(this,"亲,进入迷你聊天模式需要重启程序喔,确认重启下试试?"))
                 {
                     GParamHelper.UpdateUserParm(EnumParamFlag.CommMainWindowMode.ToString(), 0.ToString());
-                    GParamHelper.UpdateCommParmByEnum(EnumCommParam.CommMainWindowModeChanegGflag, "1");
+                    GParamHelper.UpdateCommParmByEnum(EnumCommParam.CommMainWindowModeAutoLogin, "1");
 
                     GAppInfo.IsRestartApp = true;
                     this.CloseEx(false);                                       
@@ -147,9 +147,9 @@ namespace ALVOFEN.Main
             this.Icon = GAppInfo.Icon;
             // SkinOpacity and Opacity start from the same stored value, with 1 (opaque) passed as
             // the default.
-            this.Opacity = this.SkinOpacity = ALVOFEN.Utility.StringEx.TryDouble(GParamHelper.GetCommParmByEnum(EnumCommParam.CommWindowSkinOpacity), 1d);
+            this.Opacity = this.SkinOpacity = ALVOFEN.Utility.StringEx.TryDouble(GParamHelper.GetCommParmByEnum(EnumCommParam.MainTranPer), 1d);
             // The shadow is on only when the stored value is exactly "1".
-            this.Shadow = (GParamHelper.GetCommParmByEnum(EnumCommParam.ShowWindowShadow) == "1");
+            this.Shadow = (GParamHelper.GetCommParmByEnum(EnumCommParam.StartWindowShadow) == "1");
         }
 
         protected override void OnLoad(EventArgs e)
@@ -209,17 +209,17 @@ namespace ALVOFEN.Main
             });
 
             //发送消息通知插件框架程序
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainFormLoadPlugin, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.InitDataAfterMain, this);
 
             //检查升级
             ThreadPool.QueueUserWorkItem((d) =>
             {
                 // Waits one second after load before checking whether the update window should
-                // open.
+                // open. The window itself is opened on the UI thread.
                 Thread.Sleep(1000);
                 if (UpdateLogManage.Singleton.IsNeedOpenUpdateWindow)//需要升级
                 {
-                    GMenuManage.Singleton.OpenSpecilMenu("10099101");                    
+                    this.InvokeMethod(() => GMenuManage.Singleton.OpenSpecilMenu("10099101"));
                 }
             });
 
@@ -247,7 +247,7 @@ namespace ALVOFEN.Main
             {
                 // The tips dialog comes first. If it is not finished, closing is cancelled before
                 // the hide setting is checked.
-                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitWindowIsShowTips) == "1")
+                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitTips) == "1")
                 {
                     FrmCloseTips frm = new FrmCloseTips();
                     frm.ShowDialog(this);
@@ -260,7 +260,7 @@ namespace ALVOFEN.Main
 
                 // With this setting at "1", closing only hides the window and cancels the close.
                 // Plugins are not told in that case.
-                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitWindowIsShowHide) == "1")
+                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMin) == "1")
                 {
                     HideMain();
                     e.Cancel = true;
@@ -269,7 +269,7 @@ namespace ALVOFEN.Main
             }
 
             //发送消息通知插件框架程序
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainFormClosingPlugin, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.Close, this);
             HideMain();
             // Resets the flag so the next ordinary close asks again.
             _ShowExitTips = true;
@@ -342,12 +342,12 @@ namespace ALVOFEN.Main
         /// 窗体消息处理
         /// </summary>
         /// <param name="m"></param>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {           
             switch (m.Msg)
             {
                 case WM_HOTKEY:
-                    MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainFormWndPorcPlugin, m);
+                    MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.HotKey, m);
                     break;
                 default:                    
                     break;
@@ -574,20 +574,20 @@ namespace ALVOFEN.Main
         /// </summary>
         public object ReceiveaMsg(string typename, object obj)
         {
-            if (typename == EnumSendMsgToMainType.TupianShake.ToString())
+            if (typename == EnumSendMsgToMainType.ShowTupanMessageIco.ToString())
             {
                 this.BeginInvokeMethod(() =>
                 {
                     _TuopanHandle.ShowTupanMessageIco(obj);
                 });
             }
-            else if (typename == EnumSendMsgToMainType.UpdateTuPianNoReadMsgCount.ToString())
+            else if (typename == EnumSendMsgToMainType.RefreshRecentMessage.ToString())
             {
                 // This runs on the caller's thread, unlike the tray icon call above, which is
                 // queued to the UI thread.
                 _TuopanHandle.AddNews(obj as RecentMessage);
             }
-            else if (typename == EnumSendMsgToMainType.OpenOtherWindow.ToString())
+            else if (typename == EnumSendMsgToMainType.OpenWindow.ToString())
             {
                 string strtext = StringEx.TryStr(obj).Trim();
 
@@ -603,15 +603,15 @@ namespace ALVOFEN.Main
                     MyPluginsManage.Singleton.OpenWindow(ss[0], string.Empty);
                 }
             }
-            else if (typename == EnumSendMsgToMainType.MainOpenMenu.ToString())
+            else if (typename == EnumSendMsgToMainType.OpenMenu.ToString())
             {
                 _TopPageHandle.OpenMenu(StringEx.TryStr(obj), true);
             }
-            else if (typename == EnumSendMsgToMainType.GetMainMenuControl.ToString())
+            else if (typename == EnumSendMsgToMainType.GetMenuControl.ToString())
             {
                 return _TopPageHandle.GetMenuControl(StringEx.TryStr(obj));
             }
-            else if (typename == EnumSendMsgToMainType.GetTopMenus.ToString())
+            else if (typename == EnumSendMsgToMainType.GetNeedTranList.ToString())
             {
                 // Always returns an empty list.
                 return new List<TransInfoGroup>();
@@ -699,7 +699,7 @@ namespace ALVOFEN.Main
                     }
                 }
             }
-            else if (typename == EnumSendMsgToMainType.SendMsgToPlugin.ToString())
+            else if (typename == EnumSendMsgToMainType.GetSendMsgToAllPlugin.ToString())
             {
                 // The payload must be an object[] of exactly three items. The first two go through
                 // as strings and the third is passed unchanged.

@@ -10,13 +10,11 @@ using ALVOFEN.Base.Entity;
 using ALVOFEN.Base.Interface;
 using ALVOFEN.Base.Trans;
 using ALVOFEN.Base.UC;
-using ALVOFEN.DBUtility.Common;
 using ALVOFEN.Main.Bll;
 using ALVOFEN.Main.Common;
 using ALVOFEN.Main.MainComm;
 using ALVOFEN.Main.Properties;
 using ALVOFEN.Message.Business;
-using ALVOFEN.Message.Common;
 using ALVOFEN.Utility;
 using ALVOFEN.WinControl;
 using ALVOFEN.WinControl.BaseForm;
@@ -124,7 +122,7 @@ namespace ALVOFEN.Main
                     // The mode flag is written to both the user and the common parameters before
                     // the restart flag is set.
                     GParamHelper.UpdateUserParm(EnumParamFlag.CommMainWindowMode.ToString(), "1");
-                    GParamHelper.UpdateCommParmByEnum(EnumCommParam.CommMainWindowMode, "1");
+                    GParamHelper.UpdateCommParmByEnum(EnumCommParam.CommMainWindowModeAutoLogin, "1");
                     GAppInfo.IsRestartApp = true;
 
                     // Passing false bypasses the exit prompt and hide-on-close, so the restart is
@@ -157,7 +155,7 @@ namespace ALVOFEN.Main
 
             //默认展示功能列表
             tabMain.SelectedIndex = 1;
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainFormLoaded, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.InitDataAfterMain, this);
 
 
             //处理掉缓冲池
@@ -165,14 +163,14 @@ namespace ALVOFEN.Main
 
 
             //主界面透明
-            this.Opacity = this.SkinOpacity = GParamHelper.GetCommParmByEnum(EnumCommParam.SysSkinOpacity).TryDouble(1);
+            this.Opacity = this.SkinOpacity = GParamHelper.GetCommParmByEnum(EnumCommParam.MainTranPer).TryDouble(1);
 
             //记录上一次打开的tab页标签
             try
             {
                 // A stored index that the tab control rejects throws here and is ignored, leaving
                 // tab 1 selected.
-                int MainFormTabIndex = GParamHelper.GetCommParmByEnum(EnumCommParam.MainFormTabIndex).TryInt();
+                int MainFormTabIndex = GParamHelper.GetCommParmByEnum(EnumCommParam.LasterMainScreen).TryInt();
                 tabMain.SelectedIndex = MainFormTabIndex;
             }
             catch
@@ -193,12 +191,12 @@ namespace ALVOFEN.Main
             ThreadPool.QueueUserWorkItem((object d) =>
             {
                 // Waits one second after load before checking whether the update window should
-                // open.
+                // open. The window itself is opened on the UI thread.
                 System.Threading.Thread.Sleep(1000);
 
                 if (UpdateLogManage.Singleton.IsNeedOpenUpdateWindow)
                 {
-                    GMenuManage.Singleton.OpenSpecilMenu("10099101");
+                    this.InvokeMethod(() => GMenuManage.Singleton.OpenSpecilMenu("10099101"));
                 }
             });
 
@@ -241,7 +239,7 @@ namespace ALVOFEN.Main
 
 
             //主界面阴影
-            this.Shadow = GParamHelper.GetCommParmByEnum(EnumCommParam.SysSkinMainShow) == "1";
+            this.Shadow = GParamHelper.GetCommParmByEnum(EnumCommParam.StartWindowShadow) == "1";
         }
 
         protected override void OnInvalidated(InvalidateEventArgs e)
@@ -258,7 +256,7 @@ namespace ALVOFEN.Main
             // closes.
             if (this._ShowExitTips)
             {
-                if (GParamHelper.GetCommParmByEnum(EnumCommParam.CommExitTips) == "1")
+                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitTips) == "1")
                 {
                     FrmCloseTips frm = new FrmCloseTips();
                     frm.ShowDialog(this);
@@ -273,7 +271,7 @@ namespace ALVOFEN.Main
                 }
 
                 // With hide-on-exit set to "1", closing only hides the form; plugins are not told.
-                if (GParamHelper.GetCommParmByEnum(EnumCommParam.CommExitHide) == "1")
+                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMin) == "1")
                 {
                     HideMain();
                     e.Cancel = true;
@@ -281,7 +279,7 @@ namespace ALVOFEN.Main
                 }
             }
 
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainFormClosing, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.Close, this);
 
             HideMain();
 
@@ -361,7 +359,7 @@ namespace ALVOFEN.Main
                 // still runs for every message.
                 case 0x312:
                     {
-                        MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.RegGrabKeyCome, m);
+                        MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.HotKey, m);
                         break;
                     }
             }
@@ -408,7 +406,7 @@ namespace ALVOFEN.Main
         /// </summary>
         public object ReceiveaMsg(string typename, object obj)
         {
-            if (typename == EnumSendMsgToMainType.InitUserImage.ToString())//用户头像
+            if (typename == EnumSendMsgToMainType.RefreshShopImage.ToString())//用户头像
             {
                 this.BeginInvokeMethod(delegate() { _baseHandle.RefreshShopImage(); });
                 return null;
@@ -418,7 +416,7 @@ namespace ALVOFEN.Main
                 this.BeginInvokeMethod(delegate() { _TuopanHandle.ShowTupanMessageIco(obj); });
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.AddNews.ToString())//添加消息
+            else if (typename == EnumSendMsgToMainType.RefreshRecentMessage.ToString())//添加消息
             {
                 // Only the tab icon update is marshalled to the UI thread; the tray handle gets
                 // the news on the calling thread.
@@ -427,7 +425,7 @@ namespace ALVOFEN.Main
 
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.PluginName.ToString())
+            else if (typename == EnumSendMsgToMainType.OpenWindow.ToString())
             {
                 String name = ALVOFEN.Utility.StringEx.TryStr(obj).Trim();
 
@@ -444,7 +442,7 @@ namespace ALVOFEN.Main
                     MyPluginsManage.Singleton.OpenWindow(vlist[0], String.Empty);
                 }
             }
-            else if (typename == EnumSendMsgToMainType.GetUserCommData.ToString())
+            else if (typename == EnumSendMsgToMainType.GetNeedTranList.ToString())
             {
                 List<TransInfoGroup> list = new List<TransInfoGroup>();
                 return list;
@@ -461,31 +459,31 @@ namespace ALVOFEN.Main
 
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.UpdataChatOnline.ToString())//用户上线
+            else if (typename == EnumSendMsgToMainType.UpdateChatUserOnline.ToString())//用户上线
             {
                 this.BeginInvokeMethod(delegate() { _centerHandle.ChatHandle.UpdateChatUserOnline(obj as OnlineUserInfo); });
 
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.UpdataChatOffline.ToString())//用户离线
+            else if (typename == EnumSendMsgToMainType.UpdateChatUserOffline.ToString())//用户离线
             {
                 this.BeginInvokeMethod(delegate() { _centerHandle.ChatHandle.UpdateChatUserOffline(obj as OnlineUserInfo); });
 
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.UpdataChatNewMsg.ToString())//用户推送新消息
+            else if (typename == EnumSendMsgToMainType.UpdateChatUserNewMsg.ToString())//用户推送新消息
             {
                 this.BeginInvokeMethod(delegate() { _centerHandle.ChatHandle.UpdateChatUserNewMsg(obj as OnlineUserInfo); });
 
                 return null;
             }
-            else if (typename == EnumSendMsgToMainType.GetSelectedUser.ToString())//得到选中用户
+            else if (typename == EnumSendMsgToMainType.GetChatSelectedUser.ToString())//得到选中用户
             {
                 // Called directly on the caller's thread, unlike the update branches above, and
                 // returns its result to the caller.
                 return _centerHandle.ChatHandle.GetChatSelectedUser();
             }
-            else if (typename == EnumSendMsgToMainType.GetUser.ToString())//得到指定用户
+            else if (typename == EnumSendMsgToMainType.GetChatUser.ToString())//得到指定用户
             {
                 // Needs exactly two items; any other shape falls through to return null.
                 Object[] plist = obj as Object[];
@@ -495,7 +493,7 @@ namespace ALVOFEN.Main
                     return _centerHandle.ChatHandle.GetChatUser(plist[0].TryStr(), plist[1].TryStr());
                 }
             }
-            else if (typename == EnumSendMsgToMainType.UpdateNewMsgTwinkle.ToString())//更新新消息闪动状态
+            else if (typename == EnumSendMsgToMainType.UpdateChatUserNotIsTwinkle.ToString())//更新新消息闪动状态
             {
                 Object[] plist = obj as Object[];
 
@@ -504,7 +502,7 @@ namespace ALVOFEN.Main
                     return _centerHandle.ChatHandle.UpdateChatUserNotIsTwinkle(plist[0].TryStr(), plist[1].TryStr());
                 }
             }
-            else if (typename == EnumSendMsgToMainType.SendMessageEx.ToString())
+            else if (typename == EnumSendMsgToMainType.GetSendMsgToAllPlugin.ToString())
             {
                 Object[] plist = obj as Object[];
                 // Needs exactly three items: two strings and a payload passed on as is.

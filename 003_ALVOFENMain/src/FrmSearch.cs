@@ -40,7 +40,7 @@ namespace ALVOFEN.Main
                 {
                     // A reply that is not a MenuEntity list becomes null through 'as' and is
                     // skipped below.
-                    _Result = _Item.Hander.ReceiveMainMsg(ALVOFEN.Main.Common.EnumSendMsgToPluginType.获取插件构建功能菜单.ToString(), null) as List<ALVOFEN.Base.Entity.MenuEntity>;
+                    _Result = _Item.Hander.ReceiveMainMsg(ALVOFEN.Main.Common.EnumSendMsgToPluginType.Search.ToString(), null) as List<ALVOFEN.Base.Entity.MenuEntity>;
                 }
                 catch (Exception _Ex)
                 {

@@ -24,7 +24,7 @@ namespace ALVOFEN.Main
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            string back = GParamHelper.GetCommParmByEnum(EnumCommParam.BackImageName);
+            string back = GParamHelper.GetCommParmByEnum(EnumCommParam.BackSkin);
             picImage.BackgroundImage = ImageHelper.GetBackImage(); ;
             foreach (Control c in this.tblMain.Controls)
             {
@@ -66,7 +66,7 @@ namespace ALVOFEN.Main
 
             // Saves whatever was last previewed, including "bg_other.jpg" after a custom file, not
             // the selected tile.
-            GParamHelper.UpdateCommParmByEnum(EnumCommParam.BackImageName, GSkinProvider.Singleton.BackImageName);
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.BackSkin, GSkinProvider.Singleton.BackImageName);
             this.Close();
         }
 
@@ -124,7 +124,7 @@ namespace ALVOFEN.Main
                 if (pic.Image != null) { pic.Image = null; }
             }
             if (this.picImage.BackgroundImage != null) { this.picImage.BackgroundImage = null; }
-            string back = GParamHelper.GetCommParmByEnum(EnumCommParam.BackImageName);
+            string back = GParamHelper.GetCommParmByEnum(EnumCommParam.BackSkin);
             // Reapplies the stored skin on every close. After OK this is the value just saved;
             // after Cancel or the window's close box it undoes the live preview.
             SetBackImage(back);

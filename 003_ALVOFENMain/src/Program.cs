@@ -10,6 +10,8 @@ using System.Diagnostics;
 using ALVOFEN.Main.Properties;
 using ALVOFEN.Main.Bll;
 using System.Threading;
+using System.Net;
+using System.Net.Sockets;
 using ALVOFEN.Main.Common;
 using ALVOFEN.Main.WebService;
 using ALVOFEN.Base.SqliteDal;
@@ -20,6 +22,7 @@ namespace ALVOFEN.Main
     {
         static Mutex _mux;
         static bool _isRelease;
+        static TcpListener _instancePort;
         public static EventWaitHandle ProgramStarted;
         /// <summary>
         /// 应用程序的主入口点。
@@ -41,6 +44,9 @@ namespace ALVOFEN.Main
             {
                 ProgramStarted.Set();
             }
+            // Mono keeps named mutexes and events inside one process, so a loopback port also
+            // marks the running instance; a later start connects to it to wake the first.
+            createdNew = createdNew && StartInstancePort();
             if (createdNew)
             {
                 // This must run before RestartRelase(false), which reads GAppInfo.IniPath. On
@@ -69,7 +75,7 @@ namespace ALVOFEN.Main
                 SqliteProvider.Singleton.Connect.SetSqliteConn(Path.Combine(GAppInfo.AppDir, "setting.db"), "ReadSqliteDb");
                 SqliteProvider.Singleton.Connect.InitCommTable();
 
-                GSkinProvider.Singleton.BackImageName = GParamHelper.GetCommParmByEnum(EnumCommParam.BackImageName);
+                GSkinProvider.Singleton.BackImageName = GParamHelper.GetCommParmByEnum(EnumCommParam.BackSkin);
                 GSkinProvider.Singleton.BackColor = ImageHelper.GetBackColor(GSkinProvider.Singleton.BackImageName);
                 FrmLoginEx frm = new FrmLoginEx();
                 frm.ShowDialog();
@@ -149,7 +155,7 @@ namespace ALVOFEN.Main
             // The LogDir value from AppConfig.xml is relative to the exe folder. A rooted value
             // replaces it, because that is how Path.Combine treats rooted paths.
             Common.AppInfo.LogDir = Path.Combine(Common.AppInfo.AppDir, XmlUtil.GetValue(Common.AppInfo.AppConfig, "/ApplicationSettings/AppInfo/LogDir"));
-            Common.AppInfo.BaiduMapFile = s + "\\Resource\\Map\\baidumap.htm";
+            Common.AppInfo.BaiduMapFile = Path.Combine(s, "Resource", "Map", "baidumap.htm");
             Common.AppInfo.ParamConfigFilePath = Path.Combine(Common.AppInfo.AppDir, "ParamConfig.xml");
             Common.AppInfo.IP = ComputerUtil.GetIP();
 
@@ -175,10 +181,10 @@ namespace ALVOFEN.Main
 
             GAppInfo.PaperSetPath = Path.Combine(GAppInfo.UserDir, "PaperSet.dt");
             GAppInfo.PrinterPath = Path.Combine(GAppInfo.UserDir, "PrinterSet.dt");
-            GAppInfo.SkinDir = s + @"\Resource\Skins";
-            GAppInfo.LanguageDir = s + @"\Resource\Language";
+            GAppInfo.SkinDir = Path.Combine(s, "Resource", "Skins");
+            GAppInfo.LanguageDir = Path.Combine(s, "Resource", "Language");
             GAppInfo.IniPath = Path.Combine(Common.AppInfo.AppDir, GAppInfo.AppID + ".ini");
-            GAppInfo.ProductDir = s + @"\Resource\Interface";
+            GAppInfo.ProductDir = Path.Combine(s, "Resource", "Interface");
             GAppInfo.IsInit = true;//已经初始化
 
             GAppInfo.Icon = Resources.main;
@@ -216,18 +222,23 @@ namespace ALVOFEN.Main
         private static bool ResetParamConfig()
         {
             // An existing file is never overwritten. Only a missing one gets the default skeleton
-            // with empty connection strings.
+            // with the stand-in addresses and empty connection strings.
             if (!File.Exists(GAppInfo.ParamConfigFilePath))
             {
                 StringBuilder xmlCode = new StringBuilder();
                 xmlCode.Append(@"<?xml version=""1.0"" encoding=""utf-8"" ?>");
                 xmlCode.Append(@"<ApplicationSettings>");
+                // Addresses of the local stand-in servers (web 8090, push 9527).
                 xmlCode.Append(@"<WebUrl>");
+                xmlCode.Append(@"<add name=""ApiMain"" value=""http://127.0.0.1:8090/"" /><add name=""WindowsJXC"" value=""http://127.0.0.1:8090/"" />");
+                xmlCode.Append(@"<add name=""SocketUrl"" value=""127.0.0.1"" /><add name=""SocketPort"" value=""9527"" /><add name=""SERVICE"" value=""http://127.0.0.1:8090/Files/service.htm"" />");
+                xmlCode.Append(@"<add name=""Web_Find"" value=""http://127.0.0.1:8090/Files/findpwd.htm"" /><add name=""file"" value=""http://127.0.0.1:8090/Upload.ashx"" />");
                 xmlCode.Append(@"</WebUrl>");
                 xmlCode.Append(@"<ConnectionStrings>");
                 xmlCode.Append(@"<add name=""ReadDb"" connectionString="""" />");
                 xmlCode.Append(@"<add name=""ReadSqliteDb"" connectionString="""" />");
                 xmlCode.Append(@"<add name=""ShopReadSqliteDb"" connectionString="""" />");
+                xmlCode.Append(@"<add name=""JxcReadSqlDb"" connectionString="""" /><add name=""JxcProductFile"" connectionString="""" />");
                 xmlCode.Append(@"</ConnectionStrings> ");
                 xmlCode.Append(@"</ApplicationSettings>");
                 xmlCode.Append(@"");
@@ -255,6 +266,22 @@ namespace ALVOFEN.Main
             return true;
         }
 
+        private static bool StartInstancePort()
+        {
+            try
+            {
+                _instancePort = new TcpListener(IPAddress.Loopback, 9526);
+                _instancePort.Start();
+                new Thread(() => { try { while (true) { _instancePort.AcceptTcpClient().Close(); ProgramStarted.Set(); } } catch { } }) { IsBackground = true }.Start();
+                return true;
+            }
+            catch (SocketException)
+            {
+                try { new TcpClient().Connect(IPAddress.Loopback, 9526); } catch (SocketException) { }
+                return false;
+            }
+        }
+
         private static void ResetWshShell()
         {
         }
@@ -275,6 +302,7 @@ namespace ALVOFEN.Main
                 }
             }
             _isRelease = true;
+            if (_instancePort != null) _instancePort.Stop();
             if (ProgramStarted != null) ProgramStarted.Set();
             Application.Exit();
         }

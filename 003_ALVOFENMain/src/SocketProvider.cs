@@ -164,9 +164,9 @@ namespace ALVOFEN.Main
                 {
                     WriteLog("ClientTestNotification 测试消息");
                     //接收到消息
-                    GWinform.Singleton.SendToMainMsg(EnumSendMsgToMainType.OpenDialogBySocketMsg.ToString(),
+                    GWinform.Singleton.SendToMainMsg(EnumSendMsgToMainType.RefreshRecentMessage.ToString(),
                         new RecentMessage() { MsgType = (int)MsgType.Todo, Jason = string.Empty, MsgData = string.Empty, CreateDate = DateTime.Now, NotReadCount = 1, Remark = r.Text,
-                        DateFormat = DateTime.Now.ToString("yyyyMMdd"), Title = "Socket消息测试", ImageData = ImageUtil.ConvertImgToBytes(Resources.main_message_default) });
+                        DateFormat = DateTime.Now.ToString("yyyyMMdd"), Title = "Socket消息测试", ImageData = ImageUtil.ConvertImgToBytes(Resources.main_message_default), Status = 1, IsNeedSaveSqlite = true });
                 });
                
                 //退出成功

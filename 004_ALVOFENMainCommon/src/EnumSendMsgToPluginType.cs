@@ -78,5 +78,12 @@ namespace ALVOFEN.Main.Common
         [Description("消息菜单菜单, public List<MenuEntity> GetMessageMenu() ")]
         GetMessageMenu,
         #endregion
+
+        [Description("获取小插件模块列表, public List<MenuEntity> ListWidgetModule() ")]
+        ListWidgetModule,
+        [Description("获取小插件分组列表, public List<MenuEntity> ListWidgetGroup() ")]
+        ListWidgetGroup,
+        [Description("打开菜单, public void OpenMenu(string menuid) ")]
+        OpenMenu,
     }
 }

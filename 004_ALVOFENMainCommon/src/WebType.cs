@@ -51,6 +51,23 @@ namespace ALVOFEN.Main.Common
         /// 正式版本部署
         /// </summary>
         FormalVersion = 91,
+
+        /// <summary>
+        /// 主接口地址(版本检查)
+        /// </summary>
+        ApiMain,
+        /// <summary>
+        /// 实时通讯地址
+        /// </summary>
+        SocketUrl,
+        /// <summary>
+        /// 客服地址
+        /// </summary>
+        SERVICE,
+        /// <summary>
+        /// webservice(.asmx)所在地址
+        /// </summary>
+        WindowsJXC,
     }
 
     /// <summary>
@@ -114,6 +131,14 @@ namespace ALVOFEN.Main.Common
         /// MIMERIX
         /// </summary>
         MIMERIX,
+        /// <summary>
+        /// 找回密码页面
+        /// </summary>
+        Web_Find,
+        /// <summary>
+        /// 文件上传地址
+        /// </summary>
+        file,
     }
 
 

@@ -38,6 +38,14 @@ namespace ALVOFEN.Message.Business
         /// </summary>
         TestNotification,
         /// <summary>
+        /// 客户端登录
+        /// </summary>
+        ClientLogin,
+        /// <summary>
+        /// 客户端通知回执
+        /// </summary>
+        ClientNotification,
+        /// <summary>
         /// 通讯作用码
         /// </summary>
         EndCommand = 10000

@@ -42,7 +42,7 @@ namespace ALVOFEN.WinControl
         public Toolbox()
         {
             _Items = new List<ToolboxGroup>();
-            ListGroup = new Hashtable();
+            ListGroup = ToolBoxRes.ItemGroupHt;
             InitializeComponent();
             // Maps the Items list instance to the Toolbox that owns it.
             this.ListGroup.Add(this.Items, this);

@@ -9,6 +9,7 @@ namespace ALVOFEN.Base.Comm
         /// None is 0, the default for an unset column.
         /// </summary>
         None,
-        IsSelect
+        IsSelect,
+        Index
     }
 }

@@ -8,6 +8,6 @@ namespace ALVOFEN.Base.Comm
         /// <summary>
         /// NONE is 0; the others are named by width and height.
         /// </summary>
-        NONE, W80H80, W130H130, W210H210, W310H310, W500H500
+        NONE, W80H80, W130H130, W210H210, W310H310, W500H500, Middle, Normal
     }
 }

@@ -8,6 +8,6 @@ namespace ALVOFEN.Base.Comm
         /// <summary>
         /// QQ is 0, so it is the default mode.
         /// </summary>
-        QQ, General
+        QQ, General, Flat360
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using ALVOFEN.Base.Info;
 using ALVOFEN.WinControl;
 
 namespace ALVOFEN.Base.Comm

@@ -318,7 +318,7 @@ namespace ALVOFEN.Base.Comm
                     // unchanged.
                     if (File.Exists(src))
                     {
-                        string localpath = GAppInfo.TempDir + string.Format("\\Temp{0}.jpg", Guid.NewGuid());
+                        string localpath = Path.Combine(GAppInfo.TempDir, string.Format("Temp{0}.jpg", Guid.NewGuid()));
 
                         // The server receives a Guid-named temp copy, not the original file.
                         File.Copy(src, localpath, true);

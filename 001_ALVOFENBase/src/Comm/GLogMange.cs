@@ -35,7 +35,7 @@ namespace ALVOFEN.Base.Comm
         {
             // One file per calendar day, named yyyyMMdd.txt, so entries after midnight go to the
             // next day's file.
-            string path = GAppInfo.LogDir + @"\" + DateTime.Today.ToString("yyyyMMdd") + ".txt";
+            string path = Path.Combine(GAppInfo.LogDir, DateTime.Today.ToString("yyyyMMdd") + ".txt");
             FileStream stream = null;
             StreamWriter writer = null;
             try
@@ -76,7 +76,7 @@ namespace ALVOFEN.Base.Comm
         {
             // Exceptions go to a separate daily file named Exception(yyyyMMdd).txt in the same
             // folder.
-            string path = GAppInfo.LogDir + @"\Exception(" + DateTime.Today.ToString("yyyyMMdd") + ").txt";
+            string path = Path.Combine(GAppInfo.LogDir, "Exception(" + DateTime.Today.ToString("yyyyMMdd") + ").txt");
             FileStream stream = null;
             StreamWriter writer = null;
             try

@@ -42,7 +42,7 @@ namespace ALVOFEN.Base.Comm
 		public  static  void Start()
 		{
 			_IsStop = false;
-			if (GParamHelper.GetCommParmByEnum(EnumCommParam.StartWindowShadow) != "1") 
+			if (GParamHelper.GetCommParmByEnum(EnumCommParam.StartIntelligenceMemory) != "1") 
 			{
 				return;
 			}

@@ -108,9 +108,9 @@ namespace ALVOFEN.Base.Comm
                 sb.Append("<UpdateFile>");
                 sb.AppendFormat("<AppID>{0}</AppID>", GAppInfo.AppID);
                 sb.AppendFormat("<MD5>{0}</MD5>", GAppInfo.MD5);
-                sb.AppendFormat("<ZipName>{0}.zip</ZipName>", GAppInfo.UpdateDir + "\\" + _sFileName);
+                sb.AppendFormat("<ZipName>{0}.zip</ZipName>", Path.Combine(GAppInfo.UpdateDir, _sFileName));
                 sb.AppendFormat("<WebUrl>{0}</WebUrl>", menu.DownUrl);
-                sb.AppendFormat("<DicTemp>{0}</DicTemp>", GAppInfo.UpdateDir + "\\" + _sFileName);
+                sb.AppendFormat("<DicTemp>{0}</DicTemp>", Path.Combine(GAppInfo.UpdateDir, _sFileName));
                 sb.AppendFormat("<AppProName>{0}</AppProName>", GAppInfo.AppExe);
                 sb.AppendFormat("<AppProDic>{0}</AppProDic>", GAppInfo.AppDir);
                 sb.Append("</UpdateFile>");
@@ -125,7 +125,7 @@ namespace ALVOFEN.Base.Comm
                         Directory.CreateDirectory(GAppInfo.UpdateDir);
                     }
 
-                    _fs = new FileStream(GAppInfo.UpdateDir + "\\Update.xml", FileMode.Create, FileAccess.Write);
+                    _fs = new FileStream(Path.Combine(GAppInfo.UpdateDir, "Update.xml"), FileMode.Create, FileAccess.Write);
                     _sw = new StreamWriter(_fs, Encoding.GetEncoding("gb2312"));
                     _sw.WriteLine(sb.ToString());
                 }
@@ -145,9 +145,9 @@ namespace ALVOFEN.Base.Comm
                         _fs.Close();
                     }
                 }
-                if (!File.Exists(GAppInfo.UpdateDir + "\\ALVOFEN.Update.exe"))
+                if (!File.Exists(Path.Combine(GAppInfo.UpdateDir, "ALVOFEN.Update.exe")))
                 {
-                    string _sError = string.Format(ALVOFEN.Base.Properties.Resources.Str_GUpdateAppHelper_Expection, GAppInfo.UpdateDir + "\\ALVOFEN.Update.exe");
+                    string _sError = string.Format(ALVOFEN.Base.Properties.Resources.Str_GUpdateAppHelper_Expection, Path.Combine(GAppInfo.UpdateDir, "ALVOFEN.Update.exe"));
                     MessageBox.Show(_sError, GAppInfo.AppName);
                     GLogMange.WriteException(_sError);
                     

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Data;
 using ALVOFEN.Utility;
 using ALVOFEN.Base.Entity;
-using ALVOFEN.Base.IRepository;
 using ALVOFEN.DBUtility;
 
 namespace ALVOFEN.Base.SqliteDal

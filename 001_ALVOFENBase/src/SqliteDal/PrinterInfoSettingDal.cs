@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Data;
 using ALVOFEN.Utility;
 using ALVOFEN.Base.Entity;
-using ALVOFEN.Base.IRepository;
 using System.ComponentModel;
 using ALVOFEN.DBUtility;
 

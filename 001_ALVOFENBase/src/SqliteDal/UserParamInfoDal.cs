@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using ALVOFEN.DBUtility;
 using ALVOFEN.Utility;
 using ALVOFEN.Base.Entity;
-using ALVOFEN.Base.IRepository;
 
 
 namespace ALVOFEN.Base.SqliteDal

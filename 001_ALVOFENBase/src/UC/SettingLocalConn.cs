@@ -43,10 +43,14 @@ namespace ALVOFEN.Base.UC
             return GParamHelper.GetCommParm(flag, def);
         }
 
+        /// <summary>
+        /// A key with no row yet (nothing seeds EnumUserParam) is inserted, so Save keeps what was typed.
+        /// </summary>
         bool UpdateParm(string flag, string currentvalue)
         {
-            if (IsUserSqliteDB) return GParamHelper.UpdateUserParm(flag, currentvalue);
-            return GParamHelper.UpdateCommParm(flag, currentvalue);
+            var param = new Entity.ParamInfo { paramno = flag, currentvalue = currentvalue, defaultvalue = currentvalue };
+            if (IsUserSqliteDB) return GParamHelper.UpdateUserParm(flag, currentvalue) || SqliteDal.SqliteProvider.Singleton.UserParamInfoDal.Add(param);
+            return GParamHelper.UpdateCommParm(flag, currentvalue) || SqliteDal.SqliteProvider.Singleton.ParamInfoDal.Add(param);
         }
 
         protected virtual void InitEvent()
@@ -77,11 +81,11 @@ namespace ALVOFEN.Base.UC
             SaPwd.Text = GetParm("SupplyServerPwd", "");
             lbInterface.Text = string.Empty;
             // A broken Other.xml is ignored and the label stays empty.
-            if (File.Exists(GAppInfo.ProductDir + "\\Other.xml")) //恢复以前的显示
+            if (File.Exists(Path.Combine(GAppInfo.ProductDir, "Other.xml"))) //恢复以前的显示
             {
                 try
                 {
-                    var pr = GProductManage.GetEntity(GAppInfo.ProductDir + "\\Other.xml");
+                    var pr = GProductManage.GetEntity(Path.Combine(GAppInfo.ProductDir, "Other.xml"));
                     lbInterface.Text = pr == null ? string.Empty : string.Format("接口名称({0})", pr.Name);
                 }
                 catch
@@ -114,7 +118,7 @@ namespace ALVOFEN.Base.UC
                 {
                     // Overwrites Other.xml with the file imported by GetInterfaceFile. This
                     // happens whichever radio button is selected.
-                    File.Copy(txtPath.Text.Trim(), string.Format(GAppInfo.ProductDir + "\\Other.xml"), true);
+                    File.Copy(txtPath.Text.Trim(), string.Format(Path.Combine(GAppInfo.ProductDir, "Other.xml")), true);
                 }
                 if (pr == "Product_YH.xml")
                 {
@@ -144,7 +148,7 @@ namespace ALVOFEN.Base.UC
                 // without a catch, so the connection values are already saved but JxcVersion and
                 // JxcInterface are not.
                 UpdateParm("JxcVersion", pr);
-                SqlProvider.Singleton.Connect.SetJxcProductFile(GAppInfo.ProductDir + "\\" + pr);
+                SqlProvider.Singleton.Connect.SetJxcProductFile(Path.Combine(GAppInfo.ProductDir, pr));
             }
             // Written last, so any earlier return false leaves the previous flag in place. When
             // the box is unchecked, only this flag changes and the stored connection values are
@@ -211,7 +215,7 @@ namespace ALVOFEN.Base.UC
                     RefreshLoading(true, plSetting);
                     try
                     {
-                        SqlProvider.Singleton.Connect.TestConn(serverIP, serverPort, dbName, userId, userPwd);
+                        if (!SqlProvider.Singleton.Connect.TestConn(serverIP, serverPort, dbName, userId, userPwd)) throw new Exception("无法连接到数据库服务器!");
                         ShowMessage("连接成功!");
 
                     }
@@ -229,7 +233,7 @@ namespace ALVOFEN.Base.UC
             {
                 try
                 {
-                    SqlProvider.Singleton.Connect.TestConn(serverIP, serverPort, dbName, userId, userPwd);
+                    if (!SqlProvider.Singleton.Connect.TestConn(serverIP, serverPort, dbName, userId, userPwd)) throw new Exception("无法连接到数据库服务器!");
                 }
                 catch (Exception ex)
                 {
@@ -260,7 +264,7 @@ namespace ALVOFEN.Base.UC
                 }
                 // The suffix is the time to the second. Two imports within the same second write
                 // the same file, and Copy overwrites it.
-                var newFilePath = string.Format(GAppInfo.ProductDir + "\\Other{0}.xml", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                var newFilePath = Path.Combine(GAppInfo.ProductDir, string.Format("Other{0}.xml", DateTime.Now.ToString("yyyyMMddHHmmss")));
                 File.Copy(ofd.FileName, newFilePath, true);
                 txtPath.Text = newFilePath;
                 lbInterface.Text = string.Format("接口名称({0})", string.IsNullOrEmpty(pr.Name) ? "匿名" : pr.Name);

@@ -189,7 +189,7 @@ namespace ALVOFEN.Base.UC
                 this.SkinTxt_LostFocus(this, e);
                 // Alt+Down sent to the picker opens its drop-down calendar even though the picker
                 // has zero width.
-                Win32.SendMessage(dtValue.Handle, WM_SYSKEYDOWN, (int)Keys.Down, 0);
+                ALVOFEN.WinControl.Win32.SendMessage(dtValue.Handle, WM_SYSKEYDOWN, (int)Keys.Down, 0);
             }
         }
         private void dtValue_ValueChanged(object sender, EventArgs e)

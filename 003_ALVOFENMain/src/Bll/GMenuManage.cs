@@ -8,6 +8,7 @@ using ALVOFEN.Base.Comm;
 using ALVOFEN.Base.Entity;
 
 using ALVOFEN.Main.Common;
+using ALVOFEN.Main.InitService;
 
 namespace ALVOFEN.Main.Bll
 {
@@ -90,9 +91,9 @@ namespace ALVOFEN.Main.Bll
         /// <summary>
         /// A plug-in with no handler adds nothing. When a handler throws, the error is logged and
         /// the next plug-in is tried, but entries already added from that plug-in stay in the list.
-        /// This always returns true.
+        /// This always returns true. listUserMenu is the user's menu list from the server.
         /// </summary>
-        public bool Init()
+        public bool Init(List<DDTMenus> listUserMenu)
         {
             List<MenuEntity> listParenTMenu = new List<MenuEntity>();
             foreach (MyPlugins plugin in MyPluginsManage.Singleton.ListPlugins)
@@ -159,11 +160,13 @@ namespace ALVOFEN.Main.Bll
 
             #region 对菜单集合进行分类（模块、组、菜单）
             //获取最底层节点
-            List<MenuEntity> ListMenu = MyPluginsManage.Singleton.SendMessage("1008", EnumSendMsgToPluginType.ReqTopMenus
+            List<MenuEntity> ListMenu = MyPluginsManage.Singleton.SendMessage("1008", EnumSendMsgToPluginType.GetRealMenuList
                     , listParenTMenu) as List<MenuEntity>;
             if (ListMenu == null)
             {
-                ListMenu = new List<MenuEntity>();
+                // Without the framework plug-in the tree comes from the server's menus: level 0
+                // modules, level 1 groups, level 2 menus, linked by PrarentMenuID.
+                ListMenu = ToMenuTree(listUserMenu, string.Empty, 0);
             }
 
             this._ListModule = new List<MenuModule>();
@@ -224,6 +227,18 @@ namespace ALVOFEN.Main.Bll
             return true;
         }
 
+        private List<MenuEntity> ToMenuTree(List<DDTMenus> list, string parentid, int level)
+        {
+            return list.FindAll(m => m.MenuLevel == level && (level == 0 || m.PrarentMenuID == parentid)).ConvertAll(m => new MenuEntity()
+            {
+                ID = m.MenuID,
+                Name = m.MenuName,
+                ParenID = m.PrarentMenuID,
+                PluginID = m.PluginsID,
+                Data = level < 2 ? ToMenuTree(list, m.MenuID, level + 1) : null
+            });
+        }
+
         /// <summary>
         /// Modules are written at level 0, groups at level 1, and everything in _ListMenu at level
         /// 2. Modules and groups are also in _ListMenu, so they appear twice. For example, one
@@ -280,7 +295,7 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// A null or empty ID is ignored. In Windows360 mode the main form opens the menu itself,
+        /// A null or empty ID is ignored. In Flat360 mode the main form opens the menu itself,
         /// and nothing happens if it is not a FrmMain360. In other modes the request goes to the
         /// plug-ins and their reply is not used.
         /// </summary>
@@ -291,7 +306,7 @@ namespace ALVOFEN.Main.Bll
                 return;
             }
 
-            if (GAppInfo.MainWindowMode == EnumMainWindowMode.Windows360)
+            if (GAppInfo.MainWindowMode == EnumMainWindowMode.Flat360)
             {
                 FrmMain360 main = GWinform.Singleton.GetMainForm() as FrmMain360;
                 if (main == null)
@@ -372,12 +387,12 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// ExitStatus and IsRestartApp are set before CloseEx runs, so the close already sees them.
+        /// UserChange (read by the next login to skip auto-login) and IsRestartApp are set before CloseEx runs, so the close already sees them.
         /// The main form must implement MainComm.IMainEx.
         /// </summary>
         private void CloseMainMaxTray()
         {
-            GParamHelper.UpdateCommParmByEnum(EnumCommParam.ExitStatus, "1");
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.UserChange, "1");
             GAppInfo.IsRestartApp = true;
             (GWinform.Singleton.GetMainForm() as MainComm.IMainEx).CloseEx(false);
         }

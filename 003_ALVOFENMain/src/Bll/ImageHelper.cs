@@ -142,7 +142,7 @@ namespace ALVOFEN.Main.Bll
         /// <returns></returns>
         public static System.Drawing.Image GetBackImage()
         {
-            return GetBackImage(GParamHelper.GetCommParmByEnum(Base.Comm.EnumCommParam.BackImageName));
+            return GetBackImage(GParamHelper.GetCommParmByEnum(Base.Comm.EnumCommParam.BackSkin));
         }
         /// <summary>
         /// 获取本地背景图片
@@ -162,7 +162,7 @@ namespace ALVOFEN.Main.Bll
         {
             try
             {
-                string backimagepath = GAppInfo.SkinDir + "\\Default\\BackGroup\\bg_other.jpg";
+                string backimagepath = System.IO.Path.Combine(GAppInfo.SkinDir, "Default", "BackGroup", "bg_other.jpg");
                 if (System.IO.File.Exists(backimagepath))
                 {
                     return ImageUtil.GetImageFromFile(backimagepath);
@@ -225,8 +225,8 @@ namespace ALVOFEN.Main.Bll
             System.Drawing.Image img = null;
             try
             {
-                string targetImagefileName = GAppInfo.SkinDir + "\\Default\\BackGroup\\bg_other.jpg";
-                string targetdir = GAppInfo.SkinDir + "\\Default\\BackGroup\\";
+                string targetImagefileName = System.IO.Path.Combine(GAppInfo.SkinDir, "Default", "BackGroup", "bg_other.jpg");
+                string targetdir = System.IO.Path.Combine(GAppInfo.SkinDir, "Default", "BackGroup");
                 if (!System.IO.Directory.Exists(targetdir))
                 {
                     System.IO.Directory.CreateDirectory(targetdir);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVOFEN.Main.Common;
-using ALVOFEN.Main.Common.Tools;
 using ALVOFEN.Utility;
 using ALVOFEN.Base.SqliteDal;
 using ALVOFEN.Main.Entity;

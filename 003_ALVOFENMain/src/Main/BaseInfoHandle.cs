@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using ALVOFEN.Base.Comm;
 using ALVOFEN.Base.Interface;
 using ALVOFEN.Main.Common;
-using ALVOFEN.Main.Controls;
-using ALVOFEN.Main.ShopCenter;
 using ALVOFEN.Main.User;
 
 namespace ALVOFEN.Main.Main
@@ -54,7 +52,7 @@ namespace ALVOFEN.Main.Main
             string strwebpath = string.Empty;
 
 
-            if (GParamHelper.GetCommParmByEnum(EnumCommParam.ShowShopHead) == "1" && AppInfo.CurShop != null)
+            if (GParamHelper.GetCommParmByEnum(EnumCommParam.DisplyShopImage) == "1" && AppInfo.CurShop != null)
             {
                 strwebpath = AppInfo.CurStore.PicPath;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Pub.Class;
 using System.Drawing;
 using ALVOFEN.Base.Entity;
 
@@ -90,7 +89,7 @@ namespace ALVOFEN.Main.Main
                 {
                     // The "as" cast gives null when the plugin returns anything other than a
                     // List<MenuEntity>. Null counts the same as no menus.
-                    lstQueryMenus = plugin.Hander.ReceiveMainMsg(ALVOFEN.Main.Common.EnumSendMsgToPluginType.PLUGIN_GET_QUERY_MENU.ToString(), null) as List<MenuEntity>;
+                    lstQueryMenus = plugin.Hander.ReceiveMainMsg(ALVOFEN.Main.Common.EnumSendMsgToPluginType.Search.ToString(), null) as List<MenuEntity>;
                 }
                 catch (Exception ex)
                 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using ALVOFEN.Base.Interface;
 using ALVOFEN.Main.Common;
 using ALVOFEN.Utility;
-using ALVOFEN.Main.Language;
 using System.Drawing;
 
 namespace ALVOFEN.Main.Main
@@ -46,7 +45,7 @@ namespace ALVOFEN.Main.Main
                 }
                 try
                 {
-                    str = plugin.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetPlugInBottomLocation.ToString(), _Main).TryStr();
+                    str = plugin.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.LocationType.ToString(), _Main).TryStr();
                 }
                 catch (System.Exception ex)
                 {
@@ -77,7 +76,7 @@ namespace ALVOFEN.Main.Main
             try
             {
                 // A reply that is not an Image leaves the button with no icon rather than failing.
-                image = plugin.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetPlugInIcon.ToString(), _Main) as Image;
+                image = plugin.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.SmallImage.ToString(), _Main) as Image;
             }
             catch (System.Exception ex)
             {

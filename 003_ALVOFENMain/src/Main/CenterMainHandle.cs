@@ -73,7 +73,7 @@ namespace ALVOFEN.Main.Main
                 {
                     try
                     {
-                        str = StringEx.TryStr(item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.通知插件设置信息.ToString(), _Main));
+                        str = StringEx.TryStr(item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.LocationType.ToString(), _Main));
                     }
                     catch (Exception ex)
                     {
@@ -85,7 +85,7 @@ namespace ALVOFEN.Main.Main
                     Image image = null;
                     try
                     {
-                        image = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.通知插件给主界面传入默认图标.ToString(), _Main) as Image;
+                        image = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.BigImage.ToString(), _Main) as Image;
                     }
                     catch (Exception ex)
                     {
@@ -135,7 +135,7 @@ namespace ALVOFEN.Main.Main
                 {
                     try
                     {
-                        str = StringEx.TryStr(item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.通知插件设置信息.ToString(), _Main));
+                        str = StringEx.TryStr(item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.LocationType.ToString(), _Main));
                     }
                     catch (Exception ex)
                     {
@@ -145,7 +145,7 @@ namespace ALVOFEN.Main.Main
                     Image image = null;
                     try
                     {
-                        image = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.通知插件给主界面传入默认图标.ToString(), _Main) as Image;
+                        image = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.BigImage.ToString(), _Main) as Image;
                     }
                     catch (Exception ex)
                     {

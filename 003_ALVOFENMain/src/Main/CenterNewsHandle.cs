@@ -4,7 +4,6 @@ using ALVOFEN.Base.Entity;
 using ALVOFEN.Main.Bll;
 using ALVOFEN.Main.Common;
 using System.Collections.Generic;
-using ALVOFEN.Main.Language;
 
 namespace ALVOFEN.Main.Main
 {

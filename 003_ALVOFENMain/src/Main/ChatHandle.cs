@@ -173,7 +173,7 @@ namespace ALVOFEN.Main.Main
                 {
                     try
                     {
-                        Object resultObj = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.主界面通知插件传回新聊天列表信息.ToString(), group.EntiyData);
+                        Object resultObj = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetOnlineList.ToString(), group.EntiyData);
                         if (resultObj == null)
                         {
                             continue;
@@ -213,7 +213,7 @@ namespace ALVOFEN.Main.Main
                         // Groups are requested with a null argument and merged under the same
                         // skipping rules as GetList. No duplicates are removed, so the same group
                         // from two plugins appears twice.
-                        Object resultObj = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.主界面通知插件传回聊天分组信息.ToString(), null);
+                        Object resultObj = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetOnlineGroupList.ToString(), null);
                         if (resultObj == null)
                         {
                             continue;
@@ -338,7 +338,7 @@ namespace ALVOFEN.Main.Main
                     {
                         if (plugnsEntity.Hander != null)
                         {
-                            plugnsEntity.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.主界面通知启用聊天消息打开聊天框.ToString(), e.SelectSubItem.EntiyData);}
+                            plugnsEntity.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.OnlineUserClick.ToString(), e.SelectSubItem.EntiyData);}
                     }
                 }
             }

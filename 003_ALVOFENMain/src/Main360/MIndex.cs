@@ -4,21 +4,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ALVOFEN.Base.Comm;
 using ALVOFEN.Base;
-using ALVOFEN.Base.Delegate;
 using ALVOFEN.Main.Main;
 using ALVOFEN.Main.Bll;
 using ALVOFEN.Utility;
-using ALVOFEN.Base.DataAccess;
 using ALVOFEN.Main.Properties;
 using ALVOFEN.Main.MainComm;
-using ALVOFEN.Common;
 using ALVOFEN.Main.Common;
-using ALVOFEN.Base.Common;
 using ALVOFEN.Base.Entity;
 using ALVOFEN.Main.MainEx;
 using ALVOFEN.Base.UC;
 using System.Drawing;
-using ALVOFEN.Main.User360;
 
 namespace ALVOFEN.Main.Main360
 {
@@ -151,7 +146,7 @@ namespace ALVOFEN.Main.Main360
 		/// </summary>
 		private void InitPage()
 		{
-			List<Control> controls = MyPluginsManage.Singleton.SendMessage("1008", EnumSendMsgToPluginType.MainAddMsgControls, null) as List<Control>;
+			List<Control> controls = MyPluginsManage.Singleton.SendMessage("1008", EnumSendMsgToPluginType.GetDisplayControls, null) as List<Control>;
 			// Without plugin controls the grid holds only the message panel.
 			if (controls == null) return;
 			for (int i = 0; i < controls.Count; i++)
@@ -358,7 +353,7 @@ namespace ALVOFEN.Main.Main360
 						{
 							if (plugins.Hander != null)
 							{
-								plugins.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.OpenChat.ToString(), onlineuser);
+								plugins.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.OnlineUserClick.ToString(), onlineuser);
 							}
 						}
 					}

@@ -187,7 +187,7 @@ namespace ALVOFEN.Main.Main360
             // OpenSpecilMenu supplies a control.
             if (menu.Child == null)
             {
-                Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenuControl, menu.ID) as Control;
+                Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
                 menu.Child = menuChild;
                 tips = menu.Name;
             }
@@ -365,7 +365,7 @@ namespace ALVOFEN.Main.Main360
                     MenuEntity menu = bingdata.Data as MenuEntity;
                     // Unlike OpenMenu, a click here always asks the plugin for a fresh control and
                     // overwrites menu.Child.
-                    Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenuControl, menu.ID) as Control;
+                    Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
                     menu.Child = menuChild;
                     this.UCTopPageMenuHistoryDispaly(menu);
                 });

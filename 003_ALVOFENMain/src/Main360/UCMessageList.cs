@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ALVOFEN.Base;
+using ALVOFEN.WinControl;
 using ALVOFEN.Base.Entity;
 using ALVOFEN.Main.Main;
 using ALVOFEN.Main.Properties;

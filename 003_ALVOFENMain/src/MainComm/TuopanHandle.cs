@@ -423,7 +423,7 @@ namespace ALVOFEN.Main.MainComm
             this._niTupan.ContextMenuStrip = menu;
 
             // Tags and the saved value are compared as decimals, so "0.5" and "0.50" match.
-            decimal tram = YHU.StringEx.TryDec(YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.DefaultUserOpacity), 1);
+            decimal tram = YHU.StringEx.TryDec(YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.MainTranPer), 1);
             ToolStripMenuItem selMenu = null;
 
             // The drop-down must hold only ToolStripMenuItem entries, because a separator would
@@ -446,7 +446,7 @@ namespace ALVOFEN.Main.MainComm
 
             // Top-most is applied by calling the click handler, which also writes the setting
             // back. Any value other than "1" is stored as "0".
-            if (YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.TopMastMsg) == "1")
+            if (YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.TopMost) == "1")
             {
                 this.tsmTopMastYes_Click(this.tsmTopMastYes, new EventArgs());
             }
@@ -488,7 +488,7 @@ namespace ALVOFEN.Main.MainComm
 
             this._Main.SetSkinOpacity(YHU.StringEx.TryDouble(tsm.Tag, 1));
 
-            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.DefaultUserOpacity, YHU.StringEx.TryDouble(tsm.Tag, 1).ToString());
+            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.MainTranPer, YHU.StringEx.TryDouble(tsm.Tag, 1).ToString());
         }
 
         private void tsmTopMastNot_Click(object sender, EventArgs e)
@@ -496,7 +496,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTopMastNot.Checked = true;
             this.tsmTopMastYes.Checked = false;
             this._Main.SetTopMost(false);
-            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.TopMastMsg, "0");
+            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.TopMost, "0");
         }
 
         private void tsmTopMastYes_Click(object sender, EventArgs e)
@@ -504,7 +504,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTopMastNot.Checked = false;
             this.tsmTopMastYes.Checked = true;
             this._Main.SetTopMost(true);
-            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.TopMastMsg, "1");
+            YHB.GParamHelper.UpdateCommParmByEnum(YHB.EnumCommParam.TopMost, "1");
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace ALVOFEN.Main.MainComm
         /// 滚动条
         /// </summary>
         [Description("滚动条")]
-        private ALVOFEN.Main.Main.ChatListVScroll _chatVScroll;
+        private ALVOFEN.WinControl.ChatListVScroll _chatVScroll;
         /// <summary>
         /// 分组信息
         /// </summary>

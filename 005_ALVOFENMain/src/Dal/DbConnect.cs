@@ -44,9 +44,7 @@ namespace ALVOFEN.Main.Dal
                 // is saved as " Data Source =C:\data\local.db".
                 node.Attributes["connectionString"].Value = (string.Format(" Data Source ={0}", fullName));
 
-                // The file is loaded from AppInfo.AppDir but written through a relative path. Load
-                // and save hit the same file only while the working directory is AppInfo.AppDir.
-                writer = new XmlTextWriter("ParamConfig.xml", Encoding.UTF8);
+                writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
             }
             catch 
@@ -104,7 +102,7 @@ namespace ALVOFEN.Main.Dal
 
                 node.Attributes["connectionString"].Value = connectString;
 
-                writer = new XmlTextWriter("ParamConfig.xml", Encoding.UTF8);
+                writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
             }
             catch 
@@ -140,7 +138,7 @@ namespace ALVOFEN.Main.Dal
                 // reads it back from this entry.
                 node.Attributes["connectionString"].Value = filePath;
 
-                writer = new XmlTextWriter("ParamConfig.xml", Encoding.UTF8);
+                writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
             }
             catch 

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using ALVOFEN.DBUtility;
 using System.Data.SqlClient;
 using ALVOFEN.Utility;
-using ALVOFEN.Common;
 namespace ALVOFEN.Main.Dal
 {
     //数据访问
@@ -92,12 +91,12 @@ namespace ALVOFEN.Main.Dal
         /// 获取实体
         /// </summary>
         /// <param name="PrintDate"></param>
-        public Entity.PrinterInfo GetModel(string PrintDate)
+        public Entity.PrintTime GetModel(string PrintDate)
         {
             // Only the first row for the day is returned, and null when there is none.
             string strSql = " select * from  PrintTime where PrintDate = @PrintDate ";
             DataSet ds = SqliteHelper.Query(ReadSqliteDb, strSql, new SQLiteParameter("@PrintDate", PrintDate));
-            List<Entity.PrinterInfo> list = DataSetT.DataTableToIList<Entity.PrinterInfo>(ds.Tables[0]);
+            List<Entity.PrintTime> list = DataSetT.DataTableToIList<Entity.PrintTime>(ds.Tables[0]);
             if (list.Count > 0)
             {
                 return list[0];

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using ALVOFEN.DBUtility;
 using System.Data.SqlClient;
 using ALVOFEN.Utility;
-using ALVOFEN.Common;
 namespace ALVOFEN.Main.Dal
 {
     //数据访问

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using ALVOFEN.Utility;
+using ALVOFEN.Main.Common;
 
 namespace ALVOFEN.Main.Dal
 {
@@ -22,9 +23,7 @@ namespace ALVOFEN.Main.Dal
 
             try
             {
-                // Relative to the working directory, the same location DbConnect writes the
-                // JxcProductFile entry to.
-                reader = new XmlTextReader("ParamConfig.xml") { XmlResolver = null };
+                reader = new XmlTextReader(Path.Combine(AppInfo.AppDir, "ParamConfig.xml")) { XmlResolver = null };
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);
 

@@ -87,9 +87,7 @@ namespace ALVOFEN.Main.Dal
 
                 try
                 {
-                    // Unlike the two properties above, this path is relative to the working
-                    // directory, the same location DbConnect writes JxcReadSqlDb to.
-                    reader = new XmlTextReader("ParamConfig.xml") { XmlResolver = null };
+                    reader = new XmlTextReader(Path.Combine(AppInfo.AppDir, "ParamConfig.xml")) { XmlResolver = null };
                     XmlDocument doc = new XmlDocument();
                     doc.Load(reader);
 

@@ -8,7 +8,6 @@ using ALVOFEN.Utility;
 using ALVOFEN.DBUtility;
 using ALVOFEN.Main.Entity;
 using System.Data.SqlClient;
-using ALVOFEN.Common;
 using ALVOFEN.Main.Dal;
 namespace ALVOFEN.Main.SqliteDal
 {

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using ALVOFEN.DBUtility;
 using System.Data.SqlClient;
 using ALVOFEN.Utility;
-using ALVOFEN.Common;
 using ALVOFEN.Main.Entity;
 using ALVOFEN.Main.Dal;
 namespace ALVOFEN.Main.SqliteDal

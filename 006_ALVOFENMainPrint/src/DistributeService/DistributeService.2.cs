@@ -10,15 +10,6 @@ namespace ALVOFEN.Main.Print.DistributeService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.8670")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="DistributeServiceSoap", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SuccessResult))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(_Shop))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(_ShopStore))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(_StoreItemCategory))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(_ShopSupplyItems))]
     public partial class DistributeService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>

@@ -115,7 +115,7 @@ namespace ALVOFEN.Main.Sys
                 {
                     RefreshLoading(true, this);
                     var _path = GImageHelper.UploadImage(WebProvider.GetWeb(WEB.file), tempFile);
-                    GImageHelper.SetNormalImage(EnumImageSize.normal, _path, tempFile);
+                    GImageHelper.SetNormalImage(EnumImageSize.Normal, _path, tempFile);
                     // UpalodEvent is raised on a thread-pool thread, so handlers must marshal any
                     // UI work themselves.
                     if (UpalodEvent != null) UpalodEvent(_path, tempFile);

@@ -16,8 +16,16 @@ namespace ALVOFEN.Main.User
     /// <summary>
     /// 用户注册窗体
     /// </summary>
-    public class FrmRegister : FrmChild
+    public class FrmUserRegister : FrmChild
     {
+        /// <summary>
+        /// 注册成功的用户（登录窗体取其账号和密码）
+        /// </summary>
+        public UserInfo RegeditUser
+        {
+            get { return userReg.RegeditUser; }
+        }
+
         /// <summary>
         /// 返回结果
         /// </summary>
@@ -60,7 +68,7 @@ namespace ALVOFEN.Main.User
         /// <summary>
         /// 构造函数
         /// </summary>
-        public FrmRegister()
+        public FrmUserRegister()
         {
             InitializeComponent();
 

@@ -176,8 +176,12 @@ namespace ALVOFEN.Main.User
             {
                 string file = AppInfo.BaiduMapFile;
                 WebMap.Url = new Uri(file);
-                WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
-                WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+                // Under Mono the WebBrowser has no engine and Document stays null: no map, no handler.
+                if (WebMap.Document != null)
+                {
+                    WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
+                    WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+                }
             }
         }
 

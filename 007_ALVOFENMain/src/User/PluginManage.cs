@@ -37,6 +37,11 @@ namespace ALVOFEN.Main.User
             {
                 return "0000";
             }
+            else if (typename == "GetMenu")
+            {
+                // The plugin's one menu (系统消息) opens the system message report.
+                return new RptSysInfo();
+            }
             else
             {
                 return null;

@@ -125,8 +125,12 @@ namespace ALVOFEN.Main.User
                 WebMap.Url = new Uri(AppInfo.BaiduMapFile);
                 // Removing before adding keeps exactly one Window_Error handler on the document,
                 // however often the map is rebuilt.
-                WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
-                WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+                // Under Mono the WebBrowser has no engine and Document stays null: no map, no handler.
+                if (WebMap.Document != null)
+                {
+                    WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
+                    WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+                }
             }
         }
         void Window_Error(object sender, HtmlElementErrorEventArgs e)
@@ -284,7 +288,7 @@ namespace ALVOFEN.Main.User
             ThreadPool.QueueUserWorkItem(d =>
             {
                 RefreshLoading(true, this);
-                SuccessReult<int> rs = WSProvider.Singleton.UserServer.CreateShop(lastShop,lastShopStore);
+                SuccessReult<int> rs = WSProvider.Singleton.UserServer.CreateShop(lastShop,lastShopStore, new StoreArea { DetailAddress = lastShopStore.Address, lon = lastShopStore.lon.TryDec(), lat = lastShopStore.lat.TryDec(), CreateDate = DateTime.Now });
                 RefreshLoading(false, this);
                 if (!rs.IsSuccess)
                 {

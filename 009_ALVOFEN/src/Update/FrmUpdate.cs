@@ -109,7 +109,6 @@ namespace ALVOFEN.Update
                 btnClose.Text = "确定(&O)";
                 this.picBack.BackgroundImage = Properties.Resources.UpdateSuccess;
             }
-            Close();
             ProcessUtil.StartProcess(_updateInfo.AppProDic, _updateInfo.AppProName);
         }
         private void DownloadFile()
@@ -122,7 +121,7 @@ namespace ALVOFEN.Update
             {
                 client = new WebClient();
                 reader = new BinaryReader(client.OpenRead(_updateInfo.WebUrl));
-                fileStream = new FileStream(_updateInfo.ZipName, System.IO.FileMode.OpenOrCreate, FileAccess.Write);
+                fileStream = new FileStream(_updateInfo.ZipName, System.IO.FileMode.Create, FileAccess.Write);
                 writer = new BinaryWriter(fileStream);
                 if (reader.BaseStream.CanRead)
                 {
@@ -203,7 +202,7 @@ namespace ALVOFEN.Update
             //文件夹
             foreach (DirectoryInfo sub in dinfo.GetDirectories())
             {
-                DicCopy(sub.FullName, DestDir + @"\" + sub.Name);
+                DicCopy(sub.FullName, Path.Combine(DestDir, sub.Name));
             }
         }
         private void DeleteTempFile()

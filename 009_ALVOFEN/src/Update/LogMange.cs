@@ -16,7 +16,7 @@ namespace ALVOFEN.Update
         public static void Write(string strMsg)
         {
             // One file per day; every message written that day is appended to it.
-            var strFile = AppInfo.LogDir + "\\" + DateTime.Today.ToString("yyyyMMdd") + ".txt";
+            var strFile = Path.Combine(AppInfo.LogDir, DateTime.Today.ToString("yyyyMMdd") + ".txt");
             FileStream fs = null;
             StreamWriter sw = null;
             // Errors creating the folder or writing are ignored, so logging does not throw to the
@@ -47,7 +47,7 @@ namespace ALVOFEN.Update
         public static void WriteException(string strMsg)
         {
             // Exceptions go to their own daily file, apart from the plain log.
-            var strFile = AppInfo.LogDir + "\\Exception(" + DateTime.Today.ToString("yyyyMMdd") + ").txt";
+            var strFile = Path.Combine(AppInfo.LogDir, "Exception(" + DateTime.Today.ToString("yyyyMMdd") + ").txt");
             FileStream fs = null;
             StreamWriter sw = null;
             try

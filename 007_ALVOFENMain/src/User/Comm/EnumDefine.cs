@@ -1,17 +1,6 @@
 namespace ALVOFEN.Main.User.Comm
 {
     /// <summary>
-    /// 店铺类型
-    /// </summary>
-    public enum EnumStoreType : int
-    {
-        百货 = 1,
-        餐饮 = 2,
-        生活服务 = 3,
-        文化艺术 = 10,
-    }
-
-    /// <summary>
     /// 系统消息类型
     /// </summary>
     public enum SystemMsgType : int

@@ -16,7 +16,7 @@ namespace ALVOFEN.Main.User.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.35:56/UserService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/UserService.asmx")]
         public string YH_Main_User_UserService_UserService
         {
             get
@@ -28,7 +28,7 @@ namespace ALVOFEN.Main.User.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.35:56/ParamService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ParamService.asmx")]
         public string YH_Main_User_ParamService_ParamService
         {
             get

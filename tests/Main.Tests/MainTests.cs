@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using ALVOFEN.Base.Comm;
+using ALVOFEN.Base.Entity;
+using ALVOFEN.Base.SqliteDal;
+using ALVOFEN.Main;
+using ALVOFEN.Main.Bll;
+using ALVOFEN.Main.Common;
+using ALVOFEN.Main.Entity;
+using ALVOFEN.Main.InitService;
+using ALVOFEN.Main.Prow.Login;
+using ALVOFEN.Utility;
+using Xunit;
+
+// Needs the web stand-in on 127.0.0.1:8090 (stubs/WebServer) for the login tests.
+public class MainTests
+{
+    static MainTests()
+    {
+        // The program's own start-up: AppConfig.xml beside the exe, then ParamConfig.xml and setting.db, in a scratch folder.
+        Call("ResetAppInfo");
+        string dir = Path.Combine(Path.GetTempPath(), "Main.Tests." + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        GAppInfo.UserDir = dir;
+        GAppInfo.ParamConfigFilePath = AppInfo.ParamConfigFilePath = Path.Combine(dir, "ParamConfig.xml");
+        Call("ResetParamConfig");
+        SqliteProvider.Singleton.Connect.SetSqliteConn(Path.Combine(dir, "setting.db"), "ReadSqliteDb");
+        SqliteProvider.Singleton.Connect.InitCommTable();
+    }
+
+    static void Call(string name)
+    {
+        Assert.True((bool)typeof(LoginEntity).Assembly.GetType("ALVOFEN.Main.Program").GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+    }
+
+    static bool Login(string name, string pwd, List<string> messages, Func<bool> regedit = null)
+    {
+        bool result = false;
+        InitDataManage.Singleton.ReportMessage = messages.Add;
+        InitDataManage.Singleton.ReportPugins = s => { };
+        InitDataManage.Singleton.RegeditStore = regedit ?? (() => false);
+        InitDataManage.Singleton.ReportResult = r => result = r;
+        InitDataManage.Singleton.ThreadLogin(new LoginEntity() { LoginName = name, PWD = pwd, KeepPwd = true, AutoLogin = false });
+        return result;
+    }
+
+    [Fact]
+    public void ParamConfigPointsAtTheStandIns()
+    {
+        Assert.Equal("http://127.0.0.1:8090/", WebProvider.GetUrl(WebType.ApiMain));
+        Assert.Equal("9527", WebProvider.GetUrl(WebType.SocketPort));
+        Assert.Equal(string.Empty, XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/ConnectionStrings/add[@name='JxcReadSqlDb']", "connectionString"));
+    }
+
+    [Fact]
+    public void GoodLoginFillsTheSessionAndRemembersTheAccount()
+    {
+        var messages = new List<string>();
+        Assert.True(Login("admin", "123456", messages), string.Join(";", messages));
+        Assert.Equal("admin", AppInfo.CurUser.LoginName);
+        Assert.False(string.IsNullOrEmpty(AppInfo.CurShop.ShopID));
+        Assert.True(AppInfo.CurStore.StoreID > 0);
+        Assert.NotEmpty(MyPluginsManage.Singleton.ListPlugins);
+        UserData saved = UserDataManage.GetUserList()[0];
+        Assert.Equal(AppInfo.CurUser.UserID, saved.UserID);
+        Assert.NotEqual("123456", saved.UserPwd);
+        Assert.Equal("123456", EncryptToDES.Decrypt(saved.UserPwd));
+        Assert.Equal(AppInfo.CurUser.UserID, GParamHelper.GetCommParmByEnum(EnumCommParam.UserLoginId));
+    }
+
+    [Fact]
+    public void WrongPasswordIsRefusedWithAMessage()
+    {
+        var messages = new List<string>();
+        Assert.False(Login("admin", "wrong", messages));
+        Assert.NotEmpty(messages);
+    }
+
+    [Fact]
+    public void UserWithoutAShopIsSentToShopRegistration()
+    {
+        bool asked = false;
+        Assert.False(Login("newuser", "123456", new List<string>(), () => { asked = true; return false; }));
+        Assert.True(asked);
+    }
+
+    [Fact]
+    public void SavedAccountListRoundTrip()
+    {
+        UserDataManage.SaveUserList(new List<UserData>() { new UserData() { UserID = "u1", UserName = "张三", UserPwd = EncryptToDES.Encrypt("p1"), KeepPwd = true, AutoLogin = true } });
+        UserData u = UserDataManage.GetUserList().Find(m => m.UserID == "u1");
+        Assert.Equal("张三", u.UserName);
+        Assert.True(u.KeepPwd && u.AutoLogin);
+        Assert.Equal("p1", EncryptToDES.Decrypt(u.UserPwd));
+    }
+
+    [Fact]
+    public void ModuleBarIsBuiltFromTheServerMenus()
+    {
+        MyPluginsManage.Singleton.ListPlugins = new List<MyPlugins>();
+        GMenuManage.Singleton.Init(new List<DDTMenus>()
+        {
+            new DDTMenus() { MenuID = "9", MenuName = "模块", MenuLevel = 0 },
+            new DDTMenus() { MenuID = "91", PrarentMenuID = "9", MenuName = "组", MenuLevel = 1 },
+            new DDTMenus() { MenuID = "911", PrarentMenuID = "91", MenuName = "菜单", MenuLevel = 2, PluginsID = "p" },
+        });
+        MenuModule module = GMenuManage.Singleton.ListModule.Find(m => m.ID == "9");
+        Assert.Equal("911", module.ListGroup[0].ListMenu[0].ID);
+        Assert.Contains(AppInfo.ListUserMenu, m => m.MenuID == "911" && m.PluginsID == "p");
+    }
+
+    [Fact]
+    public void NewsBoxShowsNewMessagesAndClickMarksThemRead()
+    {
+        List<RecentMessage> shown = null;
+        var removed = new List<RecentMessage>();
+        NewsBoxProvider.Singleton.InitMessageEvent = l => shown = l;
+        NewsBoxProvider.Singleton.RemoveMessageEvent = removed.Add;
+        var msg = new RecentMessage() { Title = "t", Jason = "j", Status = 1, DisplayImage = new System.Drawing.Bitmap(1, 1) };
+        NewsBoxProvider.Singleton.AddMessage(msg);
+        Assert.Same(msg, shown[0]);
+        Assert.NotNull(NewsBoxProvider.Singleton.GetLasterImage());
+        NewsBoxProvider.Singleton.RemoveMessage(true);
+        Assert.Same(msg, removed[0]);
+        Assert.Null(NewsBoxProvider.Singleton.GetLasterImage());
+    }
+}
