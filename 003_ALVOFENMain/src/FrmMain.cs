@@ -138,14 +138,14 @@ namespace ALVOFEN.Main
             timerHide.Start();
 
             //通知已添加的插件
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.InitDataAfterMain, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainOnLoad, this);
 
             //客户端已成功启动
             SocketProvider.Singleton.SocketBufferPoolThenLgoin();
 
 
             //初始化主界面透明度
-            this.Opacity = this.SkinOpacity = StringEx.TryDouble(GParamHelper.GetCommParmByEnum(EnumCommParam.MainTranPer), 1d);
+            this.Opacity = this.SkinOpacity = StringEx.TryDouble(GParamHelper.GetCommParmByEnum(EnumCommParam.MainFormOpacity), 1d);
 
             //通过事件触发主界面显示;
             ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, (state, timeout) =>
@@ -174,7 +174,7 @@ namespace ALVOFEN.Main
             // close-to-tray path, so the form really closes.
             if (this.ShowExitTips)
             {
-                string totray = GParamHelper.GetCommParmByEnum(EnumCommParam.ExitTips);
+                string totray = GParamHelper.GetCommParmByEnum(EnumCommParam.SysFormClose);
 
                 if (totray == "1")
                 {
@@ -189,7 +189,7 @@ namespace ALVOFEN.Main
                     }
                 }
 
-                if (GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMin) == "1")
+                if (GParamHelper.GetCommParmByEnum(EnumCommParam.SysCloseToTray) == "1")
                 {
                     // The close is cancelled and the form is only hidden to the tray.
                     HideMain();
@@ -199,7 +199,7 @@ namespace ALVOFEN.Main
             }
 
             //通知已添加的插件
-            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.Close, this);
+            MyPluginsManage.Singleton.SendMessage(EnumSendMsgToPluginType.MainClosing, this);
 
             HideMain();
 
@@ -361,7 +361,7 @@ namespace ALVOFEN.Main
         /// </summary>
         public object ReceiveaMsg(string typename, object obj)
         {
-            if (typename == EnumSendMsgToMainType.RefreshShopImage.ToString())
+            if (typename == EnumSendMsgToMainType.ResetShopImg.ToString())
             {
                 BeginInvokeMethod(() => 
                 {
@@ -377,7 +377,7 @@ namespace ALVOFEN.Main
                 });
                 return null;
             }
-            if (typename == EnumSendMsgToMainType.RefreshRecentMessage.ToString())
+            if (typename == EnumSendMsgToMainType.AddIsFlashingTip.ToString())
             {
                 BeginInvokeMethod(() =>
                 {
@@ -391,7 +391,7 @@ namespace ALVOFEN.Main
             {
                 return GetNeedTranList(obj.ToString());
             }
-            if (typename == EnumSendMsgToMainType.OpenWindow.ToString())
+            if (typename == EnumSendMsgToMainType.OpenPluginWindow.ToString())
             {
                 string msg = StringEx.TryStr(obj).Trim();
                 // Expects "window&argument". Parts after the second are ignored, and text without
@@ -421,13 +421,13 @@ namespace ALVOFEN.Main
                 return null;
             }
             //更新用户上线
-            if (typename == EnumSendMsgToMainType.UpdateChatUserOnline.ToString())
+            if (typename == EnumSendMsgToMainType.UpdateChatUserOnLine.ToString())
             {
                 BeginInvokeMethod(() => _centerHandle.Chathandle.UpdateChatUserOnline(obj as OnlineUserInfo));
                 return null;
             }
             //更新用户下线
-            if (typename == EnumSendMsgToMainType.UpdateChatUserOffline.ToString())
+            if (typename == EnumSendMsgToMainType.UpdateChatUserOffLine.ToString())
             {
                 BeginInvokeMethod(() => _centerHandle.Chathandle.UpdateChatUserOffline(obj as OnlineUserInfo));
                 return null;
@@ -483,7 +483,7 @@ namespace ALVOFEN.Main
                     // replies are dropped as well.
                     try
                     {
-                        temp = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.Search.ToString(), typename) as TransInfoGroup;
+                        temp = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetPluginFuncMenu.ToString(), typename) as TransInfoGroup;
                     }
                     catch (Exception ex)
                     {
@@ -506,7 +506,7 @@ namespace ALVOFEN.Main
                         TransInfoGroup temp = null;
                         try
                         {
-                            temp = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.Search.ToString(), typename) as TransInfoGroup;
+                            temp = item.Hander.ReceiveMainMsg(EnumSendMsgToPluginType.GetPluginFuncMenu.ToString(), typename) as TransInfoGroup;
                         }
                         catch (Exception ex)
                         {

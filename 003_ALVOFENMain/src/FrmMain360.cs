@@ -900,7 +900,7 @@ namespace ALVOFEN.Main
             // FrmMain360
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None; // Font scaling under Mono pushes the right-anchored buttons off the form.
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(67)))), ((int)(((byte)(142)))), ((int)(((byte)(226)))));
             this.BorderWidth = 4;
             this.ClientSize = new System.Drawing.Size(1024, 650);

@@ -356,7 +356,7 @@ namespace ALVOFEN.Main
             // FrmMainQQ
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None; // Font scaling under Mono pushes the right-anchored buttons off the form.
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(156)))), ((int)(((byte)(228)))));
             this.BorderWidth = 4;
             this.ClientSize = new System.Drawing.Size(279, 632);

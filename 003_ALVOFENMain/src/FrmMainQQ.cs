@@ -119,8 +119,8 @@ namespace ALVOFEN.Main
             {
                 if (GMsgBox.ShowYesNo(this, "亲,进入经典版后台模式需要重启程序喔,确认重启下试试?"))
                 {
-                    // The mode flag is written to both the user and the common parameters before
-                    // the restart flag is set.
+                    // The mode goes to the user parameters and the auto-login-after-switch flag to
+                    // the common ones before the restart flag is set.
                     GParamHelper.UpdateUserParm(EnumParamFlag.CommMainWindowMode.ToString(), "1");
                     GParamHelper.UpdateCommParmByEnum(EnumCommParam.CommMainWindowModeAutoLogin, "1");
                     GAppInfo.IsRestartApp = true;

@@ -8,7 +8,7 @@ namespace ALVOFEN.WinControl
 {
     /// <summary>
     /// 表格: column headers on HeadBackColor with HeadLineColor lines, and row headers numbered across pages
-    /// (PageIndex * PageSize + row + 1).
+    /// (PageIndex * PageSize + row + 1). It shows the columns it is given; none are generated from the data source.
     /// </summary>
     public class DataGridViewEx : DataGridView
     {
@@ -26,10 +26,11 @@ namespace ALVOFEN.WinControl
         public DataGridViewEx(IContainer container)
         {
             container.Add(this);
+            AutoGenerateColumns = false;
         }
 
         /// <summary>
-        /// Binds ds to the columns already defined (no columns are generated), on the UI thread.
+        /// Binds ds to the columns already defined, on the UI thread.
         /// </summary>
         public void DataSourceEx(object ds)
         {
@@ -38,7 +39,6 @@ namespace ALVOFEN.WinControl
                 Invoke(new Action<object>(DataSourceEx), ds);
                 return;
             }
-            AutoGenerateColumns = false;
             DataSource = ds;
         }
 

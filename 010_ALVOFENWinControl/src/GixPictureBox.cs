@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace ALVOFEN.WinControl
 {
     /// <summary>
-    /// 动画图片: while IsRunning, steps through the frames of GixImage every 100 ms, drawn centred. The frames are those of
-    /// an animated image, or else CutNumber equal parts side by side.
+    /// 动画图片: while IsRunning, steps through the frames of GixImage every 100 ms, drawn centred; stopped, only the
+    /// picture box itself is drawn. The frames are those of an animated image, or else CutNumber equal parts side by side.
     /// </summary>
     public class GixPictureBox : PictureBox
     {
@@ -29,7 +29,7 @@ namespace ALVOFEN.WinControl
         public bool IsRunning
         {
             get { return _timer.Enabled; }
-            set { _timer.Enabled = value; }
+            set { _timer.Enabled = value; Invalidate(); }
         }
 
         public GixPictureBox(IContainer container)
@@ -47,7 +47,7 @@ namespace ALVOFEN.WinControl
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
-            if (_gixImage == null)
+            if (_gixImage == null || !_timer.Enabled)
                 return;
             if (IsAnimated)
             {

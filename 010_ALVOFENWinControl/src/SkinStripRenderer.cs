@@ -87,6 +87,9 @@ namespace ALVOFEN.WinControl
                 Fill(e.Graphics, new Rectangle(0, 0, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1), Color.Transparent, _skin.BackRadius, _skin.RadiusStyle, false, _skin.DropDownImageSeparator, true);
         }
 
+        /// <summary>
+        /// No separate image margin: the drop-down's Back shows through.
+        /// </summary>
         protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
         {
         }

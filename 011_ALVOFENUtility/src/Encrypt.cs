@@ -39,13 +39,8 @@ namespace ALVOFEN.Utility
 
         public static string Decrypt(string str)
         {
-            return Decrypt(str, DefaultKey);
-        }
-
-        public static string Decrypt(string str, string key)
-        {
             if (string.IsNullOrEmpty(str)) return string.Empty;
-            return Encoding.UTF8.GetString(Transform(Convert.FromBase64String(str), key, false));
+            return Encoding.UTF8.GetString(Transform(Convert.FromBase64String(str), DefaultKey, false));
         }
 
         private static byte[] Transform(byte[] data, string key, bool encrypt)

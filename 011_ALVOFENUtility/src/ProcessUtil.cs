@@ -36,7 +36,7 @@ namespace ALVOFEN.Utility
         /// <summary>
         /// 运行该程序的其他进程。Mono下进程名都是mono-sgen,故在Linux上按/proc/&lt;pid&gt;/cmdline中的程序文件名找
         /// </summary>
-        public static List<Process> GetProcessesByExe(string exeName)
+        internal static List<Process> GetProcessesByExe(string exeName)
         {
             string exe = exeName.Substring(exeName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
             int current = Process.GetCurrentProcess().Id;
@@ -49,7 +49,10 @@ namespace ALVOFEN.Utility
         {
             try
             {
-                return File.ReadAllText("/proc/" + pid + "/cmdline").Split('\0').Any(a => Path.GetFileName(a) == exe);
+                // The program itself, or mono running it (not e.g. an xvfb-run or shell that only names it)
+                string[] args = File.ReadAllText("/proc/" + pid + "/cmdline").Split('\0');
+                string first = Path.GetFileName(args[0]);
+                return first == exe || first.StartsWith("mono") && args.Any(a => Path.GetFileName(a) == exe);
             }
             catch (IOException)
             {

@@ -18,9 +18,9 @@ namespace ALVOFEN.Utility
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int NativeSendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
         [DllImport("user32.dll")]
-        public static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
+        internal static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
         [DllImport("user32.dll")]
-        public static extern bool SetForegroundWindow(IntPtr hWnd);
+        internal static extern bool SetForegroundWindow(IntPtr hWnd);
 
         /// <summary>
         /// hWndInsertAfter -1置顶/-2取消置顶;flags 0x0001不改大小,0x0002不移动

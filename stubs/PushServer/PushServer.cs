@@ -83,6 +83,7 @@ namespace PushServer
             }
         }
 
+        // The handlers below have the signatures of 008's Server*Callback delegates (SocketServer.cs).
         private void Login(AsyncSocketServer s, Guid client, LoginPost post)
         {
             string token = StoredToken(post.UserID);

@@ -14,8 +14,8 @@ using ALVOFEN.Main.Prow.Login;
 using ALVOFEN.Utility;
 using Xunit;
 
-// Needs the web stand-in on 127.0.0.1:8090 (stubs/WebServer) for the login tests.
-public class MainTests
+// The login tests run against the web stand-in on 127.0.0.1:8090 (started by the fixture when none answers).
+public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
 {
     static MainTests()
     {
@@ -125,5 +125,60 @@ public class MainTests
         NewsBoxProvider.Singleton.RemoveMessage(true);
         Assert.Same(msg, removed[0]);
         Assert.Null(NewsBoxProvider.Singleton.GetLasterImage());
+    }
+
+    [Fact]
+    public void CloseTipsChoiceIsWhatTheMainWindowsRead()
+    {
+        // FrmCloseTips writes the two settings FrmMain360/FrmMainQQ.OnClosing read (ExitTips, ExitMin).
+        using (var frm = new FrmCloseTips())
+        {
+            Set(frm, "chkCue", "Checked", true);
+            Set(frm, "rdMin", "Checked", true);
+            frm.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+        Assert.Equal("0", GParamHelper.GetCommParmByEnum(EnumCommParam.ExitTips));
+        Assert.Equal("1", GParamHelper.GetCommParmByEnum(EnumCommParam.ExitMin));
+    }
+
+    static void Set(object o, string field, string property, object value)
+    {
+        object control = o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        control.GetType().GetProperty(property).SetValue(control, value);
+    }
+
+    [Fact]
+    public void TrayOpacityAndTopMostAreSavedUnderTheNamesTheWindowsRead()
+    {
+        var main = new FakeMain();
+        var tray = new ALVOFEN.Main.MainComm.TuopanHandle(main);
+        tray.GetType().GetMethod("CreateTupanMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tray, null);
+        Item(tray, "tsmTran75").PerformClick();
+        Item(tray, "tsmTopMastYes").PerformClick();
+        Assert.Equal(0.75, main.Opacity);
+        Assert.True(main.TopMost);
+        Assert.Equal("0.75", GParamHelper.GetCommParmByEnum(EnumCommParam.MainTranPer));
+        Assert.Equal("1", GParamHelper.GetCommParmByEnum(EnumCommParam.TopMost));
+    }
+
+    static System.Windows.Forms.ToolStripMenuItem Item(object o, string field)
+    {
+        return (System.Windows.Forms.ToolStripMenuItem)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    class FakeMain : ALVOFEN.Main.MainComm.IMainEx
+    {
+        public double Opacity;
+        public bool TopMost;
+        public System.Windows.Forms.Form GetForm() { return null; }
+        public void ShowMain() { }
+        public void HideMain() { }
+        public void BeginInvokeMethod(System.Threading.ThreadStart m) { m(); }
+        public void InvokeMethod(System.Threading.ThreadStart m) { m(); }
+        public void CloseEx(bool showexittips) { }
+        public void SetSkinOpacity(double opacity) { Opacity = opacity; }
+        public void SetTopMost(bool topmost) { TopMost = topmost; }
+        public void SetMouseDown(bool isMouseDown) { }
+        public void AddMainMenu(System.Windows.Forms.ContextMenuStrip menu) { }
     }
 }

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,9 +23,11 @@ namespace Update.Tests
 
         private class Runner : FrmUpdate
         {
-            public Runner(UpdateFile file) : base(file) { }
+            // The form's own timer would start UpdateData a second time once a message loop runs (the error message box).
+            public Runner(UpdateFile file) : base(file) { ((System.Windows.Forms.Timer)Field("timerId")).Enabled = false; }
+            private object Field(string name) { return typeof(FrmUpdate).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
             public void Run() { UpdateData(); }
-            public Image Picture { get { return ((PictureBox)typeof(FrmUpdate).GetField("picBack", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this)).BackgroundImage; } }
+            public Image Picture { get { return ((PictureBox)Field("picBack")).BackgroundImage; } }
         }
 
         public UpdateTests()
@@ -77,9 +80,20 @@ namespace Update.Tests
             // ShowError opens a message box on this thread; close it as a user would.
             Thread closer = new Thread(() =>
             {
-                for (int i = 0; i < 100; i++, Thread.Sleep(100))
-                    foreach (Form f in Application.OpenForms)
-                        if (f.Text == AppInfo.AppTilte && !(f is FrmUpdate)) { f.Invoke(new Action(f.Close)); return; }
+                for (int i = 0; i < 100; i++)
+                {
+                    Thread.Sleep(300);
+                    try
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == AppInfo.AppTilte && !(f is FrmUpdate));
+                        if (box != null && box.Visible)
+                        {
+                            box.Invoke(new Action(box.Close));
+                            return;
+                        }
+                    }
+                    catch (InvalidOperationException) { }
+                }
             }) { IsBackground = true };
             closer.Start();
             Runner runner = new Runner(_file);

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace User.Tests
 {
-    /// <summary>007's service classes against the web-server stand-in (http://127.0.0.1:8090/).</summary>
+    /// <summary>007's service classes against a web-server stand-in of their own (Web.Tests.WebServerFixture).</summary>
     public class UserServerTests : IClassFixture<Web.Tests.WebServerFixture>
     {
         /// <summary>Registers a fresh account and signs it in, as the register wizard does.</summary>
@@ -70,7 +70,7 @@ namespace User.Tests
             string file = Path.Combine(Path.GetTempPath(), "avatar-" + Guid.NewGuid().ToString("N") + ".jpg");
             new System.Drawing.Bitmap(100, 100).Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
             string url = ALVOFEN.Base.Comm.GImageHelper.UploadImage(WebProvider.GetWeb(WEB.file), file);
-            Assert.StartsWith("http://127.0.0.1:8090/", url);
+            Assert.StartsWith(Web.Tests.WebServerFixture.Base, url);
             Assert.True(WSProvider.Singleton.UserServer.UpdateImgPath(url).IsSuccess);
             Assert.Equal(url, WSProvider.Singleton.UserServer.GetBaseInfo(AppInfo.CurUser.UserID).Entity.ImgPath);
         }

@@ -8,28 +8,24 @@ using ALVOFEN.Main.Common;
 namespace Web.Tests
 {
     /// <summary>
-    /// Starts the web-server stand-in (stubs/WebServer) on 127.0.0.1:8090 with a fresh data folder, unless one
-    /// already answers there, and points ParamConfig.xml (WebProvider) at it.
+    /// Starts its own web-server stand-in (stubs/WebServer) with a fresh data folder, on a port of its own so that a
+    /// stand-in already running on 8090 is left alone, and points ParamConfig.xml (WebProvider) at it.
     /// </summary>
     public class WebServerFixture : IDisposable
     {
-        public const string Base = "http://127.0.0.1:8090/";
+        public const string Base = "http://127.0.0.1:18090/";
         public string DataDir { get; private set; }
         Process server;
 
         public WebServerFixture()
         {
             string repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
-            DataDir = Environment.GetEnvironmentVariable("ALVOFEN_STUB_DATA") ?? Path.Combine(repo, "stubs", "data");
-            if (!Answers())
-            {
-                DataDir = Path.Combine(Path.GetTempPath(), "web-tests-" + Guid.NewGuid().ToString("N"));
-                var start = new ProcessStartInfo("mono", Path.Combine(repo, "stubs", "WebServer", "bin", "ALVOFEN.WebServer.exe")) { UseShellExecute = false };
-                start.EnvironmentVariables["ALVOFEN_STUB_DATA"] = DataDir;
-                server = Process.Start(start);
-                // The first request compiles the site.
-                for (int i = 0; i < 90 && !Answers(); i++) Thread.Sleep(1000);
-            }
+            DataDir = Path.Combine(Path.GetTempPath(), "web-tests-" + Guid.NewGuid().ToString("N"));
+            var start = new ProcessStartInfo("mono", Path.Combine(repo, "stubs", "WebServer", "bin", "ALVOFEN.WebServer.exe") + " " + Base) { UseShellExecute = false };
+            start.EnvironmentVariables["ALVOFEN_STUB_DATA"] = DataDir;
+            server = Process.Start(start);
+            // The first request compiles the site.
+            for (int i = 0; i < 90 && !Answers(); i++) Thread.Sleep(1000);
             AppInfo.ParamConfigFilePath = Path.Combine(Path.GetTempPath(), "web-tests-ParamConfig.xml");
             File.WriteAllText(AppInfo.ParamConfigFilePath, "<ApplicationSettings><WebUrl><add name=\"ApiMain\" value=\"" + Base + "\" /><add name=\"WindowsJXC\" value=\"" + Base + "\" /><add name=\"file\" value=\"" + Base + "Upload.ashx\" /></WebUrl></ApplicationSettings>");
             AppInfo.IP = "127.0.0.1";
@@ -49,7 +45,6 @@ namespace Web.Tests
 
         public void Dispose()
         {
-            if (server == null) return;
             server.Kill();
             server.WaitForExit(5000);
             Directory.Delete(DataDir, true);

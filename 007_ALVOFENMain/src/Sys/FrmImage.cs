@@ -105,8 +105,9 @@ namespace ALVOFEN.Main.Sys
         {
             if (plCut.DisplayImage == null) { ShowMessage("请选择图片！"); return; }
             // A GUID in the name gives each upload its own temp file. The file is not deleted here
-            // because its path is passed to the listener.
-            string tempFile = GAppInfo.TempDir + string.Format("\\Temp{0}.jpg", Guid.NewGuid());
+            // because its path is passed to the listener. Path.Combine: Image.Save (libgdiplus under
+            // Mono) would take a backslash in the name literally.
+            string tempFile = System.IO.Path.Combine(GAppInfo.TempDir, string.Format("Temp{0}.jpg", Guid.NewGuid()));
             ImageUtil.CopyImage(picUser.BackgroundImage).Save(tempFile);
             picUser.BackgroundImage.Save(tempFile);
             System.Threading.ThreadPool.QueueUserWorkItem((d) =>

@@ -67,10 +67,10 @@ namespace ALVOFEN.Main.User
                 // picture is set separately below.
                 GWinform.Singleton.SendToMainMsg("RefreshShopImage", this);
                 // The handler may run off the UI thread, so the control is updated through
-                // InvokeMethod.
+                // InvokeMethod. Read under the size it was stored with just above.
                 InvokeMethod(new ThreadStart(delegate
                 {
-                    this.plImage.DisplayImage = GImageHelper.GetNormalImage(filePath);
+                    this.plImage.DisplayImage = GImageHelper.GetNormalImage(EnumImageSize.Normal, filePath);
                 }));
             };
             frmuser.ShowDialog();

@@ -37,6 +37,10 @@ namespace ALVOFEN.Main.User
         protected override void InitControls()
         {
             GControlHelper.LoadCheckEvent(this.StartDate, this.EndDate);
+            // The base report's Excel export (NPOI) is reached from the search bar's menu.
+            msMange.Items.Add("导出Excel", null, btnExcel_Click);
+            msMange.Location = new Point(btnQuery.Right + 10, 10);
+            msMange.Visible = true;
         }
 
         protected override List<DataGridViewColumn> InitColumn()

@@ -10,7 +10,6 @@ namespace ALVOFEN.Update
     /// </summary>
     public class AppInfo
     {
-        public static string AppDir { get; set; }
         /// <summary>
         /// 主程序写入的升级说明文件 Update.xml
         /// </summary>
@@ -26,11 +25,11 @@ namespace ALVOFEN.Update
         {
             try
             {
-                AppDir = Application.StartupPath;
-                UpdateXmlFile = Path.Combine(AppDir, "Update.xml");
-                LogDir = Path.Combine(AppDir, "Log");
+                string dir = Application.StartupPath;
+                UpdateXmlFile = Path.Combine(dir, "Update.xml");
+                LogDir = Path.Combine(dir, "Log");
                 AppTilte = "星云升级程序";
-                string config = Path.Combine(AppDir, "AppConfig.xml");
+                string config = Path.Combine(dir, "AppConfig.xml");
                 VersionID = File.Exists(config) ? XmlUtil.GetValue(config, "/ApplicationSettings/AppInfo/Version") : Application.ProductVersion;
                 return true;
             }

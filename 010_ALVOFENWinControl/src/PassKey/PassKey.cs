@@ -22,7 +22,7 @@ namespace ALVOFEN.WinControl.PassKey
             TopMost = true;
             BackColor = Color.FromArgb(230, 236, 242);
             Location = new Point(x, y);
-            ClientSize = new Size(10 * 26 + 6, 5 * 26 + 6);
+            ClientSize = new Size(10 * 26 + 14, 5 * 26 + 6);
             for (int row = 0; row < Rows.Length; row++)
                 for (int i = 0; i < Rows[row].Length; i++)
                     AddKey(Rows[row][i].ToString(), 3 + i * 26 + row * 8, 3 + row * 26, 25);

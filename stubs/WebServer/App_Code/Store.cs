@@ -17,7 +17,8 @@ public class SuccessResult { public int ErrorCode; public bool Success; public s
 public class SuccessResult<T> : SuccessResult { public T Data; }
 public class Users
 {
-    public string UserID, LoginName, Password, NickName, Sex, MobileNo, Email, ImgPath, PersonalContent, Token;
+    public string UserID, LoginName, Password, NickName, RealName, Sex, Idno, PhoneNo, MobileNo, Email, Address, PersonalExplain, ImgPath, PersonalContent, Token;
+    public DateTime? Birthday;
     public Users Open(string token) { Users u = (Users)MemberwiseClone(); u.Password = null; u.Token = token; return u; }
 }
 public class Shop { public string ShopID, ShopNo, ShopName, Linkman, Address, ZipNo, PhoneNo, MobileNo, FaxNo, Email; }

@@ -1,7 +1,7 @@
 // Web-server stand-in host (the product's web server can't be had). Debian's xsp4 (4.2) does not start under
 // Mono 6.8 (the TLS types it names are gone from Mono.Security), so this small HttpListener loop hands each
 // request to ASP.NET (System.Web.Hosting) for the site one folder up: the .asmx services, Upload.ashx and the
-// handlers in web.config. Built into stubs/WebServer/bin/; start: mono stubs/WebServer/bin/ALVOFEN.WebServer.exe
+// handlers in web.config. Built into stubs/WebServer/bin/; start: mono stubs/WebServer/bin/ALVOFEN.WebServer.exe [prefix, default http://127.0.0.1:8090/]
 using System;
 using System.IO;
 using System.Net;
@@ -17,7 +17,7 @@ public static class Program
         // the ASP.NET domain: the site is then set up again.
         while (true)
         {
-            try { ((Listener)ApplicationHost.CreateApplicationHost(typeof(Listener), "/", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")))).Run("http://127.0.0.1:8090/"); }
+            try { ((Listener)ApplicationHost.CreateApplicationHost(typeof(Listener), "/", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")))).Run(args.Length > 0 ? args[0] : "http://127.0.0.1:8090/"); }
             catch (AppDomainUnloadedException) { }
         }
     }
