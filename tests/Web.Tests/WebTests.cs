@@ -106,6 +106,7 @@ namespace Web.Tests
             File.WriteAllBytes(file, new byte[] { 7, 8, 9 });
             string url = GImageHelper.UploadImage(WebProvider.GetWeb(WEB.file), file);
             Assert.StartsWith(WebServerFixture.Base + "Files/", url);
+            Assert.True(ALVOFEN.Utility.UrlUtil.FileExist(url));
             Assert.Equal(new byte[] { 7, 8, 9 }, new WebClient().DownloadData(url));
         }
     }
