@@ -57,7 +57,7 @@ namespace Web.Tests
         {
             if (!server.HasExited) server.Kill();
             server.WaitForExit(5000);
-            Directory.Delete(DataDir, true);
+            if (Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
         }
     }
 }
