@@ -252,9 +252,9 @@ namespace ALVOFEN.Message.Business
                     package.Data.Status = 1;
                     // Each heartbeat carries Status 1 under the HeartBeat command name.
                     byte[] data = package.DataBytes(true);
-                    client.Send(data);
-                    // Counted on send; only a heartbeat reply from the server brings it back to 0.
+                    // Counted before sending, so that a reply arriving at once brings it back to 0.
                     HeartBeatIndex++;
+                    client.Send(data);
                 }
                 else
                 {

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -14,17 +14,20 @@ using ALVOFEN.Main.Prow.Login;
 using ALVOFEN.Utility;
 using Xunit;
 
-// The login tests run against the web stand-in on 127.0.0.1:8090 (started by the fixture when none answers).
+// The login tests run against the fixture's own web stand-in.
 public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
 {
     static MainTests()
     {
         // The program's own start-up: AppConfig.xml beside the exe, then ParamConfig.xml and setting.db, in a scratch folder.
+        // WebProvider keeps reading the fixture's ParamConfig.xml, which points at the fixture's own stand-in.
+        string webConfig = AppInfo.ParamConfigFilePath;
         Call("ResetAppInfo");
+        AppInfo.ParamConfigFilePath = webConfig;
         string dir = Path.Combine(Path.GetTempPath(), "Main.Tests." + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         GAppInfo.UserDir = dir;
-        GAppInfo.ParamConfigFilePath = AppInfo.ParamConfigFilePath = Path.Combine(dir, "ParamConfig.xml");
+        GAppInfo.ParamConfigFilePath = Path.Combine(dir, "ParamConfig.xml");
         Call("ResetParamConfig");
         SqliteProvider.Singleton.Connect.SetSqliteConn(Path.Combine(dir, "setting.db"), "ReadSqliteDb");
         SqliteProvider.Singleton.Connect.InitCommTable();
@@ -49,8 +52,8 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     [Fact]
     public void ParamConfigPointsAtTheStandIns()
     {
-        Assert.Equal("http://127.0.0.1:8090/", WebProvider.GetUrl(WebType.ApiMain));
-        Assert.Equal("9527", WebProvider.GetUrl(WebType.SocketPort));
+        Assert.Equal("http://127.0.0.1:8090/", XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/WebUrl/add[@name='ApiMain']", "value"));
+        Assert.Equal("9527", XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/WebUrl/add[@name='SocketPort']", "value"));
         Assert.Equal(string.Empty, XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/ConnectionStrings/add[@name='JxcReadSqlDb']", "connectionString"));
     }
 
