@@ -108,7 +108,7 @@ namespace ALVOFEN.Base
             // error dialog.
             dgList.DataError += delegate(object sender1, DataGridViewDataErrorEventArgs e1)
             {
-                GLogMange.WriteException(e1.Exception.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException(e1.Exception.Message);
             };
             if (_isAllowPage)
             {
@@ -307,7 +307,7 @@ namespace ALVOFEN.Base
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(string.Format("窗口名称: {0} 查询线程执行失败,第[{1}]步失败，原因为[{2}]! ", this.Name, step, ex.Message));
+                    ALVOFEN.Main.Common.LogMange.WriteException(string.Format("窗口名称: {0} 查询线程执行失败,第[{1}]步失败，原因为[{2}]! ", this.Name, step, ex.Message));
                 }
                 finally
                 {
@@ -385,7 +385,7 @@ namespace ALVOFEN.Base
                     }
                     catch (Exception ex)
                     {
-                        GLogMange.WriteTest(string.Format("图片线程执行失败,原因为[{0}]!", ex.Message));
+                        ALVOFEN.Main.Common.LogMange.WriteTest(string.Format("图片线程执行失败,原因为[{0}]!", ex.Message));
                     }
                     finally
                     {
@@ -777,7 +777,7 @@ namespace ALVOFEN.Base
             }
             catch (Exception ex)
             {
-                GLogMange.WriteException(string.Format("导出数据失败: {0}", ex.Message));
+                ALVOFEN.Main.Common.LogMange.WriteException(string.Format("导出数据失败: {0}", ex.Message));
                 GMsgBox.ShowErr("导出异常：可能为文件被其它程序打开。");
             }
         }

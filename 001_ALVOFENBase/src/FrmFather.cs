@@ -80,7 +80,7 @@ namespace ALVOFEN.Base
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(ex.Message);
+                    ALVOFEN.Main.Common.LogMange.WriteException(ex.Message);
                 }
             };
         }
@@ -368,7 +368,7 @@ namespace ALVOFEN.Base
                         }
                         catch (Exception e)
                         {
-                            GLogMange.WriteException("拆分窗口异常:" + e.Message);
+                            ALVOFEN.Main.Common.LogMange.WriteException("拆分窗口异常:" + e.Message);
                         }
                     }
                 }

@@ -84,7 +84,7 @@ namespace ALVOFEN.Base
             }
             catch(Exception e)
             {
-                GLogMange.WriteException("批处理异常: " + e.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("批处理异常: " + e.Message);
 
                 ShowMessage(Resources.Str_FrmProgress_BatchFail);
 

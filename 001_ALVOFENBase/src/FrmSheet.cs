@@ -104,7 +104,7 @@ namespace ALVOFEN.Base
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(string.Format("异步获取单据明细数据失败,原因为[{0}]!", ex.Message));
+                    ALVOFEN.Main.Common.LogMange.WriteException(string.Format("异步获取单据明细数据失败,原因为[{0}]!", ex.Message));
                 }
                 finally
                 {

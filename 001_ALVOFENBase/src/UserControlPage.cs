@@ -151,7 +151,7 @@ namespace ALVOFEN.Base
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(string.Format("窗口名称: {0} 查询线程执行失败,第[{1}]步失败，原因为[{2}]! ", this.Name, step, ex.Message));
+                    ALVOFEN.Main.Common.LogMange.WriteException(string.Format("窗口名称: {0} 查询线程执行失败,第[{1}]步失败，原因为[{2}]! ", this.Name, step, ex.Message));
                 }
             });
 
@@ -251,7 +251,7 @@ namespace ALVOFEN.Base
                     }
                     catch (Exception ex)
                     {
-                        GLogMange.WriteTest(string.Format("图片线程执行失败,原因为[{0}]!", ex.Message));
+                        ALVOFEN.Main.Common.LogMange.WriteTest(string.Format("图片线程执行失败,原因为[{0}]!", ex.Message));
                     }
                     finally
                     {

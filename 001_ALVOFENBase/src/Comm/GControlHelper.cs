@@ -31,7 +31,7 @@ namespace ALVOFEN.Base.Comm
             {
                 // Errors from the method, or from a handle lost after the check, are logged and
                 // not rethrown.
-                GLogMange.WriteException("InvokeMethod 异常: " + ex.Message + "\r\nStackTrace:" + ex.StackTrace);
+                ALVOFEN.Main.Common.LogMange.WriteException("InvokeMethod 异常: " + ex.Message + "\r\nStackTrace:" + ex.StackTrace);
             }
         }
 
@@ -54,7 +54,7 @@ namespace ALVOFEN.Base.Comm
             }
             catch (Exception ex)
             {
-                GLogMange.WriteException("BeginInvokeMethod 异常: " + ex.Message + "\r\nStackTrace:" + ex.StackTrace);
+                ALVOFEN.Main.Common.LogMange.WriteException("BeginInvokeMethod 异常: " + ex.Message + "\r\nStackTrace:" + ex.StackTrace);
             }
         }
         /// <summary>

@@ -170,7 +170,7 @@ namespace ALVOFEN.Base.Comm
                 }
                 catch (Exception exp)
                 {
-                    GLogMange.WriteException("窗体ShowDialog效果异常:" + exp.Message);
+                    ALVOFEN.Main.Common.LogMange.WriteException("窗体ShowDialog效果异常:" + exp.Message);
                 }
             }
         }
@@ -263,7 +263,7 @@ namespace ALVOFEN.Base.Comm
             }
             catch (Exception exp)
             {
-                GLogMange.WriteException("关闭窗体异常:" + exp.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("关闭窗体异常:" + exp.Message);
             }
         }
         #region 静态方法

@@ -75,7 +75,7 @@ namespace ALVOFEN.Base.Comm
                 bool messageResult = RegisterHotKey(mainform.Handle, m_hotKeyAtom, KeyModifiers.Alt, key);
                 if (!messageResult)
                 {
-                    GLogMange.WriteException("注册热键失败!");
+                    ALVOFEN.Main.Common.LogMange.WriteException("注册热键失败!");
                 }
                 return true;
             }
@@ -114,7 +114,7 @@ namespace ALVOFEN.Base.Comm
             }
             catch (Exception ee)
             {
-                GLogMange.WriteException("移除热键失败!" + ee.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("移除热键失败!" + ee.Message);
             }
         }
 

@@ -156,7 +156,7 @@ namespace ALVOFEN.Base.Comm
             catch (Exception ex)
             {
                 // Any failure is logged and reported as null.
-                GLogMange.WriteException("普通图像获取异常： " + ex.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("普通图像获取异常： " + ex.Message);
                 return null;
             }
         }
@@ -188,7 +188,7 @@ namespace ALVOFEN.Base.Comm
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(string.Format("异步获取图片失败,原因为[{0}]!", ex.Message));
+                    ALVOFEN.Main.Common.LogMange.WriteException(string.Format("异步获取图片失败,原因为[{0}]!", ex.Message));
                 }
             };
 
@@ -267,7 +267,7 @@ namespace ALVOFEN.Base.Comm
             }
             catch (Exception ex)
             {
-                GLogMange.WriteException("用户头像获取异常： " + ex.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("用户头像获取异常： " + ex.Message);
                 return Resources.default_user;
             }
         }

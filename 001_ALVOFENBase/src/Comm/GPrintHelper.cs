@@ -144,7 +144,7 @@ namespace ALVOFEN.Base.Comm
 					catch (Exception ex)
 					{
 						printqueue.Status = 3;
-						GLogMange.WriteException("打印失败: " + ex.Message);
+						ALVOFEN.Main.Common.LogMange.WriteException("打印失败: " + ex.Message);
 					}
 					finally
 					{

@@ -48,7 +48,7 @@ namespace ALVOFEN.Base.Comm
                     }
                     catch(Exception ex)
                     {
-                        GLogMange.WriteException("升级程序异常: "+ex.Message);
+                        ALVOFEN.Main.Common.LogMange.WriteException("升级程序异常: "+ex.Message);
                         return;
                     }
                     finally
@@ -131,7 +131,7 @@ namespace ALVOFEN.Base.Comm
                 }
                 catch (Exception ex)
                 {
-                    GLogMange.WriteException(string.Format("创建通讯文件失败，详细信息[{0}]！", ex.Message));
+                    ALVOFEN.Main.Common.LogMange.WriteException(string.Format("创建通讯文件失败，详细信息[{0}]！", ex.Message));
                      throw ;
                 }
                 finally
@@ -149,7 +149,7 @@ namespace ALVOFEN.Base.Comm
                 {
                     string _sError = string.Format(ALVOFEN.Base.Properties.Resources.Str_GUpdateAppHelper_Expection, Path.Combine(GAppInfo.UpdateDir, "ALVOFEN.Update.exe"));
                     MessageBox.Show(_sError, GAppInfo.AppName);
-                    GLogMange.WriteException(_sError);
+                    ALVOFEN.Main.Common.LogMange.WriteException(_sError);
                     
                 }
                 ProcessUtil.StartProcess(GAppInfo.UpdateDir,  "ALVOFEN.Update.exe");
@@ -209,7 +209,7 @@ namespace ALVOFEN.Base.Comm
             }
             catch (Exception ex)
             {
-                GLogMange.WriteException("初始化,详细信息如下：\r\n" + ex.Message);
+                ALVOFEN.Main.Common.LogMange.WriteException("初始化,详细信息如下：\r\n" + ex.Message);
                 return new SuccessReult<bool> { IsSuccess = false, Message = string.Format("初始化失败，原因为[{0}]！", ex.Message) };
             }
 
