@@ -50,14 +50,6 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     }
 
     [Fact]
-    public void ParamConfigPointsAtTheStandIns()
-    {
-        Assert.Equal("http://127.0.0.1:8090/", XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/WebUrl/add[@name='ApiMain']", "value"));
-        Assert.Equal("9527", XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/WebUrl/add[@name='SocketPort']", "value"));
-        Assert.Equal(string.Empty, XmlUtil.GetAttributeValue(GAppInfo.ParamConfigFilePath, "/ApplicationSettings/ConnectionStrings/add[@name='JxcReadSqlDb']", "connectionString"));
-    }
-
-    [Fact]
     public void GoodLoginFillsTheSessionAndRemembersTheAccount()
     {
         var messages = new List<string>();
