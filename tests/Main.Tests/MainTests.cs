@@ -45,7 +45,7 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
         InitDataManage.Singleton.ReportPugins = s => { };
         InitDataManage.Singleton.RegeditStore = regedit ?? (() => false);
         InitDataManage.Singleton.ReportResult = r => result = r;
-        InitDataManage.Singleton.ThreadLogin(new LoginEntity() { LoginName = name, PWD = pwd, KeepPwd = true, AutoLogin = false });
+        InitDataManage.Singleton.ThreadLogin(new LoginEntity() { LoginName = name, PWD = pwd, KeepPwd = false, AutoLogin = false });
         return result;
     }
 
@@ -60,6 +60,7 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
         Assert.NotEmpty(MyPluginsManage.Singleton.ListPlugins);
         UserData saved = UserDataManage.GetUserList()[0];
         Assert.Equal(AppInfo.CurUser.UserID, saved.UserID);
+        // Kept without 记住密码 as well: the login form logs in with it after a main-window mode switch.
         Assert.NotEqual("123456", saved.UserPwd);
         Assert.Equal("123456", EncryptToDES.Decrypt(saved.UserPwd));
         Assert.Equal(AppInfo.CurUser.UserID, GParamHelper.GetCommParmByEnum(EnumCommParam.UserLoginId));
@@ -76,8 +77,10 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     [Fact]
     public void UserWithoutAShopIsSentToShopRegistration()
     {
+        // FrmShopRegister reads the current store's type while the shop is registered.
+        AppInfo.CurStore = null;
         bool asked = false;
-        Assert.False(Login("newuser", "123456", new List<string>(), () => { asked = true; return false; }));
+        Assert.False(Login("newuser", "123456", new List<string>(), () => { asked = AppInfo.CurStore.StoreType == 0; return false; }));
         Assert.True(asked);
     }
 

@@ -61,6 +61,7 @@ namespace ALVOFEN.Main.Prow.Login
                 Birthday = u.Birthday, PhoneNo = u.PhoneNo, MobileNo = u.MobileNo, Email = u.Email, Address = u.Address, PersonalExplain = u.PersonalExplain, ImgPath = u.ImgPath };
 
             ReportPugins("正在获取店铺信息...");
+            AppInfo.CurStore = new StoreInfo();
             SuccessReult<Shop> shop = server.GetShop();
             if (shop.IsSuccess && shop.Entity == null && RegeditStore())
             {
@@ -94,10 +95,10 @@ namespace ALVOFEN.Main.Prow.Login
             GMenuManage.Singleton.Init(menus.Entity);
             UpdateLogManage.Singleton.Init();
 
-            // The saved account goes first; its password is kept (DES) only when "remember" is ticked.
+            // The saved account goes first with its password (DES): the login form shows it only when "remember" is ticked, and logs in with it after a mode switch.
             List<UserData> list = UserDataManage.GetUserList();
             list.RemoveAll(m => m.UserID == AppInfo.CurUser.UserID);
-            list.Insert(0, new UserData() { UserID = AppInfo.CurUser.UserID, UserName = entity.LoginName, UserPwd = entity.KeepPwd ? EncryptToDES.Encrypt(entity.PWD) : string.Empty, KeepPwd = entity.KeepPwd, AutoLogin = entity.AutoLogin });
+            list.Insert(0, new UserData() { UserID = AppInfo.CurUser.UserID, UserName = entity.LoginName, UserPwd = EncryptToDES.Encrypt(entity.PWD), KeepPwd = entity.KeepPwd, AutoLogin = entity.AutoLogin });
             UserDataManage.SaveUserList(list);
             GParamHelper.UpdateCommParmByEnum(EnumCommParam.UserLoginId, AppInfo.CurUser.UserID);
             return true;
