@@ -262,38 +262,7 @@ namespace ALVOFEN.Main
                 ThreadPool.QueueUserWorkItem(new WaitCallback(delegate(object o)
                {
                    #region 服务器
-                   lock (_lockMsg)
-                   {
-                       if (_dirReceivedMsg.ContainsKey(r.FlowID))
-                           return;
-                       _dirReceivedMsg.Add(r.FlowID,
-                           new ALVOFEN.Main.Entity.MessageInfo()
-                           {
-                               FlowID = r.FlowID,
-                               Sender = string.IsNullOrEmpty(r.SenderName) ? "缺省名称" : r.SenderName,
-                               SenderID = r.SenderID,
-                               Receiver = AppInfo.CurUser.LoginName,
-                               ReceiverID = AppInfo.CurUser.UserID,
-                               MsgType = r.MsgType,
-                               Title = r.Title,
-                               Jason = r.Jason,
-                               CreateDate = r.CreateDate,
-                               UniqueID = r.FlowID.ToString()
-                           });
-                   }
-                   SuccessReult<bool> result = WSProvider.Singleton.InitServer.DeleteSocket(AppInfo.CurShop.ShopID,r.FlowID);
-
-                   //删除服务器MSMQ后移除
-                   if (result.IsSuccess)
-                   {
-                       lock (_lockMsg)
-                       {
-                           if (_dirReceivedMsg.ContainsKey(r.FlowID))
-                           {
-                               _dirReceivedMsg.Remove(r.FlowID);
-                           }
-                       }
-                   }
+                   WSProvider.Singleton.InitServer.DeleteSocket(AppInfo.CurShop.ShopID,r.FlowID);
                    #endregion
                }));
 
@@ -304,6 +273,10 @@ namespace ALVOFEN.Main
             if (r.FlowID > 0)
             {
                 #region 重复消息
+                if (SqliteProvider.Singleton.MessageInfoDal.GetModel(r.FlowID.ToString()) != null)
+                {
+                    return;
+                }
                 lock (_lockMsg)
                 {
                     if (_dirReceivedMsg.ContainsKey(r.FlowID))
@@ -322,11 +295,6 @@ namespace ALVOFEN.Main
                             CreateDate = r.CreateDate,
                             UniqueID = r.FlowID.ToString()
                         });
-                }
-                ALVOFEN.Main.Entity.MessageInfo info = SqliteProvider.Singleton.MessageInfoDal.GetModel(r.FlowID.ToString());
-                if (info != null)
-                {
-                    return;
                 }
                 #endregion
             }

@@ -85,6 +85,24 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     }
 
     [Fact]
+    public void QueuedMessageIsStoredOnceAndDeletedFromTheServer()
+    {
+        Assert.True(Login("admin", "123456", new List<string>()));
+        var queued = new ALVOFEN.Message.Business.Notification() { FlowID = 2, Title = "系统通知", MsgType = 1, SenderID = "SYS", SenderName = "系统", CreateDate = new DateTime(2020, 1, 2, 9, 0, 0) };
+        MethodInfo handle = typeof(SocketProvider).GetMethod("UnReadMsgEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+        // Fetched from the server (no client) at one login, then again at the next: one MessageInfo row.
+        for (int i = 0; i < 2; i++)
+        {
+            handle.Invoke(SocketProvider.Singleton, new object[] { null, queued });
+            SocketProvider.Singleton.ThreadStop();
+            Assert.Single(SqliteProvider.Singleton.MessageInfoDal.GetList(new DateTime(2000, 1, 1), new DateTime(2100, 1, 1)), m => m.UniqueID == "2");
+        }
+        Func<bool> stillQueued = () => ALVOFEN.Main.WebService.WSProvider.Singleton.InitServer.GetSocketList("U0001", new PageEntity() { PageIndex = 0, PageSize = 200 }).Entity.Exists(m => m.FlowID == 2);
+        for (int i = 0; i < 50 && stillQueued(); i++) System.Threading.Thread.Sleep(100);
+        Assert.False(stillQueued());
+    }
+
+    [Fact]
     public void SavedAccountListRoundTrip()
     {
         UserDataManage.SaveUserList(new List<UserData>() { new UserData() { UserID = "u1", UserName = "张三", UserPwd = EncryptToDES.Encrypt("p1"), KeepPwd = true, AutoLogin = true } });
