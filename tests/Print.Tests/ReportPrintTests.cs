@@ -87,6 +87,16 @@ namespace Print.Tests
             foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
         }
 
+        /// <summary>Answers a save dialog with the given file name; false when the form is no save dialog.</summary>
+        private static bool SaveAs(Form f, string file)
+        {
+            Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+            if (save == null) return false;
+            All(f).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            save.PerformClick();
+            return true;
+        }
+
         /// <summary>Both exports run through ReportPrint's own Export: the save dialog gets a file name, the "open now?" question is declined.</summary>
         [Theory]
         [InlineData(2, "xls")]
@@ -101,15 +111,7 @@ namespace Print.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != parent).ToList())
-                {
-                    Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                    if (save != null)
-                    {
-                        All(f).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                        save.PerformClick();
-                    }
-                    else if (f.GetType().Name == "MessageBoxForm") { asked = true; f.Close(); }
-                }
+                    if (!SaveAs(f, file) && f.GetType().Name == "MessageBoxForm") { asked = true; f.Close(); }
             };
             timer.Start();
             new ReportPrint().Print(new Head { SheetNo = "PO002", Amount = 8m }, new List<Row> { new Row { ItemName = "雪碧", Qty = 2 } }, Rdlc(), functionNo, parent);
@@ -119,6 +121,61 @@ namespace Print.Tests
             string text = File.ReadAllText(file, Encoding.UTF8);
             Assert.Contains("SheetNo = PO002", text);
             Assert.Contains("ItemName=雪碧\tQty=2", text);
+        }
+
+        [Fact]
+        public void Print_shows_the_viewer_and_prints_what_was_handed_to_the_chosen_file()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "printed-" + Guid.NewGuid().ToString("N") + ".txt");
+            Form parent = new Form();
+            IntPtr handle = parent.Handle;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) SaveAs(f, file);
+            };
+            timer.Start();
+            new ReportPrint().Print(new Head { SheetNo = "PO003", Amount = 5m }, new List<Row> { new Row { ItemName = "橙汁", Qty = 1 } }, Rdlc(), 1, parent);
+            for (DateTime end = DateTime.Now.AddSeconds(20); !File.Exists(file) && DateTime.Now < end; ) Application.DoEvents();
+            timer.Stop();
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<ReportViewer>().Any());
+            Assert.True(viewer.Visible);
+            viewer.Close();
+            string text = File.ReadAllText(file, Encoding.UTF8);
+            Assert.Contains("Format: Print", text);
+            Assert.Contains("SheetNo = PO003", text);
+            Assert.Contains("ItemName=橙汁\tQty=1", text);
+        }
+
+        /// <summary>PrtDesign opens PrintFrm on its template: its preview button shows that template in the viewer.</summary>
+        [Fact]
+        public void PrtDesign_opens_PrintFrm_on_the_template_it_was_given()
+        {
+            string rdlc = Rdlc(), shown = null;
+            bool clicked = false;
+            Form parent = new Form();
+            IntPtr handle = parent.Handle;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
+                    if (rv != null) { shown = rv.LocalReport.ToText("Preview"); f.Close(); }
+                    else if (f.GetType().Name == "MessageBoxForm") f.Close();
+                    else if (f is PrintFrm && !clicked)
+                    {
+                        clicked = true;
+                        f.BeginInvoke(new MethodInvoker(() => { All(f).OfType<Button>().First(b => b.Text == "预览").PerformClick(); f.Close(); }));
+                    }
+                }
+            };
+            timer.Start();
+            new ReportPrint().PrtDesign(rdlc, new Head { SheetNo = "PO004", Amount = 1m }, new List<Row>(), parent, 0, null, "0");
+            timer.Stop();
+            Assert.NotNull(shown);
+            Assert.Contains("Report: " + Path.GetFileName(rdlc), shown);
+            Assert.Contains("SheetNo = PO004", shown);
         }
     }
 }
