@@ -1,9 +1,18 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALVOFEN.Base.Comm;
+using ALVOFEN.Base.SqliteDal;
 using ALVOFEN.Main.Common;
+using ALVOFEN.Main.Sys;
+using ALVOFEN.Main.User;
 using ALVOFEN.Main.User.UserService;
 using ALVOFEN.Main.User.WebService;
 using ALVOFEN.Utility;
+using ALVOFEN.WinControl;
 using Xunit;
 
 namespace User.Tests
@@ -63,16 +72,48 @@ namespace User.Tests
             Assert.True(created.IsSuccess, created.Message);
         }
 
+        /// <summary>FrmPerson's picture -> FrmImage crop and upload -> UpdateImgPath; then the picture at its sizes.</summary>
         [Fact]
-        public void An_uploaded_avatar_path_is_stored_with_the_user()
+        public void An_uploaded_avatar_is_stored_with_the_user_and_shown()
         {
             NewUser("123456");
-            string file = Path.Combine(Path.GetTempPath(), "avatar-" + Guid.NewGuid().ToString("N") + ".jpg");
-            new System.Drawing.Bitmap(100, 100).Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-            string url = ALVOFEN.Base.Comm.GImageHelper.UploadImage(WebProvider.GetWeb(WEB.file), file);
-            Assert.StartsWith(Web.Tests.WebServerFixture.Base, url);
-            Assert.True(WSProvider.Singleton.UserServer.UpdateImgPath(url).IsSuccess);
+            string dir = Path.Combine(Path.GetTempPath(), "user-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            GAppInfo.TempDir = dir;
+            GAppInfo.ParamConfigFilePath = Path.Combine(dir, "ParamConfig.xml");
+            File.WriteAllText(GAppInfo.ParamConfigFilePath, "<ApplicationSettings><ConnectionStrings><add name=\"ReadSqliteDb\" connectionString=\"Data Source=" + Path.Combine(dir, "setting.db") + "\" /></ConnectionStrings></ApplicationSettings>");
+            SqliteProvider.Singleton.Connect.InitCommTable();
+            var person = new FrmPerson();
+            person.Show();
+            var picture = (HeadImage)typeof(FrmPerson).GetField("plImage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(person);
+            Image before = picture.DisplayImage;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                FrmImage frm = Application.OpenForms.OfType<FrmImage>().FirstOrDefault();
+                if (frm == null || !frm.Visible) return;
+                timer.Stop();
+                Call(frm, "SetImage", new Bitmap(300, 200));
+                Call(frm, "btnCut_Click", null, null);
+                Call(frm, "btnUpload_Click", null, null);
+                for (DateTime end = DateTime.Now.AddSeconds(10); picture.DisplayImage == before && DateTime.Now < end; ) Application.DoEvents();
+                frm.Close();
+            };
+            timer.Start();
+            Call(person, "plImage_Click", null, EventArgs.Empty);
+
+            string url = AppInfo.CurUser.ImgPath;
             Assert.Equal(url, WSProvider.Singleton.UserServer.GetBaseInfo(AppInfo.CurUser.UserID).Entity.ImgPath);
+            Assert.NotSame(before, picture.DisplayImage);
+            Assert.True(File.Exists(Path.Combine(dir, "Head", AppInfo.CurUser.UserID + ".jpg")));
+            Assert.Equal(new Size(80, 80), GImageHelper.GetNormalImage(EnumImageSize.W80H80, url).Size);
+            Assert.NotNull(GImageHelper.GetNormalImage(EnumImageSize.Middle, url));
+            person.Close();
+        }
+
+        static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
     }
 }

@@ -63,6 +63,8 @@ namespace ALVOFEN.Main.User
                 AppInfo.CurUser.ImgPath = filePath;
                 //从临时文件夹读取图片文件，保存到正常文件夹
                 GImageHelper.SetNormalImage(EnumImageSize.Normal, filePath, TempPic);
+                // Keeps the user's head picture that the login form shows at the next start, as this form's load does.
+                GImageHelper.GetHeadImage(AppInfo.CurUser.UserID, filePath);
                 // Tells the main window to refresh its own copy of the shop picture; this form's
                 // picture is set separately below.
                 GWinform.Singleton.SendToMainMsg("RefreshShopImage", this);

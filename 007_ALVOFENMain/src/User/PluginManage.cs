@@ -35,7 +35,8 @@ namespace ALVOFEN.Main.User
             }
             else if (typename == "LocationType")
             {
-                return "0000";
+                // First flag: listed in the QQ window's main function panel, which opens FrmPerson.
+                return "1000";
             }
             else if (typename == "GetMenu")
             {

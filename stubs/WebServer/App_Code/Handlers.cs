@@ -1,8 +1,11 @@
 // Web-server stand-in (the product's web server can't be had): the plain HTTP parts: the version check
 // (System/GetVersionInfo), the file upload (Upload.ashx) and the downloads (Files/<name>).
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Security;
+using System.Text.RegularExpressions;
 using System.Web;
 
 public abstract class Handler : IHttpHandler
@@ -42,15 +45,36 @@ public class UploadHandler : Handler
     }
 }
 
-/// <summary>GET Files/<name>: an uploaded file from the data folder, else one shipped in Files/.</summary>
+/// <summary>
+/// GET Files/<name>: an uploaded file from the data folder, else one shipped in Files/. A picture at a size is asked for
+/// by a suffix on a stored name (GImageHelper.GetPath): "<name>.80-80.jpg" answers it scaled to 80x80,
+/// "<name>Normal.jpg" and "<name>Middle.jpg" answer it as stored.
+/// </summary>
 public class FilesHandler : Handler
 {
+    static readonly Regex Sized = new Regex(@"^(.+?)(?:\.(\d+)-(\d+)|Normal|Middle)\.jpg$");
+
+    static string Find(string name)
+    {
+        string f = Path.Combine(Store.DataDir, "Files", name);
+        if (!File.Exists(f)) f = Path.Combine(HttpRuntime.AppDomainAppPath, "Files", name);
+        return File.Exists(f) ? f : null;
+    }
+
     public override void ProcessRequest(HttpContext c)
     {
         string name = Path.GetFileName(c.Request.Path);
-        string f = Path.Combine(Store.DataDir, "Files", name);
-        if (!File.Exists(f)) f = Path.Combine(HttpRuntime.AppDomainAppPath, "Files", name);
-        if (!File.Exists(f)) { c.Response.StatusCode = 404; return; }
+        string f = Find(name);
+        Match m = Sized.Match(name);
+        if (f == null && m.Success && (f = Find(m.Groups[1].Value)) != null && m.Groups[2].Success)
+        {
+            c.Response.ContentType = "image/jpeg";
+            using (Image source = Image.FromFile(f))
+            using (Bitmap scaled = new Bitmap(source, int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value)))
+                scaled.Save(c.Response.OutputStream, ImageFormat.Jpeg);
+            return;
+        }
+        if (f == null) { c.Response.StatusCode = 404; return; }
         c.Response.ContentType = MimeMapping.GetMimeMapping(name);
         c.Response.WriteFile(f);
     }
