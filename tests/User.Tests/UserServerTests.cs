@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ALVOFEN.Base;
 using ALVOFEN.Base.Comm;
 using ALVOFEN.Base.SqliteDal;
 using ALVOFEN.Main.Common;
@@ -96,7 +97,10 @@ namespace User.Tests
                 Call(frm, "SetImage", new Bitmap(300, 200));
                 Call(frm, "btnCut_Click", null, null);
                 Call(frm, "btnUpload_Click", null, null);
-                for (DateTime end = DateTime.Now.AddSeconds(10); picture.DisplayImage == before && DateTime.Now < end; ) Application.DoEvents();
+                // Pumps until the picture is shown and the success tip has closed itself: the tip's pool thread
+                // invokes on this thread, and a blocked invoke keeps the runner from ending.
+                for (DateTime end = DateTime.Now.AddSeconds(10); (picture.DisplayImage == before || !Application.OpenForms.OfType<FrmTips>().Any()) && DateTime.Now < end; ) Application.DoEvents();
+                for (DateTime end = DateTime.Now.AddSeconds(10); Application.OpenForms.OfType<FrmTips>().Any() && DateTime.Now < end; ) Application.DoEvents();
                 frm.Close();
             };
             timer.Start();
