@@ -145,6 +145,9 @@ namespace ALVOFEN.Base.Comm
         /// <param name="e"></param>
         public static void CellClick(DataGridView dgList, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0 || e.RowIndex < 0)
+                return;
+
             DataGridViewColumn colState = dgList.Columns[e.ColumnIndex];
             DataGridViewCell cell = dgList[e.ColumnIndex, e.RowIndex];
             if (colState is DataGridViewCheckBoxColumn)
