@@ -223,11 +223,11 @@ namespace ALVOFEN.Base.Comm
             if (paddingsize.HasValue)
             {
                 // The shrink happens only when the child is wider and also taller than the
-                // padding. The result is based on the father's size, so a small child can be
-                // enlarged to the father's size minus 20 pixels.
-                if (child.Size.Width > paddingsize.Value.Width)
+                // father's size minus the padding. The result is based on the father's size
+                // minus the padding.
+                if (child.Size.Width > father.Size.Width - paddingsize.Value.Width)
                 {
-                    if (child.Size.Height > paddingsize.Value.Height)
+                    if (child.Size.Height > father.Size.Height - paddingsize.Value.Height)
                     {
                         child.Size = new Size(father.Size.Width - paddingsize.Value.Width, father.Size.Height - paddingsize.Value.Height);
                     }
