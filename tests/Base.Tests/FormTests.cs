@@ -48,6 +48,21 @@ namespace Base.Tests
             Assert.Equal(DialogResult.OK, box.ShowDialog());
         }
 
+        [Fact]
+        public void MsgBox_YesNoCancel_OffersCancel()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault();
+                if (box == null) return;
+                timer.Stop();
+                box.Controls.OfType<SkinButtonEx>().Last().PerformClick();
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.Cancel, GMsgBox.ShowYesNoCancel("保存修改?"));
+        }
+
         public class FrmTestSheet : FrmSheet
         {
             public readonly ManualResetEvent Go = new ManualResetEvent(false);

@@ -180,19 +180,19 @@ namespace ALVOFEN.Base.Comm
 		#region YesNoCancel提示
 
 		/// <summary>
-		/// Only Yes and No buttons are offered, so the result is Yes/No, or whatever the custom
-		/// form returns.
+		/// Yes, No and Cancel buttons are offered, so the result is Yes/No/Cancel, or whatever the
+		/// custom form returns.
 		/// </summary>
 		public static DialogResult ShowYesNoCancel(string text)
 		{
 			try
 			{
-				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				return frmMsgBox.ShowDialog();
 			}
 			catch
 			{
-				return MessageBox.Show(text, GAppInfo.AppName, MessageBoxButtons.YesNo,
+				return MessageBox.Show(text, GAppInfo.AppName, MessageBoxButtons.YesNoCancel,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			}
 		}
@@ -201,12 +201,12 @@ namespace ALVOFEN.Base.Comm
 		{
 			try
 			{
-				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				return frmMsgBox.ShowDialog(owner);
 			}
 			catch
 			{
-				return MessageBox.Show(owner, text, GAppInfo.AppName, MessageBoxButtons.YesNo,
+				return MessageBox.Show(owner, text, GAppInfo.AppName, MessageBoxButtons.YesNoCancel,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			}
 		}
@@ -215,12 +215,12 @@ namespace ALVOFEN.Base.Comm
 		{
 			try
 			{
-				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, string.Format(text, args), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				FrmMsgBox frmMsgBox = new FrmMsgBox(GAppInfo.AppName, string.Format(text, args), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				return frmMsgBox.ShowDialog();
 			}
 			catch
 			{
-				return MessageBox.Show(string.Format(text, args), GAppInfo.AppName, MessageBoxButtons.YesNo,
+				return MessageBox.Show(string.Format(text, args), GAppInfo.AppName, MessageBoxButtons.YesNoCancel,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			}
 		}
