@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using ALVOFEN.Base.Comm;
+using ALVOFEN.Base.Entity;
 using ALVOFEN.Base.SqliteDal;
 using ALVOFEN.Device;
 using Xunit;
@@ -21,6 +22,7 @@ namespace Base.Tests
             _store = store;
             GAppInfo.PrinterPath = Path.Combine(store.Dir, "Printer.xml");
             GAppInfo.PaperSetPath = Path.Combine(store.Dir, "PaperSetting.xml");
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.IsListPrint, "0");
             GParamHelper.UpdateCommParmByEnum(EnumCommParam.IsPortPrint, "1");
             GParamHelper.UpdateCommParmByEnum(EnumCommParam.PortPrintName, "EPSON TM-U200");
         }
@@ -66,6 +68,25 @@ namespace Base.Tests
 
             Assert.True(WaitFor(() => SqliteProvider.Singleton.TransLogDal.GetList(start, DateTime.Now).Any(l => l.IsSuccess == 0)));
             Assert.Equal("未打印", GPrintHelper.Singleton.GetPrintStatus("XS0002"));
+        }
+
+        [Fact]
+        public void ListMode_EveryPrinterFailing_IsNotCounted()
+        {
+            SqliteProvider.Singleton.PrinterInfoSettingDal.Create(new PrinterInfoSetting { IsPortPrint = 1, IsUser = 1, PortPrintName = "EPSON TM-U200",
+                PrintPort = Path.Combine(_store.Dir, "no-such-dir", "lpt3.out"), DrivePrintName = string.Empty, Remark = string.Empty, ModifyDate = DateTime.Now });
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.IsListPrint, "1");
+            var start = DateTime.Now.AddSeconds(-1);
+
+            Print("XS0003");
+            Assert.True(WaitFor(() => SqliteProvider.Singleton.TransLogDal.GetList(start, DateTime.Now).Any(l => l.IsSuccess == 0 && l.Remark.StartsWith("多打印机模式"))));
+            // The queue prints one item at a time, so once the next receipt is counted the failed one is done.
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.IsListPrint, "0");
+            GParamHelper.UpdateCommParmByEnum(EnumCommParam.PrintPort, Path.Combine(_store.Dir, "lpt1.out"));
+            Print("XS0004");
+
+            Assert.True(WaitFor(() => GPrintHelper.Singleton.GetPrintNum("XS0004") == 1));
+            Assert.Equal("未打印", GPrintHelper.Singleton.GetPrintStatus("XS0003"));
         }
 
         [Fact]

@@ -118,7 +118,10 @@ namespace ALVOFEN.Base.Comm
 						printqueue.Status = 1;
 						#region 具体的打印处理
 						
-						this.PrintContent(printqueue.Content);
+						if (this.PrintContent(printqueue.Content) == 0)
+						{
+							throw new Exception("没有打印机打印成功！");
+						}
 
 						#endregion
 						printqueue.Status = 2;
@@ -462,7 +465,7 @@ namespace ALVOFEN.Base.Comm
 
 		public SuccessReult<Boolean> CheckPrinter()
 		{
-			return CheckPrinter(GAppInfo.PaperSetPath);
+			return CheckPrinter(GAppInfo.PrinterPath);
 		}
 
 		/// <summary>
