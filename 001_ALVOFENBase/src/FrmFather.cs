@@ -248,7 +248,8 @@ namespace ALVOFEN.Base
             }
             else
             {
-                Add(item);
+                this.ucFormList.AddItem(item);
+                DockForm(tp.Item1, item.Form as FrmManage);
             }
 
             // A minimised window is restored first so that Activate brings it into view.
