@@ -328,6 +328,7 @@ namespace ALVOFEN.Base
             this.dgList.Size = new Size(792, 355);
             this.dgList.TabIndex = 10;
             this.dgList.CellClick += new DataGridViewCellEventHandler(this.dgList_CellClick);
+            this.dgList.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dgList_CellBeginEdit);
             this.dgList.CellEndEdit += new DataGridViewCellEventHandler(this.dgList_CellEndEdit);
             this.dgList.DataError += new DataGridViewDataErrorEventHandler(this.dgList_DataError);
             // 
