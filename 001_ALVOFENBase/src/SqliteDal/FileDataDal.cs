@@ -83,6 +83,7 @@ namespace ALVOFEN.Base.SqliteDal
                     data = new FileData();
                     data.FlowID = dr["FlowID"].TryInt64();
                     data.FileName = dr["FileName"].TryStr();
+                    data.FileType = dr["FileType"].TryInt();
                     data.ModifyDate = dr["ModifyDate"].TryDateTime();
                     if (!dr.IsDBNull(3))
                     {
