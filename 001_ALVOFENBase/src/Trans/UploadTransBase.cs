@@ -367,7 +367,11 @@ namespace ALVOFEN.Base.Trans
                     if (entityList.Count > 0)
                     {
                         CountRow += entityList.Count;
-                        SentToWeb(entityList);
+                        if (!SentToWeb(entityList))
+                        {
+                            TryReportState(MessageState.Expection, string.Format("上传异常:[{0}]", entityList.Count));
+                            return false;
+                        }
 
                         // This SQL takes no parameters, so it must find the just-sent rows by
                         // itself.
