@@ -176,6 +176,10 @@ namespace ALVOFEN.Base.UC
             {
                 dt = new System.DateTime(1900, 1, 1);
             }
+            if (dt > this.dtValue.MaxDate)
+            {
+                dt = this.dtValue.MaxDate;
+            }
             this.dtValue.Value = dt;
             // Rewritten even when the value is unchanged, because ValueChanged does not fire then
             // and the text must still match the stored value.
