@@ -368,18 +368,18 @@ namespace ALVOFEN.Base.UC
                 if (e.Button == MouseButtons.Left)
                 {
                     bool IsFindSeleted = false;
-                    for (int i = 0, count = _listItem.Count; i < count; i++)
+                    for (int i = 0, count = _listItem == null ? 0 : _listItem.Count; i < count; i++)
                     {
                         ChatUserData info = _listItem[i];
                         Rectangle btnbounds = info.btnDelItem;
                         // btnDelItem holds the button rectangle from when it was last drawn. A row
                         // that was hovered earlier can still match here.
-                        if (btnbounds.Contains(_m_ptMousePos))
+                        if (btnbounds.Contains(m_ptMousePos))
                         {
                             IsFindSeleted = true;
                             _itembtnDel = info;
                             _mousebtnDel = MouseActionType.Seleted;
-                            DelEvent(info);
+                            if (DelEvent != null) DelEvent(info);
                             _listItem.Remove(info);
                             count--;
                             Invalidate(new Rectangle(info.Bounds.X + 105, info.Bounds.Y - _chatVScrollWidth + 13, 16, 16));
@@ -392,7 +392,7 @@ namespace ALVOFEN.Base.UC
                             {
                                 IsFindSeleted = true;
                                 _itemSelected = info;
-                                ItemClick(info);
+                                if (ItemClick != null) ItemClick(info);
                             }
                             Invalidate(new Rectangle(info.Bounds.X, info.Bounds.Y - _chatVScrollWidth, info.Bounds.Width, info.Bounds.Height));
                         }
