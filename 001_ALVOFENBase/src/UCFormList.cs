@@ -111,7 +111,7 @@ namespace ALVOFEN.Base
             }
             if (plMain.Controls.Count > 0)
             {
-                (plMain.Controls[0] as UCFormItem).IsSeleted = true; ;
+                RefreshItemSelected(plMain.Controls[0] as UCFormItem);
             }
             ResetSize();
         }
@@ -244,6 +244,7 @@ namespace ALVOFEN.Base
             {
                 plMain.Top = 0;
                 vsbar.Width = 0;
+                vsbar.Visible = false;
                 return;
             }
             // The scroll range is the overflow. With 456 of content in 400, Value runs 0 to 56 and
