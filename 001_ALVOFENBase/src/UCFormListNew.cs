@@ -336,9 +336,9 @@ namespace ALVOFEN.Base
                 }
             }
             _list.Remove(model);
-            MenuForm frm = _list[0];
+            MenuForm frm = _list.Count > 0 ? _list[0] : null;
             _itemSelected = frm;
-            this.Validate();
+            this.Invalidate();
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace ALVOFEN.Base
             var mf = _list.Find(m => m.FormID == model.FormID);
             if (mf == null) return;
             _itemSelected = model;
-            this.Validate();
+            this.Invalidate();
         }
         /// <summary>
         /// 绑定集合
