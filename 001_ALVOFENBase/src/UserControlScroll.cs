@@ -139,7 +139,7 @@ namespace ALVOFEN.Base
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (this.vsbar.Visible)
+            if (this.vsbar.Visible && this.plMain.Height > this.Height)
             {
                 // Each wheel notch moves 40 pixels, clamped to between 0 and Maximum.
                 if (e.Delta > 0)
