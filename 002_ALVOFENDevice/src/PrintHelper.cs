@@ -329,14 +329,14 @@ namespace ALVOFEN.Device
                     int sum = Encoding.Default.GetByteCount(text);
                     if (sum > len)
                         text = StringEx.LeftB(text, len);
-                    // sum is measured before each space is added, which leaves it one step behind
-                    // the text. That is why the test is sum + 1 < len, and why the loop stops when
-                    // the text is exactly len bytes. Example: "abc" with len 6 becomes "   abc".
+                    // sum is measured again after each space is added, so it always matches the
+                    // text, and the loop stops when the text is exactly len bytes.
+                    // Example: "abc" with len 6 becomes "   abc".
                     // Text already len bytes or longer gets no padding.
-                    while (sum + 1 < len)
+                    while (sum < len)
                     {
-                        sum = Encoding.Default.GetByteCount(text);
                         text = " " + text;
+                        sum = Encoding.Default.GetByteCount(text);
                     }
                     // Any other alignment value leaves the text unchanged and uncut.
                     break;
