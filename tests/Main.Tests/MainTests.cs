@@ -103,6 +103,18 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     }
 
     [Fact]
+    public void RecentMessageRemovedAfterASaveIsSavedAsRead()
+    {
+        Assert.True(Login("admin", "123456", new List<string>()));
+        var msg = new RecentMessage() { MsgType = 7, Jason = "r1", Title = "t", Status = 1, CreateDate = DateTime.Now, IsNeedSaveSqlite = true };
+        RecentMessageProvider.Singleton.AddMessage(msg);
+        RecentMessageProvider.Singleton.Stop();
+        RecentMessageProvider.Singleton.RemoveMessage(msg);
+        RecentMessageProvider.Singleton.Stop();
+        Assert.Equal(0, SqliteProvider.Singleton.RecentMessageDal.GetModel(7, "r1").Status);
+    }
+
+    [Fact]
     public void SavedAccountListRoundTrip()
     {
         UserDataManage.SaveUserList(new List<UserData>() { new UserData() { UserID = "u1", UserName = "张三", UserPwd = EncryptToDES.Encrypt("p1"), KeepPwd = true, AutoLogin = true } });

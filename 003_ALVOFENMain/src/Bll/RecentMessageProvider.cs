@@ -230,6 +230,7 @@ namespace ALVOFEN.Main.Bll
                 lock (_lockUnReadObj)
                 {
                     needsavelist = _listRecentHistory.FindAll(m => m.IsNeedSaveSqlite == true);
+                    needsavelist.ForEach(m => { m.IsNeedSaveSqlite = false; });
                 }
                 if (needsavelist.Count > 0)
                 {
@@ -237,10 +238,13 @@ namespace ALVOFEN.Main.Bll
                     try
                     {
                         SqliteProvider.Singleton.RecentMessageDal.CreateList(needsavelist);
-                        needsavelist.ForEach(m => { m.IsNeedSaveSqlite = false; });
                     }
                     catch (Exception ex)
                     {
+                        lock (_lockUnReadObj)
+                        {
+                            needsavelist.ForEach(m => { m.IsNeedSaveSqlite = true; });
+                        }
                         LogMange.WriteException("批量写入RecentMessage信息,详细信息如下：\r\n" + ex.Message);
                     }
                     LogMange.WriteException("批量RecentMessage更新至本地sqlite: time:" + StopwatchEx.Stop() + "    count:" + needsavelist.Count);
@@ -362,6 +366,7 @@ namespace ALVOFEN.Main.Bll
                 if (existed != null && existed.Status == 1)
                 {
                     existed.Status = 0;
+                    existed.IsNeedSaveSqlite = true;
                 }
             }
             if (RefreshMessageEvent != null)
@@ -416,8 +421,11 @@ namespace ALVOFEN.Main.Bll
         [Description("获取本地未读数据")]
         public List<RecentMessage> GetList()
         {
-            // Returns the field's current list itself, not a copy.
-            return _listRecentHistory;
+            // Returns a copy of the field's current list, taken under the lock.
+            lock (_lockUnReadObj)
+            {
+                return new List<RecentMessage>(_listRecentHistory);
+            }
         }
         #endregion
     }
