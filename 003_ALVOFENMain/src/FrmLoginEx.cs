@@ -233,6 +233,7 @@ namespace ALVOFEN.Main
             if (entity.UserID == "0000000000000000000000000000000000000000")
             {
                 this.menuStripId.Items.Clear();
+                _listUser.Clear();
                 UserDataManage.SaveUserList(new List<UserData>());
                 GControlHelper.ShowToolTip(this, "已清空所有缓存用户帐户数据！");
             }
