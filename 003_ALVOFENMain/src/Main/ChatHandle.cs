@@ -86,37 +86,40 @@ namespace ALVOFEN.Main.Main
                     List<OnlineUserInfo> list = GetList(group);
                     // An empty result leaves the group closed and unsorted, and only Isloading is
                     // reset.
-                    if (list.Count != 0)
+                    RunOnUiThread(delegate
                     {
-                        foreach (OnlineUserInfo info in list)
+                        if (list.Count != 0)
                         {
-                            string gunid = info.Gunid;
-                            string name = info.NicName;
-                            string displayname = info.DisplayName;
-                            string describle = info.Describle;
-                            OnlineUserInfo.OnlineStatus status = info.Status;
-                            Image header;
-                            if (info.DisplayImage != null)
+                            foreach (OnlineUserInfo info in list)
                             {
-                                header = info.DisplayImage;
-                            }
-                            else
-                            {
-                                // Contacts without their own picture get the shared default icon.
-                                header = ALVOFEN.Main.Properties.Resources.chat_user;
-                            }
+                                string gunid = info.Gunid;
+                                string name = info.NicName;
+                                string displayname = info.DisplayName;
+                                string describle = info.Describle;
+                                OnlineUserInfo.OnlineStatus status = info.Status;
+                                Image header;
+                                if (info.DisplayImage != null)
+                                {
+                                    header = info.DisplayImage;
+                                }
+                                else
+                                {
+                                    // Contacts without their own picture get the shared default icon.
+                                    header = ALVOFEN.Main.Properties.Resources.chat_user;
+                                }
 
-                            ChatListSubItem curSubItem = new ChatListSubItem(gunid, name, displayname, describle, status, header);
-                            curSubItem.LastLoginDate = info.LastLoginDate;
-                            curSubItem.EntiyData = info;
+                                ChatListSubItem curSubItem = new ChatListSubItem(gunid, name, displayname, describle, status, header);
+                                curSubItem.LastLoginDate = info.LastLoginDate;
+                                curSubItem.EntiyData = info;
 
-                            group.SubItems.AddAccordingToStatus(curSubItem);
+                                group.SubItems.AddAccordingToStatus(curSubItem);
+                            }
+                            // The group is sorted once after the whole batch is added. IsOpen is set
+                            // only after that, so the group opens already sorted.
+                            group.SubItems.Sort();
+                            group.IsOpen = isNeedOpen;
                         }
-                        // The group is sorted once after the whole batch is added. IsOpen is set
-                        // only after that, so the group opens already sorted.
-                        group.SubItems.Sort();
-                        group.IsOpen = isNeedOpen;
-                    }
+                    });
                 }
                 catch (Exception ex)
                 {
@@ -129,6 +132,22 @@ namespace ALVOFEN.Main.Main
                     group.Isloading = false;
                 }
             });
+        }
+
+        /// <summary>
+        /// 在界面线程上执行
+        /// </summary>
+        /// <param name="action"></param>
+        private void RunOnUiThread(MethodInvoker action)
+        {
+            if (_ChatControl.InvokeRequired)
+            {
+                _ChatControl.Invoke(action);
+            }
+            else
+            {
+                action();
+            }
         }
 
         /// <summary>
@@ -534,9 +553,8 @@ namespace ALVOFEN.Main.Main
                 ChatListSubItem item = parent.SubItems.Find(m => m.Gunid == user.Gunid);
                 if (item != null)
                 {
-                    // Each call flips the flag rather than setting it, so two calls in a row leave
-                    // the contact not blinking.
-                    item.IsTwinkle = !item.IsTwinkle;
+                    // Each call sets the flag, so the contact keeps blinking until it is cleared.
+                    item.IsTwinkle = true;
                     if (item.Status == ChatListSubItem.UserStatus.Online)
                     {
                         // For an online contact, the time of the new message is stored in
