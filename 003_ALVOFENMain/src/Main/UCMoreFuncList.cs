@@ -226,7 +226,7 @@ namespace ALVOFEN.Main.Main
 
         protected override void OnMouseClick(MouseEventArgs e)
         {
-            base.OnMouseDoubleClick(e);
+            base.OnMouseClick(e);
             _m_ptMousePos = e.Location;
             // Item hit-testing uses this content-coordinate point, while the slider test uses the
             // raw client location.
@@ -245,6 +245,10 @@ namespace ALVOFEN.Main.Main
             }
 
             //判断当前点击的item
+            if (_listItem == null)
+            {
+                return;
+            }
             for (int i = 0, count = _listItem.Count; i < count; i++)
             {
                 MianPluginsEntity itemmouseon = _listItem[i];
@@ -302,7 +306,7 @@ namespace ALVOFEN.Main.Main
             // resize the control.
             if (IsAutoSize)
             {
-                int count = _listItem.Count;
+                int count = _listItem == null ? 0 : _listItem.Count;
                 int MaxItemRight = _chatVScroll.ShouldBeDraw ? this.Width - _chatVScroll.RealWidth : this.Width;
                 int lineitemcount = MaxItemRight / 67 > 1 ? MaxItemRight / 67 : 1;
                 // The height is the number of rows times 77. For example, 7 items at 3 per row
