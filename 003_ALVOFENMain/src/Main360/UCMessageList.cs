@@ -318,7 +318,7 @@ namespace ALVOFEN.Main.Main360
                 return;
             }
 
-            for (int num = 0, num2 = _listItem.Count; num < num2; num++)
+            for (int num = 0, num2 = _listItem == null ? 0 : _listItem.Count; num < num2; num++)
             {
                 RecentMessage info = _listItem[num];
                 if (info.Bounds.Contains(point))
@@ -354,7 +354,7 @@ namespace ALVOFEN.Main.Main360
                 return;
             }
 
-            for (int num = 0, num2 = _listItem.Count; num < num2; num++)
+            for (int num = 0, num2 = _listItem == null ? 0 : _listItem.Count; num < num2; num++)
             {
                 RecentMessage info = _listItem[num];
                 if (info.Bounds.Contains(point))
