@@ -176,7 +176,7 @@ namespace ALVOFEN.Main.MainEx
                     // CloseBounds and the mouse handlers test both.
                     info.Bounds = new Rectangle(rectItem.Location, rectItem.Size);
                     // Computed for every tab, even when IsNeedClose is false; OnMouseDown tests it
-                    // without checking IsNeedClose.
+                    // only when IsNeedClose is set.
                     info.CloseBounds = new Rectangle(rectItem.Location.X + 80, rectItem.Location.Y, 25,
                                                      rectItem.Size.Height);
                     DrawItem(g, info, rectItem, brush);
@@ -193,40 +193,55 @@ namespace ALVOFEN.Main.MainEx
             // Selection wins over hover: a selected tab under the pointer still draws as selected.
             if (info == _itemSelected)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(135, 184, 240)), rectItem);
-                g.DrawString(info.Text, new Font(Font, FontStyle.Bold), new SolidBrush(Color.FromArgb(250, 250, 250)),
-                             new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height),
-                             new StringFormat
+                using (SolidBrush back = new SolidBrush(Color.FromArgb(135, 184, 240)))
+                using (Font bold = new Font(Font, FontStyle.Bold))
+                using (SolidBrush fore = new SolidBrush(Color.FromArgb(250, 250, 250)))
+                using (StringFormat format = new StringFormat
                              {
                                  LineAlignment = StringAlignment.Center,
                                  Alignment = StringAlignment.Center,
                                  Trimming = StringTrimming.Character,
                                  FormatFlags = StringFormatFlags.NoWrap
-                             });
+                             })
+                {
+                    g.FillRectangle(back, rectItem);
+                    g.DrawString(info.Text, bold, fore,
+                                 new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height), format);
+                }
             }
             else if (info == _itemmouseon)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(150, 135, 184, 240)), rectItem);
-                g.DrawString(info.Text, Font, new SolidBrush(Color.FromArgb(250, 250, 250)),
-                             new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height), new StringFormat
+                using (SolidBrush back = new SolidBrush(Color.FromArgb(150, 135, 184, 240)))
+                using (SolidBrush fore = new SolidBrush(Color.FromArgb(250, 250, 250)))
+                using (StringFormat format = new StringFormat
                              {
                                  LineAlignment = StringAlignment.Center,
                                  Alignment = StringAlignment.Center,
                                  Trimming = StringTrimming.Character,
                                  FormatFlags = StringFormatFlags.NoWrap
-                             });
+                             })
+                {
+                    g.FillRectangle(back, rectItem);
+                    g.DrawString(info.Text, Font, fore,
+                                 new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height), format);
+                }
             }
             else
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(208, 208, 208)), rectItem);
-                g.DrawString(info.Text, Font, new SolidBrush(Color.FromArgb(108, 108, 108)),
-                             new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height), new StringFormat
+                using (SolidBrush back = new SolidBrush(Color.FromArgb(208, 208, 208)))
+                using (SolidBrush fore = new SolidBrush(Color.FromArgb(108, 108, 108)))
+                using (StringFormat format = new StringFormat
                              {
                                  LineAlignment = StringAlignment.Center,
                                  Alignment = StringAlignment.Center,
                                  Trimming = StringTrimming.Character,
                                  FormatFlags = StringFormatFlags.NoWrap
-                             });
+                             })
+                {
+                    g.FillRectangle(back, rectItem);
+                    g.DrawString(info.Text, Font, fore,
+                                 new Rectangle(rectItem.X, 0, rectItem.Width - right, rectItem.Height), format);
+                }
             }
             if (info.IsNeedClose)
             {
@@ -255,11 +270,15 @@ namespace ALVOFEN.Main.MainEx
                 linesect = Color.FromArgb(108, 108, 108);
                 linerect = Color.FromArgb(208, 208, 208);
             }
-            g.FillRectangle(new SolidBrush(linerect), colserect);
-            g.DrawLine(new Pen(linesect), new Point(colserect.X + num, colserect.Y + num),
-                       new Point(colserect.X + colserect.Width - num, colserect.Y + colserect.Height - num));
-            g.DrawLine(new Pen(linesect), new Point(colserect.X + colserect.Width - num, colserect.Y + num),
-                       new Point(colserect.X + num, colserect.Y + colserect.Height - num));
+            using (SolidBrush back = new SolidBrush(linerect))
+            using (Pen pen = new Pen(linesect))
+            {
+                g.FillRectangle(back, colserect);
+                g.DrawLine(pen, new Point(colserect.X + num, colserect.Y + num),
+                           new Point(colserect.X + colserect.Width - num, colserect.Y + colserect.Height - num));
+                g.DrawLine(pen, new Point(colserect.X + colserect.Width - num, colserect.Y + num),
+                           new Point(colserect.X + num, colserect.Y + colserect.Height - num));
+            }
         }
         #endregion
         #region 鼠标事件
@@ -334,6 +353,10 @@ namespace ALVOFEN.Main.MainEx
             Focus();
             _m_ptMousePos = e.Location;
             Point point = new Point(e.X, e.Y);
+            if (_listItem == null)
+            {
+                return;
+            }
             for (int num = 0, num2 = _listItem.Count; num < num2; num++)
             {
                 BingData info = _listItem[num];
@@ -341,7 +364,7 @@ namespace ALVOFEN.Main.MainEx
                 {
                     // A click on the close area raises the close event and returns, leaving the
                     // selection unchanged.
-                    if (info.CloseBounds.Contains(point))
+                    if (info.IsNeedClose && info.CloseBounds.Contains(point))
                     {
                         if (MessageCloseEvent != null)
                             MessageCloseEvent(info);
