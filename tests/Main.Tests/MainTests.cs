@@ -115,6 +115,17 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     }
 
     [Fact]
+    public void UpdateLogWithoutADescriptionIsStillListed()
+    {
+        Assert.True(Login("admin", "123456", new List<string>()));
+        var dal = ALVOFEN.Main.Sqlite.RepositoryProvider.Singleton.SoftUpdateLogDal;
+        dal.CreateTable();
+        dal.Create(new SoftUpdateLog() { ID = 1, SoftID = "t", VersionID = "1.0.0.1", UpdateDate = new DateTime(2026, 1, 1), AddFunDescription = "a" });
+        dal.UpdateModel(new SoftUpdate() { SoftID = "t", VersionID = "1.0.0.1", UpdateDate = new DateTime(2026, 1, 2) });
+        Assert.Null(dal.GetList("t")[0].AddFunDescription);
+    }
+
+    [Fact]
     public void SavedAccountListRoundTrip()
     {
         UserDataManage.SaveUserList(new List<UserData>() { new UserData() { UserID = "u1", UserName = "张三", UserPwd = EncryptToDES.Encrypt("p1"), KeepPwd = true, AutoLogin = true } });

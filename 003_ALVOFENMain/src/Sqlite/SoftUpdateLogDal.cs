@@ -90,8 +90,10 @@ namespace ALVOFEN.Main.Sqlite
             // With no match this returns an empty list, not null.
             sb.Append(" select * from SoftUpdateLog where SoftID = @SoftID ");
             var pars = new[] { new SQLiteParameter("@SoftID", softid) };
-            var dr = SqliteHelper.ExecuteReader(ShopReadSqliteDb, sb.ToString(), pars);
-            return GetModelList(dr);
+            using (var dr = SqliteHelper.ExecuteReader(ShopReadSqliteDb, sb.ToString(), pars))
+            {
+                return GetModelList(dr);
+            }
         }
         public DateTime? GetMaxDate()
         {
@@ -199,15 +201,14 @@ namespace ALVOFEN.Main.Sqlite
                         entity.UpdateDate = (DateTime)dr[i];
                         break;
                     case "AddFunDescription":
-                        // These direct casts require a value of that type. A NULL cell comes back
-                        // as DBNull and the cast throws.
-                        entity.AddFunDescription = (string)dr[i];
+                        // A NULL cell comes back as DBNull and is read as null.
+                        entity.AddFunDescription = dr[i] as string;
                         break;
                     case "ImproveFunDescription":
-                        entity.ImproveFunDescription = (string)dr[i];
+                        entity.ImproveFunDescription = dr[i] as string;
                         break;
                     case "BugRepairDescription":
-                        entity.BugRepairDescription = (string)dr[i];
+                        entity.BugRepairDescription = dr[i] as string;
                         break;
                 }
             }
