@@ -212,10 +212,11 @@ namespace ALVOFEN.Main.Update
         /// </summary>
         protected int MeasureHeight(string content)
         {
-            // Text is measured with no width limit, so the height grows only with line breaks in
-            // the text. 20 pixels of padding are added with a floor of 40: a measured height of 14
+            // Text is measured at the width DrawItem draws it in, so the height grows with wrapped
+            // lines. 20 pixels of padding are added with a floor of 40: a measured height of 14
             // gives 34, raised to 40, while 60 gives 80.
-            SizeF sizeF = TextRenderer.MeasureText(content, this.Font);
+            int txtWidth = Width - _chatVScrollWidth - 5 - 50;
+            SizeF sizeF = TextRenderer.MeasureText(content, this.Font, new Size(txtWidth, int.MaxValue), TextFormatFlags.WordBreak);
             if ((int)sizeF.Height + 20 < 40)
             {
                 return 40;
@@ -449,6 +450,8 @@ namespace ALVOFEN.Main.Update
                 return;
             }
             #endregion
+            if (_listItem == null)
+                return;
             int itemix = 0;
             int itemcount = _listItem.Count;
             for (; itemix < itemcount; itemix++)
