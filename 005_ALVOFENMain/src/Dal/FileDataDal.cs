@@ -116,6 +116,7 @@ namespace ALVOFEN.Main.Dal
                 {
                     entity = new ALVOFEN.Main.Entity.FileData();
                     entity.FlowID = StringEx.TryInt64(sdr["FlowID"]);
+                    entity.FileType = StringEx.TryInt(sdr["FileType"]);
                     entity.FileName = StringEx.TryStr(sdr["FileName"]);
                     entity.ModifyDate = StringEx.TryDateTime(sdr["ModifyDate"]);
                     
