@@ -361,6 +361,7 @@ namespace ALVOFEN.Main.Print.RdlDesign
         {
             RutModel<bool> res = new RutModel<bool>() { Data = true, Isuccess = true, Msg = "" };
 
+            reportPrms.Clear();
             RutModel<List<string>> getParamRes = GetParameters(templatePath);
 
             if (!getParamRes.Isuccess)
@@ -389,8 +390,7 @@ namespace ALVOFEN.Main.Print.RdlDesign
 
             foreach (var name in getParamRes.Data)
             {
-                // Checks against everything accumulated in reportPrms, not only the properties
-                // matched in this call.
+                // Checks against the parameters collected into reportPrms in this call.
                 if (!reportPrms.Exists(d => d.Name == name))
                 {
                     res.Msg = res.Msg + " " + name;
