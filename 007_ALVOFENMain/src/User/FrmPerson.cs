@@ -36,10 +36,13 @@ namespace ALVOFEN.Main.User
 
         protected void InitBaseInfo()
         {
-            // Dereferences AppInfo.CurUser before InitUserInfo checks it for null, so a null user
-            // fails here first.
-            this.lbShopName.Text = AppInfo.CurUser.LoginName;
-            this.plImage.DisplayImage = GImageHelper.GetHeadImage(AppInfo.CurUser.UserID, AppInfo.CurUser.ImgPath);             
+            // Reads AppInfo.CurUser only when a user is signed in; InitUserInfo handles the
+            // null case.
+            if (AppInfo.CurUser != null)
+            {
+                this.lbShopName.Text = AppInfo.CurUser.LoginName;
+                this.plImage.DisplayImage = GImageHelper.GetHeadImage(AppInfo.CurUser.UserID, AppInfo.CurUser.ImgPath);             
+            }
             InitUserInfo();
         }
 
