@@ -103,7 +103,10 @@ namespace ALVOFEN.Main.User
 
             // The caller reads this through RetOject as login name and password. IsFinish marks
             // the registration as done even if the later steps are not completed.
-            Ret = new ALVOFEN.Utility.Tuple<string, string>(userReg.RegeditUser.LoginName, userReg.RegeditUser.Password);
+            if (userReg.RegeditUser != null)
+            {
+                Ret = new ALVOFEN.Utility.Tuple<string, string>(userReg.RegeditUser.LoginName, userReg.RegeditUser.Password);
+            }
             IsFinish = true;
 
             Shop shop = new Shop();
@@ -119,11 +122,14 @@ namespace ALVOFEN.Main.User
             else
             {
                 // Signs the new account in, so the shop step runs with the fresh UserID and Token.
-                // This replaces CurUser entirely, and only those two fields are set.
+                // When a user comes back, this replaces CurUser entirely, and only those two fields are set.
                 SuccessReult<Users> ret = WSProvider.Singleton.UserServer.Login(userReg.RegeditUser.LoginName, userReg.RegeditUser.Password);
-                AppInfo.CurUser = new UserInfo();
-                AppInfo.CurUser.UserID = ret.Entity.UserID;
-                AppInfo.CurUser.Token = ret.Entity.Token;
+                if (ret != null && ret.Entity != null)
+                {
+                    AppInfo.CurUser = new UserInfo();
+                    AppInfo.CurUser.UserID = ret.Entity.UserID;
+                    AppInfo.CurUser.Token = ret.Entity.Token;
+                }
 
                 shop.ShopNo = userReg.RegeditUser.LoginName;
                 shop.ShopID = userReg.RegeditUser.UserID;
