@@ -265,6 +265,10 @@ namespace ALVOFEN.Main.User
                 ShwoTips(this.Code, "请输入验证码！");
                 return;
             }
+            var code = this.Code.Text.Trim();
+            var loginName = this.LoginName.SkinTxt.Text.Trim();
+            var pwd = this.Pwd.SkinTxt.Text.Trim();
+            var email = this.Email.SkinTxt.Text.Trim();
             // Validation passed, so the two web calls run on a pool thread to keep the UI
             // responsive. ShwoTips and Finish marshal themselves back to the UI thread.
             System.Threading.ThreadPool.QueueUserWorkItem((d) =>
@@ -276,7 +280,7 @@ namespace ALVOFEN.Main.User
 
                     // The code is verified before Register is called. IsSuccess false means the
                     // call itself failed; Entity false means a wrong code.
-                    var vertLis = WebService.WSProvider.Singleton.UserServer.IsCodeVerification(Code.Text.Trim());
+                    var vertLis = WebService.WSProvider.Singleton.UserServer.IsCodeVerification(code);
                     if (!vertLis.IsSuccess)
                     {
                         ShwoTips(this.Code, vertLis.Message);
@@ -290,7 +294,7 @@ namespace ALVOFEN.Main.User
 
                     // The login name goes into two argument positions, matching MobileNo being set
                     // from it below.
-                    var result = WebService.WSProvider.Singleton.UserServer.Register(this.LoginName.SkinTxt.Text.Trim(), this.Pwd.SkinTxt.Text.Trim(), this.LoginName.SkinTxt.Text.Trim(), this.Email.SkinTxt.Text.Trim());
+                    var result = WebService.WSProvider.Singleton.UserServer.Register(loginName, pwd, loginName, email);
                     #region 数据验证
                     if (!result.IsSuccess)
                     {
@@ -303,10 +307,10 @@ namespace ALVOFEN.Main.User
                     RegeditUser = new ALVOFEN.Main.Common.UserInfo()
                     {
                         UserID = result.Entity,
-                        LoginName = this.LoginName.SkinTxt.Text.Trim(),
-                        MobileNo = this.LoginName.SkinTxt.Text.Trim(),
-                        Password = this.Pwd.SkinTxt.Text.Trim(),
-                        Email = this.Email.SkinTxt.Text.Trim()
+                        LoginName = loginName,
+                        MobileNo = loginName,
+                        Password = pwd,
+                        Email = email
                     };
                     //注册成功回调
                     Finish();
