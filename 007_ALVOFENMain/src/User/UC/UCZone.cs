@@ -16,6 +16,8 @@ namespace ALVOFEN.Main.User.UC
     public class UCZone : Base.UserControlBase
     {
         object _lockobj = new object();
+        // Latest parent id requested for each child level; older loads are not shown.
+        volatile int _cityParent, _distParent, _zoneParent;
 
         public UCZone()
         {
@@ -36,28 +38,32 @@ namespace ALVOFEN.Main.User.UC
             // control updates go through InvokeMethod inside the Set methods.
             ThreadPool.QueueUserWorkItem(delegate
             {
-                //去掉级连控件的选择改变时间
-                Province.SelectedIndexChanged -= new EventHandler(Province_SelectedIndexChanged);
-                // Handlers are detached so that assigning SelectedValue during the preset does not
-                // queue another load that resets the lower levels to their placeholder.
-                City.SelectedIndexChanged -= new EventHandler(City_SelectedIndexChanged);
-                District.SelectedIndexChanged -= new EventHandler(District_SelectedIndexChanged);
                 // Serialises concurrent InitValue calls so their four-level loads do not
                 // interleave.
                 lock(_lockobj)
                 {
+                    //去掉级连控件的选择改变时间
+                    Province.SelectedIndexChanged -= new EventHandler(Province_SelectedIndexChanged);
+                    // Handlers are detached so that assigning SelectedValue during the preset does not
+                    // queue another load that resets the lower levels to their placeholder.
+                    City.SelectedIndexChanged -= new EventHandler(City_SelectedIndexChanged);
+                    District.SelectedIndexChanged -= new EventHandler(District_SelectedIndexChanged);
+
+                    _cityParent = proID;
+                    _distParent = cityID;
+                    _zoneParent = distID;
                     SetProvince(proID);
                     // Each level is fetched with the caller's parent id, not the parent combo's
                     // current selection.
                     SetCity(proID, cityID);
                     SetDist(cityID, distID);
                     SetZone(distID, zoneID);   
-                }
 
-                //追回事件
-                Province.SelectedIndexChanged += new EventHandler(Province_SelectedIndexChanged);
-                City.SelectedIndexChanged += new EventHandler(City_SelectedIndexChanged);
-                District.SelectedIndexChanged += new EventHandler(District_SelectedIndexChanged);
+                    //追回事件
+                    Province.SelectedIndexChanged += new EventHandler(Province_SelectedIndexChanged);
+                    City.SelectedIndexChanged += new EventHandler(City_SelectedIndexChanged);
+                    District.SelectedIndexChanged += new EventHandler(District_SelectedIndexChanged);
+                }
             });
             
         }
@@ -121,6 +127,7 @@ namespace ALVOFEN.Main.User.UC
             // SelectedValue is read here on the UI thread because the pool thread must not touch
             // the control.
             int seletedvalue = Province.SelectedValue.TryInt();
+            _cityParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -133,6 +140,7 @@ namespace ALVOFEN.Main.User.UC
         void City_SelectedIndexChanged(object sender, EventArgs e)
         {
             int seletedvalue = City.SelectedValue.TryInt();
+            _distParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -143,6 +151,7 @@ namespace ALVOFEN.Main.User.UC
         void District_SelectedIndexChanged(object sender, EventArgs e)
         {
             int seletedvalue = District.SelectedValue.TryInt();
+            _zoneParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -201,6 +210,7 @@ namespace ALVOFEN.Main.User.UC
             listcity.Insert(0, new Area { AreaID = 0, AreaName = "请选择市" });
             InvokeMethod(delegate
             {
+                if (proid != _cityParent) return;
                 City.SetEntity(listcity, "AreaName", "AreaID");
                 // With handlers attached, an index change caused by this line fires
                 // City_SelectedIndexChanged and reloads the districts.
@@ -234,6 +244,7 @@ namespace ALVOFEN.Main.User.UC
             InvokeMethod(delegate
             {
 
+                if (cityid != _distParent) return;
                 District.SetEntity(listdist, "AreaName", "AreaID");
                 District.SelectedValue = distid;
             });
@@ -263,6 +274,7 @@ namespace ALVOFEN.Main.User.UC
 
             InvokeMethod(delegate
             {
+                if (distid != _zoneParent) return;
                 Zone.SetEntity(listzone, "AreaName", "AreaID");
                 Zone.SelectedValue = zoneid;
             });
