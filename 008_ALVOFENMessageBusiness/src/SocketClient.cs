@@ -129,6 +129,10 @@ namespace ALVOFEN.Message.Business
         /// </summary>
         private bool Login = false;
         /// <summary>
+        /// True after Disconnect has unregistered the command handlers.
+        /// </summary>
+        private bool EventsRemoved = false;
+        /// <summary>
         /// 心跳序号
         /// </summary>
         private int HeartBeatIndex = 0;
@@ -155,8 +159,19 @@ namespace ALVOFEN.Message.Business
         /// </summary>
         public SocketClient()
         {
-            // Handlers for incoming commands are registered once per construction, before any
-            // connection can deliver data.
+            // Handlers for incoming commands are registered here, before any connection can
+            // deliver data, and again by Connect after Disconnect removed them.
+            RegisterEvents();
+            // The nested event classes read and write this instance, so constructing a second
+            // client redirects them.
+            Instance = this;
+        }
+
+        /// <summary>
+        /// 注册命令处理事件
+        /// </summary>
+        private void RegisterEvents()
+        {
             AsyncSocketClientReceive.RegisterEvent<LoginClientEvent>();
             AsyncSocketClientReceive.RegisterEvent<HeartBeatClientEvent>();
             AsyncSocketClientReceive.RegisterEvent<NotificationClientEvent>();
@@ -164,9 +179,6 @@ namespace ALVOFEN.Message.Business
             AsyncSocketClientReceive.RegisterEvent<UnreadClientEvent>();
             AsyncSocketClientReceive.RegisterEvent<OfflineClientEvent>();
             AsyncSocketClientReceive.RegisterEvent<TestNotificationClientEvent>();
-            // The nested event classes read and write this instance, so constructing a second
-            // client redirects them.
-            Instance = this;
         }
 
         #region Callback
@@ -181,7 +193,10 @@ namespace ALVOFEN.Message.Business
             {
                 // Raised with BeginInvoke, so subscribers run asynchronously and do not block the
                 // socket callback.
-                Instance.ClientConnected.BeginInvoke(client, null, null);
+                foreach (ClientConnectCallback handler in Instance.ClientConnected.GetInvocationList())
+                {
+                    handler.BeginInvoke(client, null, null);
+                }
             }
         }
         /// <summary>
@@ -197,7 +212,10 @@ namespace ALVOFEN.Message.Business
 
             if (Instance.ClientDisconnected != null)
             {
-                Instance.ClientDisconnected.BeginInvoke(null, null);
+                foreach (ClientDisconnectCallback handler in Instance.ClientDisconnected.GetInvocationList())
+                {
+                    handler.BeginInvoke(null, null);
+                }
             }
 
             // Drops the parse state kept for this connection, so a later connection starts with a
@@ -226,7 +244,10 @@ namespace ALVOFEN.Message.Business
             {
                 // Errors are handed to subscribers asynchronously and are not otherwise handled
                 // here.
-                Instance.ClientError.BeginInvoke(client, e, null, null);
+                foreach (ClientErrorCallback handler in Instance.ClientError.GetInvocationList())
+                {
+                    handler.BeginInvoke(client, e, null, null);
+                }
             }
         }
         #endregion
@@ -261,6 +282,7 @@ namespace ALVOFEN.Message.Business
                     // Cleared before reconnecting so later ticks stay idle until a new login reply
                     // sets it again.
                     Login = false;
+                    HeartBeatIndex = 0;
                     client.Connect(Server, true);
                 }
             }
@@ -292,8 +314,8 @@ namespace ALVOFEN.Message.Business
                 // The interval is 10 000 ms, which together with the limit of 4 in timer1_Tick
                 // sets the reconnect delay.
                 timer1.Interval = 10000;
-                timer1.Start();
             }
+            timer1.Start();
             // The socket client is created once, so the handlers below are attached only once and
             // repeated Connect calls never attach them twice.
             if (client == null)
@@ -304,6 +326,11 @@ namespace ALVOFEN.Message.Business
                 client.Disconnected += new EventHandler<AsyncSocketTokenEventArgs>(client_Disconnected);
                 client.DataReceived += new EventHandler<AsyncSocketTokenEventArgs>(client_DataReceived);
                 client.Error += new EventHandler<AsyncSocketErrorEventArgs>(client_Error);
+            }
+            if (EventsRemoved)
+            {
+                RegisterEvents();
+                EventsRemoved = false;
             }
             // Runs on every call, including when the client already exists.
             client.Connect(server, true);
@@ -322,8 +349,9 @@ namespace ALVOFEN.Message.Business
                     timer1.Stop();
                     client.Disconnect();
                     // Unregisters every command handler; without them, received packages are no
-                    // longer dispatched.
+                    // longer dispatched until Connect registers them again.
                     AsyncSocketClientReceive.RemoveAllEvent();
+                    EventsRemoved = true;
                 }
                 catch
                 {
@@ -384,7 +412,10 @@ namespace ALVOFEN.Message.Business
                 SocketClient.Instance.Login = result.Success;
                 if (SocketClient.Instance.ClientLogin != null)
                 {
-                    SocketClient.Instance.ClientLogin.BeginInvoke(client, result, null, null);
+                    foreach (ClientLoginCallback handler in SocketClient.Instance.ClientLogin.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, result, null, null);
+                    }
                 }
             }
         }
@@ -406,7 +437,10 @@ namespace ALVOFEN.Message.Business
                 SocketClient.Instance.Login = false;
                 if (SocketClient.Instance.ClientLogout != null)
                 {
-                    SocketClient.Instance.ClientLogout.BeginInvoke(client, result, null, null);
+                    foreach (ClientLogoutCallback handler in SocketClient.Instance.ClientLogout.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, result, null, null);
+                    }
                 }
             }
         }
@@ -426,7 +460,10 @@ namespace ALVOFEN.Message.Business
                 SocketClient.Instance.HeartBeatIndex = 0;
                 if (SocketClient.Instance.ClientHeartBeat != null)
                 {
-                    SocketClient.Instance.ClientHeartBeat.BeginInvoke(client, package.NetMessage<HeartBeat>(), null, null);
+                    foreach (ClientHeartBeatCallback handler in SocketClient.Instance.ClientHeartBeat.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, package.NetMessage<HeartBeat>(), null, null);
+                    }
                 }
             }
         }
@@ -444,7 +481,10 @@ namespace ALVOFEN.Message.Business
             {
                 if (SocketClient.Instance.ClientNotification != null)
                 {
-                    SocketClient.Instance.ClientNotification.BeginInvoke(client, package.NetMessage<Notification>(), null, null);
+                    foreach (ClientNotificationCallback handler in SocketClient.Instance.ClientNotification.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, package.NetMessage<Notification>(), null, null);
+                    }
                 }
             }
         }
@@ -462,7 +502,10 @@ namespace ALVOFEN.Message.Business
             {
                 if (SocketClient.Instance.ClientUnread != null)
                 {
-                    SocketClient.Instance.ClientUnread.BeginInvoke(client, package.NetMessage<UnRead>(), null, null);
+                    foreach (ClientUnreadCallback handler in SocketClient.Instance.ClientUnread.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, package.NetMessage<UnRead>(), null, null);
+                    }
                 }
             }
         }
@@ -482,7 +525,10 @@ namespace ALVOFEN.Message.Business
                 {
                     // A forced-offline message only notifies subscribers; Login and the connection
                     // are left unchanged here.
-                    SocketClient.Instance.ClientOffline.BeginInvoke(client, package.NetMessage<Result>(), null, null);
+                    foreach (ClientOfflineCallback handler in SocketClient.Instance.ClientOffline.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, package.NetMessage<Result>(), null, null);
+                    }
                 }
             }
         }
@@ -500,7 +546,10 @@ namespace ALVOFEN.Message.Business
             {
                 if (SocketClient.Instance.ClientTestNotification != null)
                 {
-                    SocketClient.Instance.ClientTestNotification.BeginInvoke(client, package.NetMessage<TestNotification>(), null, null);
+                    foreach (ClientTestNotificationCallback handler in SocketClient.Instance.ClientTestNotification.GetInvocationList())
+                    {
+                        handler.BeginInvoke(client, package.NetMessage<TestNotification>(), null, null);
+                    }
                 }
             }
         }

@@ -82,6 +82,22 @@ namespace Message.Tests
         }
 
         [Fact]
+        public void Reconnect_AfterDisconnect_EveryLoginSubscriberHearsTheReply()
+        {
+            SocketClient client = Client("t1");
+            BlockingCollection<Result> second = new BlockingCollection<Result>();
+            client.ClientLogin += (c, r) => second.Add(r);
+            client.Connect(Url);
+            Assert.True(Take(logins).Success);
+            Assert.True(Take(second).Success);
+
+            client.Disconnect();
+            client.Connect(Url);
+            Assert.True(Take(logins).Success);
+            Assert.True(Take(second).Success);
+        }
+
+        [Fact]
         public void Notification_EveryFieldArrives()
         {
             SocketClient client = Client("t1");
