@@ -111,9 +111,10 @@ namespace ALVOFEN.Update
         {
             if(!IsSizeEnabled)
             {
+                base.WndProc(ref m);
                 return;
             }
-            Point vPoint = new Point((int) m.LParam & 0xFFFF, (int) m.LParam >> 16);
+            Point vPoint = new Point((short) ((int) m.LParam & 0xFFFF), (short) ((int) m.LParam >> 16));
             vPoint = PointToClient(vPoint);
 
             if (vPoint.X <= 8)
