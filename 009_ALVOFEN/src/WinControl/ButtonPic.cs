@@ -122,6 +122,7 @@ namespace ALVOFEN.WinControl
                 y = 0;
             }
             g.DrawImage(DisPlayImage, 0, 0, new Rectangle(x, y, width, height), GraphicsUnit.Pixel);
+            g.Dispose();
             return bitmap;
         }
         /// <summary>
@@ -136,6 +137,7 @@ namespace ALVOFEN.WinControl
             }
             Image image = GetImage();
             pe.Graphics.DrawImage(image, 0, 0, new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
+            image.Dispose();
             base.OnPaint(pe);
         }
         #region Component Designer generated code
