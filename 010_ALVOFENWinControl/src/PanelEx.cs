@@ -78,9 +78,10 @@ namespace ALVOFEN.WinControl
             int a = m.Msg;
             switch (a)
             {
-                // base.WndProc is never called for this message, so the result is only what
-                // WndProChangeSize sets.
+                // base.WndProc sets the default result first, and WndProChangeSize then replaces
+                // it when sizing is enabled.
                 case WM_NCHITTESY:
+                    base.WndProc(ref m);
                     WndProChangeSize(ref m);
                     break;
                 default:
