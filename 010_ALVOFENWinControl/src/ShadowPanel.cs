@@ -200,11 +200,12 @@ namespace ALVOFEN.WinControl
             Color color2 = this.EndColor;
             int height = this.ShadowHeight;
             //渲染头部
+            if (height > 0)
             using (LinearGradientBrush linearGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, height),
                   this.BeginColor, this.EndColor, LinearGradientMode.Vertical))
             {
-                // The gradient brush rejects a zero-width or zero-height rectangle, so the panel
-                // width and ShadowHeight must be positive whenever it paints.
+                // The gradient brush rejects a zero-width or zero-height rectangle, so it is drawn
+                // only when ShadowHeight is positive, and the panel width must be positive.
                 e.Graphics.FillRectangle(linearGradientBrush, new Rectangle(0, 0, this.Width, height));
             }
             using (SolidBrush brush = new SolidBrush(this.EndColor))
