@@ -304,7 +304,7 @@ namespace ALVOFEN.Main.Main
             }
             #endregion
 
-            for (int i = 0, ic = _listItem.Count; i < ic; i++)
+            for (int i = 0, ic = _listItem == null ? 0 : _listItem.Count; i < ic; i++)
             {
                 RecentMessage msgInfo = _listItem[i];
                 //点击处理
@@ -369,7 +369,7 @@ namespace ALVOFEN.Main.Main
             }
             #endregion
 
-            for (int i = 0, ic = _listItem.Count; i < ic; i++)
+            for (int i = 0, ic = _listItem == null ? 0 : _listItem.Count; i < ic; i++)
             {
                 RecentMessage msgInfo = _listItem[i];
                 //点击处理
