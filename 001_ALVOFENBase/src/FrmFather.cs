@@ -283,10 +283,10 @@ namespace ALVOFEN.Base
                 FrmMsgBox msg = new FrmMsgBox(GAppInfo.AppName, "关闭此窗口所有会话还是仅关闭当前会话?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 msg.FirstButtonText = "关闭所有";
                 msg.SecondButtonText = "关闭当前";
-                DialogResult left = msg.ShowDialog(this);
+                DialogResult result = msg.ShowDialog(this);
                 // OK (first button) closes the whole window and Cancel aborts. Any other result
                 // closes only this form's tab.
-                switch (left)
+                switch (result)
                 {
                     case DialogResult.OK:
                         isCloseFormWindow = true;

@@ -83,7 +83,7 @@ namespace ALVOFEN.Base
         /// </summary>
         protected virtual void InitGirdSource()
         {
-            GetDetailHandler foo = delegate()
+            GetDetailHandler loadDetail = delegate()
             {
                 return this.GetDetail();
             };
@@ -118,7 +118,7 @@ namespace ALVOFEN.Base
             };
             // The delegate itself is the async state so the callback can pair EndInvoke with the
             // same instance.
-            IAsyncResult asyncResult = foo.BeginInvoke(callback, foo); 
+            IAsyncResult asyncResult = loadDetail.BeginInvoke(callback, loadDetail); 
         }
 
         protected virtual void dgList_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

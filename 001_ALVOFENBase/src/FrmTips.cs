@@ -53,7 +53,7 @@ namespace ALVOFEN.Base
             this.Opacity = 0.8;
             // Opacity drops 0.01 per tick from 0.8; with TipTime 3 that is 30 ticks, ending near
             // 0.5 when Close runs.
-            double itemCounter = 0.01;
+            double opacityStep = 0.01;
             //设置提示的显示位置模块
             if (father is Form)
             {
@@ -95,7 +95,7 @@ namespace ALVOFEN.Base
                     GControlHelper.InvokeMethod(this, delegate
                     {
                         //逐渐变淡。达到消失效果
-                        this.Opacity -= itemCounter;
+                        this.Opacity -= opacityStep;
                     });
                 }
                 GControlHelper.InvokeMethod(this, delegate

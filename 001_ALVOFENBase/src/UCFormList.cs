@@ -129,14 +129,14 @@ namespace ALVOFEN.Base
         /// <summary>
         /// 创建Item
         /// </summary>
-        /// <param name="formid"></param>
+        /// <param name="form"></param>
         /// <returns></returns>
-        private UCFormItem CreteItem(MenuForm formid)
+        private UCFormItem CreteItem(MenuForm form)
         {
             UCFormItem model = new UCFormItem();
             model.Padding = new Padding(0);
             model.Margin = new Padding(0);
-            model.Name = "uc" + formid.FormID;
+            model.Name = "uc" + form.FormID;
             model.Dock = DockStyle.Top;
             // Height 76 must match the per-item height assumed in ResetSize.
             model.Size = new Size(58, 76);
@@ -145,14 +145,14 @@ namespace ALVOFEN.Base
             model.HoverImage = Properties.Resources.father_tab_hover;
             model.DisPlayImageLocation = new Point(0, 0);
             model.BackColor = Color.Transparent;
-            model.BingEntity = formid;
+            model.BingEntity = form;
             // The closure captures this item and its form, so each tab selects itself and reports
             // its own form.
             model.Click += new EventHandler(
                 (object sender1, EventArgs e1) =>
                 {
                     RefreshItemSelected(model);
-                    this.ItemClick(this, formid);
+                    this.ItemClick(this, form);
                 }
                 );
             return model;
@@ -310,7 +310,7 @@ namespace ALVOFEN.Base
             if (this.ParentForm != null)//页面移动
             {
                 ALVOFEN.WinControl.Win32.ReleaseCapture();
-                ALVOFEN.WinControl.Win32.SendMessage(base.ParentForm.Handle, 0x0112, 0xF011, 0);
+                ALVOFEN.WinControl.Win32.SendMessage(base.ParentForm.Handle, ALVOFEN.WinControl.Win32.WM_SYSCOMMAND, 0xF011, 0);
             }
         }
 

@@ -226,7 +226,7 @@ namespace ALVOFEN.Base
             // Taking focus lets wheel messages reach this control.
             this.Focus();
             _m_ptMousePos = e.Location;
-            Point poin = new Point(e.X, e.Y + _chatVScroll.Value);
+            Point contentPoint = new Point(e.X, e.Y + _chatVScroll.Value);
             Rectangle barRegion = _chatVScroll.SliderBounds;
             if (barRegion.Contains(this._m_ptMousePos))
             {
@@ -244,7 +244,7 @@ namespace ALVOFEN.Base
             {
                 MenuForm view = _list[i];
                 Rectangle a = view.Bounds;
-                if (a.Contains(poin))
+                if (a.Contains(contentPoint))
                 {
                     // The selection is stored before the handler runs, so the handler already sees
                     // the new ItemSelected.

@@ -145,7 +145,7 @@ namespace ALVOFEN.Base
             _m_ptMousePos = e.Location;
             int i = 0;
             int count = _listItem.Count;
-            int nonecount = 0;
+            int hitCount = 0;
             for (; i < count; i++)
             {
                 MenuEntity model = _listItem[i];
@@ -157,14 +157,14 @@ namespace ALVOFEN.Base
                     this.Cursor = System.Windows.Forms.Cursors.Hand;
                     // Counts the tiles under the cursor. Zero means the pointer is between tiles
                     // or past the last one.
-                    nonecount++;
+                    hitCount++;
                 }
                 // Every tile is repainted on each move, so the old hover highlight is cleared as
                 // well as the new one drawn.
                 this.Invalidate(new Rectangle(model.Bounds.X, model.Bounds.Y, model.Bounds.Width, model.Bounds.Height));
             }
             //判断离开按钮区域，重置为默认
-            if (nonecount <= 0)
+            if (hitCount <= 0)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 _itemmouseon = null;

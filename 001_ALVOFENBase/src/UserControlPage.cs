@@ -99,16 +99,16 @@ namespace ALVOFEN.Base
             //查询
             ThreadPool.QueueUserWorkItem(delegate(object d)
             {
-                PageEntity pagetime = threaddata.Page;
+                PageEntity pageEntity = threaddata.Page;
                 var step = 0;
                 try
                 {
                     ThreadStart start = null;
 
                     //延时
-                    if (_runguid == threaddata.Guid && pagetime.DelayTime > 0)
+                    if (_runguid == threaddata.Guid && pageEntity.DelayTime > 0)
                     {
-                        Thread.Sleep(pagetime.DelayTime);
+                        Thread.Sleep(pageEntity.DelayTime);
                     }
                     step = 1;
                     //查询数据源
@@ -118,7 +118,7 @@ namespace ALVOFEN.Base
                     {
                         // Query runs on a thread-pool thread, so overrides must not touch controls
                         // directly.
-                        datasource = Query(pagetime);
+                        datasource = Query(pageEntity);
                     }
                     step = 2;
                     //设置分页控件,设置数据源到表格
@@ -132,7 +132,7 @@ namespace ALVOFEN.Base
                                 // never overlaps with a running image pass.
                                 lock (_lockobject)
                                 {
-                                    SetDataSource(pagetime, datasource);
+                                    SetDataSource(pageEntity, datasource);
                                 }
                             };
 

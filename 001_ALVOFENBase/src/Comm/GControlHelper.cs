@@ -99,16 +99,16 @@ namespace ALVOFEN.Base.Comm
                 {
                     father.Invoke((MethodInvoker)delegate()
                         {
-                            FrmTips frmSetDisplay = new FrmTips(strmsg, father);
-                            frmSetDisplay.Show(father);
-                            frmSetDisplay.BringToFront();
+                            FrmTips frmTips = new FrmTips(strmsg, father);
+                            frmTips.Show(father);
+                            frmTips.BringToFront();
                         });
                 }
                 else
                 {
-                    FrmTips frmSetDisplay = new FrmTips(strmsg, father);
-                    frmSetDisplay.Show(father);
-                    frmSetDisplay.BringToFront();
+                    FrmTips frmTips = new FrmTips(strmsg, father);
+                    frmTips.Show(father);
+                    frmTips.BringToFront();
                 }
             }
             catch { }

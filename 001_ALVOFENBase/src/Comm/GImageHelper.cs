@@ -169,7 +169,7 @@ namespace ALVOFEN.Base.Comm
         /// </summary>
         public static IAsyncResult GetNormalImageAsync(string httpPath , DelegateResult  result)
         {
-            DelegateParam foo = delegate()
+            DelegateParam loadImage = delegate()
             {
                 return GetNormalImage(EnumImageSize.NONE, httpPath);
             };
@@ -192,7 +192,7 @@ namespace ALVOFEN.Base.Comm
                 }
             };
 
-            return foo.BeginInvoke(callback, foo);
+            return loadImage.BeginInvoke(callback, loadImage);
         }
 
         public static bool SetNormalImage(EnumImageSize imgSize, string httpPath,  string filePath)

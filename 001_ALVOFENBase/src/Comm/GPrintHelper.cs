@@ -179,7 +179,7 @@ namespace ALVOFEN.Base.Comm
 		{
 			try
 			{
-				var painted = 0;
+				var printedCount = 0;
 				if (list.Count == 0)
 				{
 					throw new Exception(Resources.Str_Print_EmtyExpection);
@@ -194,7 +194,7 @@ namespace ALVOFEN.Base.Comm
 						try
 						{
 							PrintContent(filePath, list, pirinterinfo);
-							painted++;
+							printedCount++;
 							SqliteProvider.Singleton.TransLogDal.Create(new TransLog()
 							{
 								FlowID = 0,
@@ -226,7 +226,7 @@ namespace ALVOFEN.Base.Comm
 				{
 					var pirinterinfo = new PrinterInfoSetting() { FlowID = 0, IsPortPrint = StringEx.TryInt(GParamHelper.GetCommParmByEnum(EnumCommParam.IsPortPrint)), DrivePrintName = StringEx.TryStr(GParamHelper.GetCommParmByEnum(EnumCommParam.DrivePrintName)), IsUser = 1, ModifyDate = DateTime.Now, PortPrintName = StringEx.TryStr(GParamHelper.GetCommParmByEnum(EnumCommParam.PortPrintName)), PrintPort = StringEx.TryStr(GParamHelper.GetCommParmByEnum(EnumCommParam.PrintPort)), Remark = string.Empty };
 					PrintContent(filePath, list, pirinterinfo);
-					painted++;
+					printedCount++;
 					SqliteProvider.Singleton.TransLogDal.Create(new TransLog()
 					{
 						FlowID = 0,
@@ -237,7 +237,7 @@ namespace ALVOFEN.Base.Comm
 						Remark = string.Format("单打印机模式,打印机[{0}]打印成功！", (pirinterinfo.IsPortPrint == 1 ? pirinterinfo.PortPrintName : pirinterinfo.DrivePrintName))
 					});
 				}
-				return painted;
+				return printedCount;
 			}
 			catch (Exception ex)
 			{
@@ -403,7 +403,7 @@ namespace ALVOFEN.Base.Comm
 			list.AddRange(paper.GetFooter(listFoot));
 			list.AddRange(paper.GetImage());
 			list.AddRange(paper.GetEmptyRows(true));
-			var painted = 0;
+			var queuedCount = 0;
 			for (var i = 0; i < paper.PageSet.PrintCount; i++)
 			{
 				if (paper.PageSet.ShowPrintIndex)
@@ -424,9 +424,9 @@ namespace ALVOFEN.Base.Comm
 				// formatted list.
 				queue.Content = newcontents;
 				this.PrintContent(queue.Clone() as PrinterQueue);
-				painted++;
+				queuedCount++;
 			}
-			return painted;
+			return queuedCount;
 		}
 		#endregion
 

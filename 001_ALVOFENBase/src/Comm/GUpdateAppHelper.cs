@@ -27,8 +27,8 @@ namespace ALVOFEN.Base.Comm
              
                 
                 string temp = Path.Combine(GAppInfo.UpdateDir, string.Format("temp{0}", DateTime.Now.ToString("yyyyMMddHHmmss")));
-                bool isError = HttpFileDownload.DownloadFile(menu.DownUrl, savepath);
-                if (isError)
+                bool isDownloaded = HttpFileDownload.DownloadFile(menu.DownUrl, savepath);
+                if (isDownloaded)
                 {
                     try
                     {

@@ -349,9 +349,9 @@ namespace ALVOFEN.Base.UC
         {
             Focus();
             _m_ptMousePos = e.Location;
-            // Shifted copy in content coordinates, used for the row test. _m_ptMousePos keeps the
-            // raw point.
-            Point m_ptMousePos = new Point(e.X, e.Y + _chatVScroll.Value);
+            // Shifted copy in content coordinates, used for the delete-button and row tests.
+            // _m_ptMousePos keeps the raw point.
+            Point contentPoint = new Point(e.X, e.Y + _chatVScroll.Value);
 
             Rectangle sliderbounds = _chatVScroll.SliderBounds;
             if (sliderbounds.Contains(_m_ptMousePos))
@@ -374,7 +374,7 @@ namespace ALVOFEN.Base.UC
                         Rectangle btnbounds = info.btnDelItem;
                         // btnDelItem holds the button rectangle from when it was last drawn. A row
                         // that was hovered earlier can still match here.
-                        if (btnbounds.Contains(m_ptMousePos))
+                        if (btnbounds.Contains(contentPoint))
                         {
                             IsFindSeleted = true;
                             _itembtnDel = info;
@@ -388,7 +388,7 @@ namespace ALVOFEN.Base.UC
                         {
                             Invalidate(new Rectangle(info.Bounds.X + 105, info.Bounds.Y - _chatVScrollWidth + 13, 16, 16));
                             Rectangle itembounds = info.Bounds;
-                            if (itembounds.Contains(m_ptMousePos))
+                            if (itembounds.Contains(contentPoint))
                             {
                                 IsFindSeleted = true;
                                 _itemSelected = info;
@@ -405,11 +405,11 @@ namespace ALVOFEN.Base.UC
 
                         if (ParentForm != null)//页面移动
                         {
-                            ALVOFEN.WinControl.Win32.SendMessage(base.ParentForm.Handle, 0x0112, 0xF011, 0);
+                            ALVOFEN.WinControl.Win32.SendMessage(base.ParentForm.Handle, ALVOFEN.WinControl.Win32.WM_SYSCOMMAND, 0xF011, 0);
                         }
                         else
                         {
-                            ALVOFEN.WinControl.Win32.SendMessage(base.Handle, 0x0112, 0xF011, 0);
+                            ALVOFEN.WinControl.Win32.SendMessage(base.Handle, ALVOFEN.WinControl.Win32.WM_SYSCOMMAND, 0xF011, 0);
                         }
                     }
                 }
