@@ -677,7 +677,7 @@ namespace ALVOFEN.Base
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "Excel文件|*.xls";//这里可以继续添加要导出的文件类型
             // Defaults the file name to the current time, from year down to second, as 14 digits.
-            dialog.FileName = string.Format("{0}.xls", DateTime.Now.ToString("yyyyMMddHHmmss").ToString());
+            dialog.FileName = string.Format("{0}.xls", DateTime.Now.ToString("yyyyMMddHHmmss"));
             if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return;

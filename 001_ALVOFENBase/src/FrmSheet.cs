@@ -118,7 +118,7 @@ namespace ALVOFEN.Base
             };
             // The delegate itself is the async state so the callback can pair EndInvoke with the
             // same instance.
-            IAsyncResult asyncResult = loadDetail.BeginInvoke(callback, loadDetail); 
+            loadDetail.BeginInvoke(callback, loadDetail);
         }
 
         protected virtual void dgList_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -197,8 +197,7 @@ namespace ALVOFEN.Base
             for (int i = 0, len = _list.Count; i < len; i++)
             {
                 MenuForm view = _list[i];
-                Rectangle a = view.Bounds;
-                if (a.Contains(this._m_ptMousePos))
+                if (view.Bounds.Contains(this._m_ptMousePos))
                 {
                     _itemmouseon = view;
                     this.Cursor = Cursors.Hand;
@@ -243,8 +242,7 @@ namespace ALVOFEN.Base
             for (int i = 0, len = _list.Count; i < len; i++)
             {
                 MenuForm view = _list[i];
-                Rectangle a = view.Bounds;
-                if (a.Contains(contentPoint))
+                if (view.Bounds.Contains(contentPoint))
                 {
                     // The selection is stored before the handler runs, so the handler already sees
                     // the new ItemSelected.
@@ -336,8 +334,7 @@ namespace ALVOFEN.Base
                 }
             }
             _list.Remove(model);
-            MenuForm frm = _list.Count > 0 ? _list[0] : null;
-            _itemSelected = frm;
+            _itemSelected = _list.Count > 0 ? _list[0] : null;
             this.Invalidate();
         }
 

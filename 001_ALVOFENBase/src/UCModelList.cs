@@ -88,8 +88,6 @@ namespace ALVOFEN.Base
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
-            int iStrWid = this.Width;
-
             Rectangle rectItem = new Rectangle(0, 0, 78, 72);
 
             using (SolidBrush brush = new SolidBrush(Color.Red))

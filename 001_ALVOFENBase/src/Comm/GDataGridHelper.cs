@@ -205,7 +205,6 @@ namespace ALVOFEN.Base.Comm
                 // HeaderText now reads empty, since it is the header cell's value.
                 dc.HeaderCell.Value = string.Empty;
 
-                var header = myHeader;
                 if (myEvent == null)
                     myEvent = delegate(object sender1, DataGridViewCheckboxHeaderEvenArgs e1)
                     {
@@ -221,7 +220,7 @@ namespace ALVOFEN.Base.Comm
                         }
                     };
 
-                header.OnCheckBoxClicked += myEvent;
+                myHeader.OnCheckBoxClicked += myEvent;
             }
         }
 

@@ -52,12 +52,11 @@ namespace ALVOFEN.Base.Comm
                 // Any earlier registration for this key type is dropped first, so each key type
                 // keeps at most one active hotkey.
                 RemoveHotKey(keytype);
-                string ATOM_HOT_KEY = keytype;
                 string m_hotKeyName;
                 int m_hotKeyAtom = 0;
                 // The timestamp suffix makes the atom name unique per call, so re-registering
                 // yields a new atom id. The "mm" in the format is minutes, not month.
-                m_hotKeyName = ATOM_HOT_KEY + DateTime.Now.ToString("yyyy-mm-dd hh:mm:ss:fff");
+                m_hotKeyName = keytype + DateTime.Now.ToString("yyyy-mm-dd hh:mm:ss:fff");
                 m_hotKeyAtom = GlobalAddAtom(ref m_hotKeyName);
                 lock (_lockobj)
                 {

@@ -62,8 +62,7 @@ namespace ALVOFEN.Base.Comm
 
             // The response body, decoded with the system default code page, is taken as the
             // uploaded picture's address.
-            string netadress = Encoding.Default.GetString(responseArray);
-            return netadress;
+            return Encoding.Default.GetString(responseArray);
         }
 
         public static string GetPath(EnumImageSize size, string sourcepath)

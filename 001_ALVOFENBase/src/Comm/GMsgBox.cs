@@ -266,8 +266,7 @@ namespace ALVOFEN.Base.Comm
 				}));
 				return flag;
 			}
-			bool result= GMsgBox.ShowYesNo(text, father);
-			return result;
+			return GMsgBox.ShowYesNo(text, father);
 		}
 
 		public static DialogResult ShowYesNoCancel(Control father,string text)

@@ -381,9 +381,7 @@ namespace ALVOFEN.Base.Comm
 
 		public PaperPrint GetPaper(PaperContent content)
 		{
-			var printSet = GetSet();
-			var paper = new PaperPrint(printSet, content);
-			return paper;
+			return new PaperPrint(GetSet(), content);
 		}
 
 		/// <summary>
@@ -419,10 +417,9 @@ namespace ALVOFEN.Base.Comm
 						list[0] = new PrintString(string.Format(Resources.Str_Print_SortID, i + 1), paper.PageSet.TotalLen, TextAlignEx.Right);
 					}
 				}
-				var newcontents = paper.Format(list);
 				// Content is replaced before each clone, so every queued copy keeps its own
 				// formatted list.
-				queue.Content = newcontents;
+				queue.Content = paper.Format(list);
 				this.PrintContent(queue.Clone() as PrinterQueue);
 				queuedCount++;
 			}

@@ -227,15 +227,12 @@ namespace ALVOFEN.Base.Comm
             ALVOFEN.Base.Entity.ProgramMenu menu = null;
             try
             {
-                int random = new Random().Next();
-                var rand = random.ToString();
-                var timestamp = SignatureUtil.ConvertDateTimeInt(DateTime.Now);
-                string timestamp2 = timestamp.ToString();
-                string signature = EncryptToMD5.Encrypt(string.Format("{0},{1},{2}", token, timestamp2.ToString(), rand).ToLower());
+                var rand = new Random().Next().ToString();
+                string timestamp = SignatureUtil.ConvertDateTimeInt(DateTime.Now).ToString();
+                string signature = EncryptToMD5.Encrypt(string.Format("{0},{1},{2}", token, timestamp, rand).ToLower());
 
-                string _rep = UrlUtil.HttpDataToUrl(string.Format(string.Format("{0}System/GetVersionInfo?SoftID={1}&Signature={2}&Timestamp={3}&Rand={4}", url, softid, signature, timestamp2, rand)));
-                string _r = XmlUtil.GetValueByXml(_rep, "/root/error");
-                if (_r == "1")
+                string _rep = UrlUtil.HttpDataToUrl(string.Format(string.Format("{0}System/GetVersionInfo?SoftID={1}&Signature={2}&Timestamp={3}&Rand={4}", url, softid, signature, timestamp, rand)));
+                if (XmlUtil.GetValueByXml(_rep, "/root/error") == "1")
                 {
 
                     menu = new ALVOFEN.Base.Entity.ProgramMenu();

@@ -69,7 +69,7 @@ namespace ALVOFEN.Base.SqliteDal
                     new SQLiteParameter("@PrintNum",DbType.Int32,4),
 					new SQLiteParameter("@ModifyDate",DbType.DateTime)};
             parameters[0].Value = StringEx.TryStr(entity.SheetNo);
-            parameters[1].Value = StringEx.TryInt(entity.PrintNum);
+            parameters[1].Value = entity.PrintNum;
             parameters[2].Value = entity.ModifyDate;
             return parameters;
         }

@@ -77,7 +77,7 @@ namespace ALVOFEN.Base.SqliteDal
             parameters[3].Value = entity.PortPrintName.TryStr();
             parameters[4].Value = entity.PrintPort.TryStr();
             parameters[5].Value = entity.Remark.TryStr();
-            parameters[6].Value = entity.ModifyDate.TryDateTime();
+            parameters[6].Value = entity.ModifyDate;
             return parameters;
         }
         [Description("获取实体")]

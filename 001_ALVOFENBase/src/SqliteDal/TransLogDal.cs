@@ -86,7 +86,7 @@ namespace ALVOFEN.Base.SqliteDal
 					};
             parameters[0].Value = entity.TypeName.TryStr();
             parameters[1].Value = entity.Remark.TryStr();
-            parameters[2].Value = entity.OperDate.TryDateTime();
+            parameters[2].Value = entity.OperDate;
             parameters[3].Value = entity.IsSuccess;
             parameters[4].Value = entity.GroupNo;
             return parameters;

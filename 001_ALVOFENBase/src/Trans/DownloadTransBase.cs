@@ -26,7 +26,7 @@ namespace ALVOFEN.Base.Trans
 
                 // A missing node or attribute throws to the caller, and the reader is closed by
                 // the finally block either way.
-                return ((System.Xml.XmlAttribute)objNode.Attributes[attributes]).Value.ToString();
+                return objNode.Attributes[attributes].Value;
 
             }
             catch { throw; }

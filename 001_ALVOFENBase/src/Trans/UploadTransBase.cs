@@ -35,7 +35,7 @@ namespace ALVOFEN.Base.Trans
                 //加载节
                 objDoc.Load(objReader);
                 System.Xml.XmlNode objNode = objDoc.SelectSingleNode(xpath);
-                return ((System.Xml.XmlAttribute)objNode.Attributes[attributes]).Value.ToString();
+                return objNode.Attributes[attributes].Value;
             }
             catch { throw; }
             finally
