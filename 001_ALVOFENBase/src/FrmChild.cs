@@ -371,7 +371,7 @@ namespace ALVOFEN.Base
         #region 方法
 
         /// <summary>
-        /// 委托调用创建第二个线程
+        /// 在界面线程上同步执行委托
         /// </summary>
         /// <param name="invokeMethod"></param>
         public void InvokeMethod(ThreadStart invokeMethod)

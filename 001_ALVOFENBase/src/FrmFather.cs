@@ -466,7 +466,7 @@ namespace ALVOFEN.Base
 
         #region 辅助方法
         /// <summary>
-        /// 异步方式运行方法
+        /// 在界面线程上同步执行委托
         /// </summary>
         /// <param name="invokeMethod"></param>
         public void InvokeMethod(ThreadStart invokeMethod)

@@ -98,7 +98,7 @@ namespace ALVOFEN.Base.Comm
         }
 
         /// <summary>
-        /// 显示成功结果
+        /// 关闭消息提示层
         /// </summary>
         /// <param name="father"></param>
         public static void ShowMessageEnd(Control father)

@@ -10,7 +10,7 @@ using ALVOFEN.DBUtility;
 namespace ALVOFEN.Base.SqliteDal
 {
     /// <summary>
-    /// 消息绑定类
+    /// 枚举组数据访问类
     /// </summary>
     public class EnumsDataDal : RepositoryBase
     {
@@ -87,7 +87,7 @@ namespace ALVOFEN.Base.SqliteDal
         }
 
         /// <summary>
-        /// 获取消息实体
+        /// 获取枚举数据实体
         /// </summary>
         public EnumsData GetEntity(DataRow row)
         {

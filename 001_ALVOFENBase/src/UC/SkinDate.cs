@@ -57,7 +57,7 @@ namespace ALVOFEN.Base.UC
         {
             get
             {
-                return this.DataTimeControl.ValueToBegin;
+                return this.DateTimeControl.ValueToBegin;
             }
         }
         [Category("自定义"), Description("日期 结束（23:59:59）")]
@@ -65,7 +65,7 @@ namespace ALVOFEN.Base.UC
         {
             get
             {
-                return this.DataTimeControl.ValueToEnd;
+                return this.DateTimeControl.ValueToEnd;
             }
         }
         [Description("控件长度"), Category("自定义")]
@@ -124,7 +124,7 @@ namespace ALVOFEN.Base.UC
                 base.Invalidate();
             }
         }
-        protected DateTimePickerEx DataTimeControl
+        protected DateTimePickerEx DateTimeControl
         {
             get
             {
@@ -139,11 +139,11 @@ namespace ALVOFEN.Base.UC
         {
             add
             {
-                this.DataTimeControl.ValueChanged += value;
+                this.DateTimeControl.ValueChanged += value;
             }
             remove
             {
-                this.DataTimeControl.ValueChanged -= value;
+                this.DateTimeControl.ValueChanged -= value;
             }
         }
         public SkinDate()
