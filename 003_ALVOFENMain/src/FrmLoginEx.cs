@@ -47,7 +47,7 @@ namespace ALVOFEN.Main
 
             InitDataManage.Singleton.ReportMessage = ReportMessage;
             InitDataManage.Singleton.RegeditStore = RegeditStore;
-            InitDataManage.Singleton.ReportPugins = ReportPugins;
+            InitDataManage.Singleton.ReportProgress = ReportProgress;
             InitDataManage.Singleton.ReportResult = ReportResult;
         }
 
@@ -413,7 +413,7 @@ namespace ALVOFEN.Main
             return result;
         }
 
-        private void ReportPugins(string strMsg)
+        private void ReportProgress(string strMsg)
         {
             InvokeMethod(delegate
             {

@@ -399,7 +399,7 @@ namespace ALVOFEN.Main
             this.SysBottomSize = new System.Drawing.Size(24, 30);
             this.SysBottomVisibale = true;
             this.Text = "点店通";
-            this.SysBottomClick += new ALVOFEN.WinControl.BaseForm.FrmBase.SysBottomEventHandler(this.FrmMain_SysBottomClick);
+            this.SysBottomClick += new ALVOFEN.WinControl.BaseForm.FrmBase.SysBottomEventHandler(this.FrmMainQQ_SysBottomClick);
             this.tabMain.ResumeLayout(false);
             this.tpChat.ResumeLayout(false);
             this.topFuncToolStrip.ResumeLayout(false);

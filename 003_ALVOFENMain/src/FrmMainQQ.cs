@@ -397,7 +397,7 @@ namespace ALVOFEN.Main
         /// <summary>
         /// 切换肤色
         /// </summary>
-        void FrmMain_SysBottomClick(object sender)
+        void FrmMainQQ_SysBottomClick(object sender)
         {
             GWinform.Singleton.OpenWinform(typeof(FrmSelectImage), "ALVOFEN.Main.exe");
         }

@@ -97,13 +97,13 @@ namespace ALVOFEN.Main
 
         private void btnSeletImage_Click(object sender, EventArgs e)
         {
-            OpenFileDialog oflgos = new OpenFileDialog();
-            oflgos.Multiselect = false;
-            oflgos.Filter = "图片文件|*.jpg|所有文件|*.*";
-            oflgos.FilterIndex = 1;
-            if (oflgos.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Multiselect = false;
+            openFileDialog.Filter = "图片文件|*.jpg|所有文件|*.*";
+            openFileDialog.FilterIndex = 1;
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                ImageHelper.SetBackOther(oflgos.FileName);
+                ImageHelper.SetBackOther(openFileDialog.FileName);
                 // A custom file is always applied under the fixed name "bg_other.jpg". No tile
                 // carries that tag, so every tile is deselected.
                 SetBackImage("bg_other.jpg");

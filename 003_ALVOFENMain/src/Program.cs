@@ -31,7 +31,7 @@ namespace ALVOFEN.Main
         static void Main()
         {
             bool createdNew = false;
-            bool createdNew1 = false;
+            bool createdNewEvent = false;
             // The mutex is named and owned at creation. createdNew is false whenever any process
             // still holds a handle to it. That includes an old process that has released it but
             // not yet exited.
@@ -39,8 +39,8 @@ namespace ALVOFEN.Main
             _isRelease = false;
             // If the event already exists, another instance created it. Setting it signals that
             // instance. Auto-reset lets one waiter through per Set.
-            ProgramStarted = new EventWaitHandle(false, EventResetMode.AutoReset, "YHMainStartEvent", out createdNew1);
-            if (!createdNew1)
+            ProgramStarted = new EventWaitHandle(false, EventResetMode.AutoReset, "YHMainStartEvent", out createdNewEvent);
+            if (!createdNewEvent)
             {
                 ProgramStarted.Set();
             }

@@ -57,20 +57,20 @@ namespace ALVOFEN.Main
             return listProgramMenu;
         }
 
-        public static void SaveProgramPluginList(List<ProgramMenu> listUser)
+        public static void SaveProgramPluginList(List<ProgramMenu> listProgramMenu)
         {
             try
             {
                 // The "Add" entry is removed from the caller's list itself, so it is never written
                 // to the file. Only the first match is removed.
-                ProgramMenu addMenu = listUser.Find(m => m.SoftID == "0000000000");
+                ProgramMenu addMenu = listProgramMenu.Find(m => m.SoftID == "0000000000");
                 if (addMenu != null)
                 {
-                    listUser.Remove(addMenu);
+                    listProgramMenu.Remove(addMenu);
                 }
 
                 string file = Path.Combine(GAppInfo.UserDir, "ProgramPlugin.dt");
-                DataSet ds = DataSetT.ToDataSet<ProgramMenu>(listUser);
+                DataSet ds = DataSetT.ToDataSet<ProgramMenu>(listProgramMenu);
                 DataTableToXml.SerializerDataTable(ds.Tables[0], file);
             }
             catch

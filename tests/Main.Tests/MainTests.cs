@@ -42,7 +42,7 @@ public class MainTests : IClassFixture<Web.Tests.WebServerFixture>
     {
         bool result = false;
         InitDataManage.Singleton.ReportMessage = messages.Add;
-        InitDataManage.Singleton.ReportPugins = s => { };
+        InitDataManage.Singleton.ReportProgress = s => { };
         InitDataManage.Singleton.RegeditStore = regedit ?? (() => false);
         InitDataManage.Singleton.ReportResult = r => result = r;
         InitDataManage.Singleton.ThreadLogin(new LoginEntity() { LoginName = name, PWD = pwd, KeepPwd = false, AutoLogin = false });

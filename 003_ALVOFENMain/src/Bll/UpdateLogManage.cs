@@ -224,10 +224,10 @@ namespace ALVOFEN.Main.Bll
             }
             return reult.Entity;
         }
-        private bool SetParm( ParamEnum.Param paramenum, string result)
+        private bool SetParm( ParamEnum.Param paramenum, string value)
         {
             // A null value throws NullReferenceException at ToString before any call is made.
-            SuccessReult<bool> reult = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), result.ToString());
+            SuccessReult<bool> reult = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value.ToString());
             if (!reult.IsSuccess)
             {
                 return false;

@@ -23,7 +23,7 @@ namespace ALVOFEN.Main.Main
 
         private UCDisplay _TitlePanel;
         private UCMoreFuncList _Mainfunclist;//主功能
-        private UCMoreFuncList _Movefunclist;//更多功能
+        private UCMoreFuncList _Morefunclist;//更多功能
 
         private List<MianPluginsEntity> _listMain = new List<MianPluginsEntity>();
         private List<MianPluginsEntity> _listMore = new List<MianPluginsEntity>();
@@ -160,10 +160,10 @@ namespace ALVOFEN.Main.Main
                 }
             }
 
-            _Movefunclist = CreateMovefunclist();
-            _Movefunclist.InitDate(_listMore);
-            _Movefunclist.Dock = DockStyle.Fill;
-            _Main.TabPageFunc.Controls.Add(_Movefunclist);
+            _Morefunclist = CreateMorefunclist();
+            _Morefunclist.InitDate(_listMore);
+            _Morefunclist.Dock = DockStyle.Fill;
+            _Main.TabPageFunc.Controls.Add(_Morefunclist);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace ALVOFEN.Main.Main
         /// 创建更多功能列表
         /// </summary>
         /// <returns></returns>
-        private UCMoreFuncList CreateMovefunclist()
+        private UCMoreFuncList CreateMorefunclist()
         {
             UCMoreFuncList flowControl = new UCMoreFuncList();
             flowControl.IsAutoSize = false;

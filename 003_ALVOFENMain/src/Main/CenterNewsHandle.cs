@@ -13,7 +13,7 @@ namespace ALVOFEN.Main.Main
     public class CenterNewsHandle
     {
         private FrmMainQQ _Main;
-        private UCMessageListNew _ucMessageTest;
+        private UCMessageListNew _ucMessageList;
         private object _lockMainMsgobj = new object();
         public CenterNewsHandle(FrmMainQQ main)
         {
@@ -22,7 +22,7 @@ namespace ALVOFEN.Main.Main
         public void Init()
         {
             // The panel exists before the events are hooked, so refreshes never find it null.
-            _ucMessageTest = CreateNewsPanel();
+            _ucMessageList = CreateNewsPanel();
 
             RecentMessageProvider.Singleton.InitMessageEvent += delegate()
               {
@@ -40,11 +40,11 @@ namespace ALVOFEN.Main.Main
         /// </summary>
         private void RefreshCenterNews()
         {
-            _ucMessageTest.RunningID += 1;
-            int tempRunningId = _ucMessageTest.RunningID;
+            _ucMessageList.RunningID += 1;
+            int tempRunningId = _ucMessageList.RunningID;
             List<RecentMessage> listnews = RecentMessageProvider.Singleton.GetList();
             // A newer refresh began while the list was loading, so this older result is dropped.
-            if (tempRunningId != _ucMessageTest.RunningID)
+            if (tempRunningId != _ucMessageList.RunningID)
             {
                 return;
             }
@@ -52,12 +52,12 @@ namespace ALVOFEN.Main.Main
             {
                 lock (_lockMainMsgobj)
                 {
-                    _ucMessageTest.lockobject = true;
-                    _ucMessageTest.Init(listnews, tempRunningId);
+                    _ucMessageList.lockobject = true;
+                    _ucMessageList.Init(listnews, tempRunningId);
                     // The panel is added to the tab only once. Later refreshes reuse it.
-                    if (!_Main.TabPageNews.Controls.Contains(_ucMessageTest))
+                    if (!_Main.TabPageNews.Controls.Contains(_ucMessageList))
                     {
-                        _Main.TabPageNews.Controls.Add(_ucMessageTest);
+                        _Main.TabPageNews.Controls.Add(_ucMessageList);
                     }
                 }
             });
@@ -67,21 +67,21 @@ namespace ALVOFEN.Main.Main
 
         private UCMessageListNew CreateNewsPanel()
         {
-            UCMessageListNew ucMessageTest = new UCMessageListNew();
-            ucMessageTest.Dock = System.Windows.Forms.DockStyle.Fill;
-            ucMessageTest.Location = new System.Drawing.Point(0, 0);
-            ucMessageTest.Name = "ucMessageList";
-            ucMessageTest.Padding = new System.Windows.Forms.Padding(0);
-            ucMessageTest.Margin = new System.Windows.Forms.Padding(0);
+            UCMessageListNew ucMessageList = new UCMessageListNew();
+            ucMessageList.Dock = System.Windows.Forms.DockStyle.Fill;
+            ucMessageList.Location = new System.Drawing.Point(0, 0);
+            ucMessageList.Name = "ucMessageList";
+            ucMessageList.Padding = new System.Windows.Forms.Padding(0);
+            ucMessageList.Margin = new System.Windows.Forms.Padding(0);
 
             // Dock Fill resizes it to the tab, so this size is only the starting one.
-            ucMessageTest.Size = new System.Drawing.Size(272, 410);
-            ucMessageTest.TabIndex = 1;
-            ucMessageTest.MessageClickEvent += delegate(RecentMessage msg)
+            ucMessageList.Size = new System.Drawing.Size(272, 410);
+            ucMessageList.TabIndex = 1;
+            ucMessageList.MessageClickEvent += delegate(RecentMessage msg)
             {
                 NewsBoxProvider.Singleton.RemoveMessage(msg, true);
             };
-            return ucMessageTest;
+            return ucMessageList;
         }
     }
 }

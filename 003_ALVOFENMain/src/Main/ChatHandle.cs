@@ -272,12 +272,12 @@ namespace ALVOFEN.Main.Main
             };
 
             SkinContextMenuStripEx menu = new SkinContextMenuStripEx();
-            ToolStripMenuItem tsmOpenChatWindows = new ToolStripMenuItem();
+            ToolStripMenuItem tsmOpenMainFunc = new ToolStripMenuItem();
 
-            tsmOpenChatWindows.Name = "tsmitem1";
-            tsmOpenChatWindows.Size = new System.Drawing.Size(192, 22);
-            tsmOpenChatWindows.Text = "打开主功能";
-            tsmOpenChatWindows.Click += delegate(object sender1, EventArgs e1)
+            tsmOpenMainFunc.Name = "tsmitem1";
+            tsmOpenMainFunc.Size = new System.Drawing.Size(192, 22);
+            tsmOpenMainFunc.Text = "打开主功能";
+            tsmOpenMainFunc.Click += delegate(object sender1, EventArgs e1)
             {
                 // The menu acts on the selected contact and finds its plugin by PluginID. Nothing
                 // happens if no contact is selected, the data is not an OnlineUserInfo, or the
@@ -298,7 +298,7 @@ namespace ALVOFEN.Main.Main
                 }
             };
 
-            menu.Items.Add(tsmOpenChatWindows);
+            menu.Items.Add(tsmOpenMainFunc);
 
             ChatListItem item = ConvertToChatListItem(user);
             // This is set after conversion, so this menu replaces the ListMenu copied from the

@@ -118,16 +118,16 @@ namespace ALVOFEN.Main.Main
                     }
                 }
                 g.ResetTransform();
-                int HeightHalfItem = 0;
+                int extraRowHeight = 0;
                 if (IsAutoSize)
                 {
-                    HeightHalfItem = 76;
+                    extraRowHeight = 76;
                 }
                 // After a full last row, rectItem has already moved down to an empty row, so
                 // Bottom counts one extra row. With 6 items at 3 per row, Bottom is 230. In
                 // auto-size mode 76 is subtracted, giving 154, which equals the height
                 // OnSizeChanged sets for 2 rows.
-                _chatVScroll.VirtualHeight = rectItem.Bottom - HeightHalfItem;
+                _chatVScroll.VirtualHeight = rectItem.Bottom - extraRowHeight;
                 if (_chatVScroll.ShouldBeDraw)
                 {
                     _chatVScroll.ReDrawScroll(g);

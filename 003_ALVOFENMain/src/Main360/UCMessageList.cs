@@ -145,17 +145,17 @@ namespace ALVOFEN.Main.Main360
             _chatVScrollWidth = _chatVScroll.ShouldBeDraw ? _chatVScroll.RealWidth : 0;
             using (SolidBrush brush = new SolidBrush(Color.Red))
             {
-                int num = 1;
-                int num2 = _listItem.Count;
+                int index = 1;
+                int count = _listItem.Count;
                 int width = Width;
-                if (num2 * 55 > Height)
+                if (count * 55 > Height)
                 {
                     width -= _chatVScroll.RealWidth;
                 }
                 Rectangle rectItem = new Rectangle(0, 0, width, 40);
-                for (; num < num2 + 1; num++)
+                for (; index < count + 1; index++)
                 {
-                    RecentMessage info = _listItem[num - 1];
+                    RecentMessage info = _listItem[index - 1];
                     DrawItem(g, info, ref rectItem, brush);
                     // Bounds stay in content coordinates; the mouse handlers add the scroll value
                     // before testing them.
@@ -255,22 +255,22 @@ namespace ALVOFEN.Main.Main360
             }
             // Converts the pointer to content coordinates so it matches Bounds.
             _m_ptMousePos.Y += _chatVScroll.Value;
-            int num = 0;
+            int index = 0;
             int count = _listItem.Count;
-            int num3 = 0;
-            for (; num < count; num++)
+            int hoverCount = 0;
+            for (; index < count; index++)
             {
-                RecentMessage info = _listItem[num];
+                RecentMessage info = _listItem[index];
                 if (info.Bounds.Contains(_m_ptMousePos))
                 {
                     _itemmouseon = info;
                     Cursor = Cursors.Hand;
-                    num3++;
+                    hoverCount++;
                 }
                 // Every row is invalidated on each move, mapped back to screen coordinates.
                 Invalidate(new Rectangle(info.Bounds.X, info.Bounds.Y - _chatVScroll.Value, info.Bounds.Width, info.Bounds.Height));
             }
-            if (num3 <= 0)
+            if (hoverCount <= 0)
             {
                 Cursor = Cursors.Default;
                 _itemmouseon = null;
@@ -318,9 +318,9 @@ namespace ALVOFEN.Main.Main360
                 return;
             }
 
-            for (int num = 0, num2 = _listItem == null ? 0 : _listItem.Count; num < num2; num++)
+            for (int index = 0, count = _listItem == null ? 0 : _listItem.Count; index < count; index++)
             {
-                RecentMessage info = _listItem[num];
+                RecentMessage info = _listItem[index];
                 if (info.Bounds.Contains(point))
                 {
                     // Set without Invalidate; the selection shows once the row is repainted, for
@@ -354,9 +354,9 @@ namespace ALVOFEN.Main.Main360
                 return;
             }
 
-            for (int num = 0, num2 = _listItem == null ? 0 : _listItem.Count; num < num2; num++)
+            for (int index = 0, count = _listItem == null ? 0 : _listItem.Count; index < count; index++)
             {
-                RecentMessage info = _listItem[num];
+                RecentMessage info = _listItem[index];
                 if (info.Bounds.Contains(point))
                 {
                     // Only rows under the scrolled pointer raise the event.

@@ -232,7 +232,7 @@ namespace ALVOFEN.Main.MainComm
         /// </summary>
         private YHW.SkinContextMenuStrip CreateTupanMenu()
         {
-            YHW.SkinContextMenuStrip msss = new YHW.SkinContextMenuStrip();
+            YHW.SkinContextMenuStrip menu = new YHW.SkinContextMenuStrip();
             this.tsmTranPercent = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmTran100 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmTran95 = new System.Windows.Forms.ToolStripMenuItem();
@@ -246,36 +246,36 @@ namespace ALVOFEN.Main.MainComm
             this.tsmDisplay = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmExit = new System.Windows.Forms.ToolStripMenuItem();
 
-            msss.SuspendLayout();
+            menu.SuspendLayout();
 
-            msss.Arrow = System.Drawing.Color.DimGray;
-            msss.Back = System.Drawing.Color.White;
-            msss.BackRadius = 4;
-            msss.Base = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
-            msss.DropDownImageSeparator = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
-            msss.Fore = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
-            msss.HoverFore = System.Drawing.Color.White;
-            msss.ImageScalingSize = new System.Drawing.Size(11, 11);
-            msss.ItemAnamorphosis = false;
-            msss.ItemBorder = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
-            msss.ItemBorderShow = false;
-            msss.ItemHover = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
-            msss.ItemPressed = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
-            msss.ItemRadius = 2;
-            msss.ItemRadiusStyle = YHW.RoundStyle.None;
-            msss.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            menu.Arrow = System.Drawing.Color.DimGray;
+            menu.Back = System.Drawing.Color.White;
+            menu.BackRadius = 4;
+            menu.Base = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
+            menu.DropDownImageSeparator = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
+            menu.Fore = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
+            menu.HoverFore = System.Drawing.Color.White;
+            menu.ImageScalingSize = new System.Drawing.Size(11, 11);
+            menu.ItemAnamorphosis = false;
+            menu.ItemBorder = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
+            menu.ItemBorderShow = false;
+            menu.ItemHover = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
+            menu.ItemPressed = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(127)))), ((int)(((byte)(209)))));
+            menu.ItemRadius = 2;
+            menu.ItemRadiusStyle = YHW.RoundStyle.None;
+            menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmTranPercent,
             this.tsmTopMast,
             this.tsmDisplay,
             this.tsmExit});
-            msss.ItemSplitter = System.Drawing.Color.Silver;
-            msss.Name = "MenuState";
-            msss.RadiusStyle = YHW.RoundStyle.None;
-            msss.Size = new System.Drawing.Size(119, 92);
-            msss.TitleAnamorphosis = false;
-            msss.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
-            msss.TitleRadius = 4;
-            msss.TitleRadiusStyle = YHW.RoundStyle.None;
+            menu.ItemSplitter = System.Drawing.Color.Silver;
+            menu.Name = "MenuState";
+            menu.RadiusStyle = YHW.RoundStyle.None;
+            menu.Size = new System.Drawing.Size(119, 92);
+            menu.TitleAnamorphosis = false;
+            menu.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
+            menu.TitleRadius = 4;
+            menu.TitleRadiusStyle = YHW.RoundStyle.None;
             // 
             // tsmTranPercent
             // 
@@ -297,10 +297,10 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran100.Size = new System.Drawing.Size(106, 22);
             this.tsmTran100.Text = "不透明";
             // Tag holds the opacity as a number string, with "1" meaning opaque. All six items
-            // share tsmTran100_Click, which parses this Tag. InitTupan matches it against the
+            // share tsmTran_Click, which parses this Tag. InitTupan matches it against the
             // saved opacity.
             this.tsmTran100.Tag = "1";
-            this.tsmTran100.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran100.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTran95
             // 
@@ -308,7 +308,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran95.Size = new System.Drawing.Size(106, 22);
             this.tsmTran95.Tag = "0.95";
             this.tsmTran95.Text = "95%";
-            this.tsmTran95.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran95.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTran85
             // 
@@ -316,7 +316,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran85.Size = new System.Drawing.Size(106, 22);
             this.tsmTran85.Tag = "0.85";
             this.tsmTran85.Text = "85%";
-            this.tsmTran85.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran85.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTran75
             // 
@@ -324,7 +324,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran75.Size = new System.Drawing.Size(106, 22);
             this.tsmTran75.Tag = "0.75";
             this.tsmTran75.Text = "75%";
-            this.tsmTran75.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran75.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTran50
             // 
@@ -332,7 +332,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran50.Size = new System.Drawing.Size(106, 22);
             this.tsmTran50.Tag = "0.5";
             this.tsmTran50.Text = "50%";
-            this.tsmTran50.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran50.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTran25
             // 
@@ -340,7 +340,7 @@ namespace ALVOFEN.Main.MainComm
             this.tsmTran25.Size = new System.Drawing.Size(106, 22);
             this.tsmTran25.Tag = "0.25";
             this.tsmTran25.Text = "25%";
-            this.tsmTran25.Click += new System.EventHandler(this.tsmTran100_Click);
+            this.tsmTran25.Click += new System.EventHandler(this.tsmTran_Click);
             // 
             // tsmTopMast
             // 
@@ -379,9 +379,9 @@ namespace ALVOFEN.Main.MainComm
             this.tsmExit.Text = "退出";
             this.tsmExit.Click += new System.EventHandler(this.tsmExit_Click);
 
-            msss.ResumeLayout(false);
+            menu.ResumeLayout(false);
 
-            return msss;
+            return menu;
         }
 
         #endregion
@@ -423,14 +423,14 @@ namespace ALVOFEN.Main.MainComm
             this._niTupan.ContextMenuStrip = menu;
 
             // Tags and the saved value are compared as decimals, so "0.5" and "0.50" match.
-            decimal tram = YHU.StringEx.TryDec(YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.MainTranPer), 1);
+            decimal savedOpacity = YHU.StringEx.TryDec(YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.MainTranPer), 1);
             ToolStripMenuItem selMenu = null;
 
             // The drop-down must hold only ToolStripMenuItem entries, because a separator would
             // fail the cast in this loop.
             foreach (ToolStripMenuItem checkItem in this.tsmTranPercent.DropDownItems)
             {
-                if (YHU.StringEx.TryDec(checkItem.Tag) == YHU.StringEx.TryDec(tram))
+                if (YHU.StringEx.TryDec(checkItem.Tag) == YHU.StringEx.TryDec(savedOpacity))
                 {
                     selMenu = checkItem;
                     break;
@@ -470,7 +470,7 @@ namespace ALVOFEN.Main.MainComm
         /// Example: a Tag of "0.75" sets opacity 0.75 and saves "0.75". An unparsable Tag falls
         /// back to 1.
         /// </summary>
-        private void tsmTran100_Click(object sender, EventArgs e)
+        private void tsmTran_Click(object sender, EventArgs e)
         {
             // The sender must be a ToolStripMenuItem, otherwise tsm is null and tsm.Checked
             // throws.

@@ -164,14 +164,14 @@ namespace ALVOFEN.Main.MainEx
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
             using (SolidBrush brush = new SolidBrush(Color.Red))
             {
-                int num = 1;
+                int index = 1;
                 int count = _listItem.Count;
                 // For example, the third tab spans x 210 to 315, with its close area at 290 to
                 // 315.
                 Rectangle rectItem = new Rectangle(0, 0, 105, 25);
-                for (; num < count + 1; num++)
+                for (; index < count + 1; index++)
                 {
-                    BingData info = _listItem[num - 1];
+                    BingData info = _listItem[index - 1];
                     // Bounds are set before drawing because DrawItem draws the cross from
                     // CloseBounds and the mouse handlers test both.
                     info.Bounds = new Rectangle(rectItem.Location, rectItem.Size);
@@ -251,33 +251,33 @@ namespace ALVOFEN.Main.MainEx
 
         protected void DrawItemColse(Graphics g, BingData info, Rectangle colserect)
         {
-            Color linesect = Color.White;
-            Color linerect = Color.White;
+            Color crossColor = Color.White;
+            Color closeBackColor = Color.White;
             // Inset of the cross; in a 25-pixel square it runs from 8 to 17 on each axis.
-            int num = 8;
+            int inset = 8;
             if (info == _itemSelected)
             {
-                linesect = Color.FromArgb(250, 250, 250);
-                linerect = Color.FromArgb(85, 152, 229);
+                crossColor = Color.FromArgb(250, 250, 250);
+                closeBackColor = Color.FromArgb(85, 152, 229);
             }
             else if (info == _itemmouseon)
             {
-                linesect = Color.FromArgb(17, 17, 17);
-                linerect = Color.FromArgb(150, 85, 152, 229);
+                crossColor = Color.FromArgb(17, 17, 17);
+                closeBackColor = Color.FromArgb(150, 85, 152, 229);
             }
             else
             {
-                linesect = Color.FromArgb(108, 108, 108);
-                linerect = Color.FromArgb(208, 208, 208);
+                crossColor = Color.FromArgb(108, 108, 108);
+                closeBackColor = Color.FromArgb(208, 208, 208);
             }
-            using (SolidBrush back = new SolidBrush(linerect))
-            using (Pen pen = new Pen(linesect))
+            using (SolidBrush back = new SolidBrush(closeBackColor))
+            using (Pen pen = new Pen(crossColor))
             {
                 g.FillRectangle(back, colserect);
-                g.DrawLine(pen, new Point(colserect.X + num, colserect.Y + num),
-                           new Point(colserect.X + colserect.Width - num, colserect.Y + colserect.Height - num));
-                g.DrawLine(pen, new Point(colserect.X + colserect.Width - num, colserect.Y + num),
-                           new Point(colserect.X + num, colserect.Y + colserect.Height - num));
+                g.DrawLine(pen, new Point(colserect.X + inset, colserect.Y + inset),
+                           new Point(colserect.X + colserect.Width - inset, colserect.Y + colserect.Height - inset));
+                g.DrawLine(pen, new Point(colserect.X + colserect.Width - inset, colserect.Y + inset),
+                           new Point(colserect.X + inset, colserect.Y + colserect.Height - inset));
             }
         }
         #endregion
@@ -290,18 +290,18 @@ namespace ALVOFEN.Main.MainEx
                 return;
             }
             _m_ptMousePos = e.Location;
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int hoverCount = 0;
             // The hover is captured before the loop because the loop reassigns _itemmouseon.
             BingData item = _itemmouseon;
-            for (; num < _listItem.Count; num++)
+            for (; index < _listItem.Count; index++)
             {
-                BingData info = _listItem[num];
+                BingData info = _listItem[index];
                 if (info == item)
                 {
                     if (info.Bounds.Contains(_m_ptMousePos))
                     {
-                        num2++;
+                        hoverCount++;
                     }
                     else
                     {
@@ -317,7 +317,7 @@ namespace ALVOFEN.Main.MainEx
                     {
                         Cursor = Cursors.Hand;
                         _itemmouseon = info;
-                        num2++;
+                        hoverCount++;
                         Invalidate(info.Bounds);
                         // Reads "GroupText-Text" when a group is set, placed 5 pixels below the
                         // tab's right edge.
@@ -329,7 +329,7 @@ namespace ALVOFEN.Main.MainEx
                 }
             }
             // The pointer is on no tab: restore the cursor and repaint everything.
-            if (num2 <= 0)
+            if (hoverCount <= 0)
             {
                 Cursor = Cursors.Default;
                 _itemmouseon = null;
@@ -357,9 +357,9 @@ namespace ALVOFEN.Main.MainEx
             {
                 return;
             }
-            for (int num = 0, num2 = _listItem.Count; num < num2; num++)
+            for (int index = 0, count = _listItem.Count; index < count; index++)
             {
-                BingData info = _listItem[num];
+                BingData info = _listItem[index];
                 if (info.Bounds.Contains(point))
                 {
                     // A click on the close area raises the close event and returns, leaving the

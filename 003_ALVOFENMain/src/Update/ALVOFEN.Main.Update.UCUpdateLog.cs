@@ -259,7 +259,7 @@ namespace ALVOFEN.Main.Update
                         });
             // The new badge is placed 50 pixels in from the item's right edge, at the top of the
             // title bar.
-            if (info.IsShowRead)
+            if (info.IsShowNew)
                 g.DrawImage(Properties.Resources.update_new, new Point(info.Bounds.Right - 50, info.Bounds.Y));
             drawtxtY += 8;
             #region 新增
@@ -502,7 +502,7 @@ namespace ALVOFEN.Main.Update
             /// <summary>
             /// 是否显示新版本标记
             /// </summary>
-            public bool IsShowRead { get; set; }
+            public bool IsShowNew { get; set; }
             /// <summary>
             /// 子项区域
             /// </summary>
@@ -531,7 +531,7 @@ namespace ALVOFEN.Main.Update
                 FunctionAddText = string.Empty;
                 FunctionUpdateText = string.Empty;
                 BugModifyText = string.Empty;
-                IsShowRead = false;
+                IsShowNew = false;
                 Bounds = new Rectangle(0, 0, 0, 0);
             }
         }

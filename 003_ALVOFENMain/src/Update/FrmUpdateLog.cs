@@ -86,15 +86,15 @@ namespace ALVOFEN.Main.Update
                         chkCue.Checked = (selected == "1") ? false : true;
                         if (listItem.Count > 0)
                         {
-                            // Only the first entry gets the read marker; an empty list marks none.
-                            listItem[0].IsShowRead = true;
+                            // Only the first entry gets the new marker; an empty list marks none.
+                            listItem[0].IsShowNew = true;
                         }
                         ucUpdateLog.Init(listItem);
                     });
                 }
-                catch (Exception msg)
+                catch (Exception ex)
                 {
-                    LogMange.WriteException("获取设置项异常: " + msg.Message);
+                    LogMange.WriteException("获取设置项异常: " + ex.Message);
                     ShowMessage("获取设置项失败！");
                 }
             });
@@ -115,9 +115,9 @@ namespace ALVOFEN.Main.Update
                 {
                     SetParm(ParamEnum.Param.CommonMainShowUpdateLog, selected);
                 }
-                catch (System.Exception msg)
+                catch (System.Exception ex)
                 {
-                    LogMange.WriteException("设置异常: " + msg.Message);
+                    LogMange.WriteException("设置异常: " + ex.Message);
                     ShowMessage("设置失败！");
                 }
             });
@@ -185,9 +185,9 @@ namespace ALVOFEN.Main.Update
         /// <summary>
         /// 保存参数
         /// </summary>
-        private bool SetParm(ParamEnum.Param paramenum, string result)
+        private bool SetParm(ParamEnum.Param paramenum, string value)
         {
-            SuccessReult<bool> res = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), result.ToString());
+            SuccessReult<bool> res = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value.ToString());
             if (!res.IsSuccess)
             {
                 ShowMessage("参数保存失败:" + res.Message);

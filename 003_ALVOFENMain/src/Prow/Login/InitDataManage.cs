@@ -28,7 +28,7 @@ namespace ALVOFEN.Main.Prow.Login
         /// <summary>用户还没有店铺时注册店铺，返回是否完成</summary>
         public Func<bool> RegeditStore;
         /// <summary>登录进度</summary>
-        public Action<string> ReportPugins;
+        public Action<string> ReportProgress;
         /// <summary>登录结果</summary>
         public Action<bool> ReportResult;
 
@@ -53,14 +53,14 @@ namespace ALVOFEN.Main.Prow.Login
         private bool Login(LoginEntity entity)
         {
             var server = WSProvider.Singleton.InitServer;
-            ReportPugins("正在验证用户...");
+            ReportProgress("正在验证用户...");
             SuccessReult<Users> user = server.UserLogin(entity.LoginName, entity.PWD);
             if (!Check(user)) return false;
             Users u = user.Entity;
             AppInfo.CurUser = new UserInfo() { UserID = u.UserID, Token = u.Token, LoginName = u.LoginName, Password = u.Password, NickName = u.NickName, RealName = u.RealName, Idno = u.Idno,
                 Birthday = u.Birthday, PhoneNo = u.PhoneNo, MobileNo = u.MobileNo, Email = u.Email, Address = u.Address, PersonalExplain = u.PersonalExplain, ImgPath = u.ImgPath };
 
-            ReportPugins("正在获取店铺信息...");
+            ReportProgress("正在获取店铺信息...");
             AppInfo.CurStore = new StoreInfo();
             SuccessReult<Shop> shop = server.GetShop();
             if (shop.IsSuccess && shop.Entity == null && RegeditStore())
@@ -81,15 +81,15 @@ namespace ALVOFEN.Main.Prow.Login
             SuccessReult<CompanyShop> company = server.GetCompanyShop(store.Entity.StoreID);
             AppInfo.CurCompany = company.IsSuccess && company.Entity != null ? new CompanyInfo() { CompanyID = company.Entity.CompanyID, HeadStoreID = company.Entity.StoreID } : new CompanyInfo();
 
-            ReportPugins("正在初始化本地数据...");
+            ReportProgress("正在初始化本地数据...");
             SqliteProvider.Singleton.Connect.SetSqliteConn(Path.Combine(GAppInfo.UserDir, AppInfo.CurUser.UserID + ".db"), "ShopReadSqliteDb");
             SqliteProvider.Singleton.Connect.InitUserTable();
 
-            ReportPugins("正在加载插件...");
+            ReportProgress("正在加载插件...");
             SuccessReult<List<Plugins>> plugins = server.GetPluginsList(GAppInfo.SoftID);
             if (!Check(plugins)) return false;
             MyPluginsManage.Singleton.InitList(plugins.Entity);
-            ReportPugins("正在加载菜单...");
+            ReportProgress("正在加载菜单...");
             SuccessReult<List<DDTMenus>> menus = server.GetMenuList();
             if (!Check(menus)) return false;
             GMenuManage.Singleton.Init(menus.Entity);
