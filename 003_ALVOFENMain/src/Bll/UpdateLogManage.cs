@@ -149,9 +149,9 @@ namespace ALVOFEN.Main.Bll
 
 
         /// <summary>
-        /// 服务器端实体转为本地sqllite实体
+        /// 服务器端实体转为本地SQLite实体
         /// </summary>
-        [Description("服务器端实体转为本地sqllite实体")]
+        [Description("服务器端实体转为本地SQLite实体")]
         private SoftUpdateLog ConvertToUpdateLog(SoftUpdate m)
         {
             // Null in gives null out. The same seven fields are copied in both directions.
@@ -173,9 +173,9 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// 本地sqllite实体集合转为服务器端实体集合
+        /// 本地SQLite实体集合转为服务器端实体集合
         /// </summary>
-        [Description("本地sqllite实体集合转为服务器端实体集合")]
+        [Description("本地SQLite实体集合转为服务器端实体集合")]
         private List<SoftUpdate> ConvertToUpdateLogMode(List<SoftUpdateLog> list)
         {
             List<SoftUpdate> tempList = new List<SoftUpdate>();
@@ -188,9 +188,9 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// 本地sqllite实体转为服务器端实体
+        /// 本地SQLite实体转为服务器端实体
         /// </summary>
-        [Description("本地sqllite实体转为服务器端实体")]
+        [Description("本地SQLite实体转为服务器端实体")]
         private SoftUpdate ConvertToUpdateLogMode(SoftUpdateLog m)
         {
             if (m == null)
