@@ -65,13 +65,11 @@ namespace ALVOFEN.Main
         {
             base.OnPaint(e);
 
-            Graphics grap = e.Graphics;
-
             // Alpha 150 over the form's own colour gives a translucent band across the bottom 40
             // px behind the buttons.
             SolidBrush solidBrush = new SolidBrush(Color.FromArgb(150, this.BackColor));
 
-            grap.FillRectangle(solidBrush, new Rectangle(new Point(0, this.Height - 40), new Size(this.Width, 40)));
+            e.Graphics.FillRectangle(solidBrush, new Rectangle(new Point(0, this.Height - 40), new Size(this.Width, 40)));
         }
 
         protected override void Dispose(bool disposing)

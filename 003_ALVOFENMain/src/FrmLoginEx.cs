@@ -314,8 +314,7 @@ namespace ALVOFEN.Main
         void btnKeybord_Click(object sender1, EventArgs e1)
         {
             ALVOFEN.WinControl.PassKey.PassKey key;
-            Point point = this.Location;
-            key = new ALVOFEN.WinControl.PassKey.PassKey(point.X + 95, this.Location.Y + 214, this.txtPwd);
+            key = new ALVOFEN.WinControl.PassKey.PassKey(this.Location.X + 95, this.Location.Y + 214, this.txtPwd);
             key.Show();
         }
 

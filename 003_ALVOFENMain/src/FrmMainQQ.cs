@@ -170,8 +170,7 @@ namespace ALVOFEN.Main
             {
                 // A stored index that the tab control rejects throws here and is ignored, leaving
                 // tab 1 selected.
-                int MainFormTabIndex = GParamHelper.GetCommParmByEnum(EnumCommParam.LasterMainScreen).TryInt();
-                tabMain.SelectedIndex = MainFormTabIndex;
+                tabMain.SelectedIndex = GParamHelper.GetCommParmByEnum(EnumCommParam.LasterMainScreen).TryInt();
             }
             catch
             { }
@@ -444,8 +443,7 @@ namespace ALVOFEN.Main
             }
             else if (typename == EnumSendMsgToMainType.GetNeedTranList.ToString())
             {
-                List<TransInfoGroup> list = new List<TransInfoGroup>();
-                return list;
+                return new List<TransInfoGroup>();
             }
             else if (typename == EnumSendMsgToMainType.AddChatUser.ToString())//添加用户列表
             {
@@ -635,13 +633,11 @@ namespace ALVOFEN.Main
         {
             _HideTempPoiont = this.Location;
 
-            Rectangle rect = this.Bounds;
             // While the cursor is over the form, it is pulled back flush to the edge given by
             // Aanhor and _IsMouseDown is cleared, so leaving again lets it hide.
-            if (rect.Contains(Cursor.Position))
+            if (this.Bounds.Contains(Cursor.Position))
             {
-                AnchorStyles hide = Aanhor;
-                switch (hide)
+                switch (Aanhor)
                 {
                     case AnchorStyles.Top:
                         this.Location = new Point(this.Location.X, 0);

@@ -15,7 +15,7 @@ namespace ALVOFEN.Main
         public FrmSearch()
         {
             InitializeComponent();
-            base.DisplayImage = (System.Drawing.Image)global::ALVOFEN.Main.Properties.Resources.FlowFind;
+            base.DisplayImage = Properties.Resources.FlowFind;
         }
 
         /// <summary>

@@ -231,7 +231,7 @@ namespace ALVOFEN.Main
             foreach (MyPlugins p in ListPlugins)
             {
                 // The DLL names are compared without regard to case.
-                if (((object)p.PluginInfo.DllName).TryStr().ToLower() == ((object)dllname).TryStr().ToLower())
+                if (p.PluginInfo.DllName.TryStr().ToLower() == dllname.TryStr().ToLower())
                 {
                     try
                     {

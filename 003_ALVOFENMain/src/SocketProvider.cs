@@ -522,8 +522,7 @@ namespace ALVOFEN.Main
         {
             get
             {
-                object main = GWinform.Singleton.GetMainForm();
-                return main as IMainEx;
+                return GWinform.Singleton.GetMainForm() as IMainEx;
             }
         }
         private void WriteLog(string strMsg)

@@ -151,11 +151,9 @@ namespace ALVOFEN.Main.Bll
         /// <returns></returns>
         public static System.Drawing.Image GetBackImage(string imagename, int width, int height)
         {
-            System.Drawing.Image backimg = GetBackImage(imagename);
-
             // GetBackImage never returns null, so null here only comes from a negative width or
             // height. Zero is passed on to ResizeEx.
-            return Resize(backimg, width, height);
+            return Resize(GetBackImage(imagename), width, height);
         }
 
         private static System.Drawing.Image GetOtherImage()
@@ -212,8 +210,7 @@ namespace ALVOFEN.Main.Bll
 
         public static System.Drawing.Color GetBackColor(string imagename)
         {
-            System.Drawing.Image img = GetBackImage(imagename);
-            return GetBackColor(img);
+            return GetBackColor(GetBackImage(imagename));
         }
 
         /// <summary>

@@ -114,8 +114,7 @@ namespace ALVOFEN.Main.Bll
             List<SoftUpdate> list = Result.Entity.OrderBy(a=>a.UpdateDate).ToList();
             foreach (var item in list)
             {
-                SoftUpdateLog oneData= RepositoryProvider .Singleton.SoftUpdateLogDal.GetModel(item.SoftID, item.VersionID);
-                if (oneData != null)
+                if (RepositoryProvider.Singleton.SoftUpdateLogDal.GetModel(item.SoftID, item.VersionID) != null)
                 {
                     RepositoryProvider.Singleton.SoftUpdateLogDal.UpdateModel(item);
                 }
@@ -138,8 +137,7 @@ namespace ALVOFEN.Main.Bll
         {
             // Every call contacts the service before reading the cache. If the sync fails, no
             // cached rows are returned.
-            bool IsSucess= InitUpdateLogMode();
-            if (!IsSucess)
+            if (!InitUpdateLogMode())
             {
                 return new SuccessReult<List<SoftUpdate>> { IsSuccess=false, Message = "获取点店通升级日志失败！" };            
             }
@@ -159,7 +157,7 @@ namespace ALVOFEN.Main.Bll
             {
                 return null;
             }
-            SoftUpdateLog oneData = new SoftUpdateLog
+            return new SoftUpdateLog
             {
                 SoftID = m.SoftID,
                 ID = m.ID,
@@ -169,7 +167,6 @@ namespace ALVOFEN.Main.Bll
                 ImproveFunDescription = m.ImproveFunDescription,
                 BugRepairDescription = m.BugRepairDescription,
             };
-            return oneData;
         }
 
         /// <summary>
@@ -197,7 +194,7 @@ namespace ALVOFEN.Main.Bll
             {
                 return null;
             }
-            var oneDate= new SoftUpdate
+            return new SoftUpdate
             {
                 SoftID = m.SoftID,
                 ID = m.ID,
@@ -207,7 +204,6 @@ namespace ALVOFEN.Main.Bll
                 ImproveFunDescription = m.ImproveFunDescription,
                 BugRepairDescription = m.BugRepairDescription,
             };
-            return oneDate;
         }
 
         /// <summary>
@@ -226,8 +222,7 @@ namespace ALVOFEN.Main.Bll
         }
         private bool SetParm( ParamEnum.Param paramenum, string value)
         {
-            // A null value throws NullReferenceException at ToString before any call is made.
-            SuccessReult<bool> reult = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value.ToString());
+            SuccessReult<bool> reult = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value);
             if (!reult.IsSuccess)
             {
                 return false;

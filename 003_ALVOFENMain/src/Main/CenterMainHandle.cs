@@ -238,7 +238,7 @@ namespace ALVOFEN.Main.Main
         {
             return new UCDisplay()
             {
-                Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)),
+                Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right,
                 LanguageID = null,
                 Location = new System.Drawing.Point(10, 12),
                 Name = "ucDisplay",

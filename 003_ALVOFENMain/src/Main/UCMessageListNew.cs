@@ -211,8 +211,7 @@ namespace ALVOFEN.Main.Main
             //计算resultset按钮的mouseon
             if (_chatVScroll.ShouldBeDraw)
             {
-                Rectangle vRect = _chatVScroll.Bounds;
-                if (vRect.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -234,9 +233,8 @@ namespace ALVOFEN.Main.Main
             for (; index < count; index++)
             {
                 RecentMessage item = _listItem[index];
-                Rectangle rct = item.Bounds;
 
-                if (rct.Contains(_m_ptMousePos))
+                if (item.Bounds.Contains(_m_ptMousePos))
                 {
                     _itemmouseon = item;
                     Cursor = Cursors.Hand;

@@ -151,7 +151,7 @@ namespace ALVOFEN.Main.Main
 
             g.DrawImage(model.DisPlayImage, rectItem);
             //鼠标经过重绘底色
-            if ((object)_itemmouseon == (object)model)
+            if (_itemmouseon == model)
             {
                 // The selection overlay is drawn over the icon, in the same rectangle.
                 g.DrawImage(Properties.Resources.menu_selected, rectItem);
@@ -178,8 +178,7 @@ namespace ALVOFEN.Main.Main
             //鼠标滚动控件
             if (_chatVScroll.ShouldBeDraw)
             {
-                Rectangle rectUp = _chatVScroll.Bounds;
-                if (rectUp.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -231,9 +230,8 @@ namespace ALVOFEN.Main.Main
             // Item hit-testing uses this content-coordinate point, while the slider test uses the
             // raw client location.
             Point point = new Point(e.X, e.Y + _chatVScroll.Value);
-            Rectangle rectUp = _chatVScroll.SliderBounds;
             // A click on the slider starts a drag and does not select an item.
-            if (rectUp.Contains(_m_ptMousePos))
+            if (_chatVScroll.SliderBounds.Contains(_m_ptMousePos))
             {
                 if (e.Button == MouseButtons.Left)
                 {
@@ -264,8 +262,7 @@ namespace ALVOFEN.Main.Main
             this.Focus();
             _m_ptMousePos = e.Location;
             Point point = new Point(e.X, e.Y + _chatVScroll.Value);
-            Rectangle rectUp = _chatVScroll.SliderBounds;
-            if (rectUp.Contains(_m_ptMousePos))
+            if (_chatVScroll.SliderBounds.Contains(_m_ptMousePos))
             {
                 if (e.Button == MouseButtons.Left)
                 {

@@ -234,10 +234,9 @@ namespace ALVOFEN.Main.Main
             if (_chatVScroll.ShouldBeDraw)
             {
                 //判断是否处理
-                var bounds = _chatVScroll.Bounds;
                 // While the pointer is over the scrollbar, the method returns before the item
                 // scan, so the last hovered item stays highlighted.
-                if (bounds.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -293,8 +292,7 @@ namespace ALVOFEN.Main.Main
             if (_chatVScroll.ShouldBeDraw)
             {
                 //判断是否处理
-                var bounds = _chatVScroll.Bounds;
-                if (bounds.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;

@@ -85,13 +85,11 @@ namespace ALVOFEN.Main.Main360
                     Rectangle rect1 = new Rectangle(0, 0, 0, 0);
                     if (this._isenter)
                     {
-                        Point p2 = this._BtnCustomer.Location;
-                        rect1 = new Rectangle(p2.X, this._BtnCustomer.Location.Y, this._BtnCustomer.Width, this._BtnCustomer.Height);
+                        rect1 = new Rectangle(this._BtnCustomer.Location.X, this._BtnCustomer.Location.Y, this._BtnCustomer.Width, this._BtnCustomer.Height);
                     }
 
                     //客服区域
-                    Point p3 = this._MCustomer.Location;
-                    Rectangle rect2 = new Rectangle(p3.X, this._MCustomer.Location.Y, this._MCustomer.Width, this._MCustomer.Height);
+                    Rectangle rect2 = new Rectangle(this._MCustomer.Location.X, this._MCustomer.Location.Y, this._MCustomer.Width, this._MCustomer.Height);
 
                     // The mouse inside either the tab or the panel keeps the panel shown. Leaving
                     // both hides it.
@@ -110,7 +108,6 @@ namespace ALVOFEN.Main.Main360
         /// </summary>
         private void CreateBtnCustomer()
         {
-            Point point = new Point();
             _BtnCustomer = new SkinButtonEx();
             _BtnCustomer.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             _BtnCustomer.BackColor = Color.FromArgb(240, 240, 240);
@@ -123,8 +120,7 @@ namespace ALVOFEN.Main.Main360
             _BtnCustomer.DrawType = ALVOFEN.WinControl.DrawStyle.Path;
             _BtnCustomer.ForeColor = Color.White;
             _BtnCustomer.ImageWidth = 12;
-            point = new Point(996, 70);
-            _BtnCustomer.Location = point;
+            _BtnCustomer.Location = new Point(996, 70);
             _BtnCustomer.MouseBack = global::ALVOFEN.Main.Properties.Resources.main_customer;
             _BtnCustomer.Name = "btnCustomer";
             _BtnCustomer.NormlBack = global::ALVOFEN.Main.Properties.Resources.main_customer;
@@ -149,11 +145,9 @@ namespace ALVOFEN.Main.Main360
         /// </summary>
         private void CreateMCustomer()
         {
-            Point point = new Point();
             _MCustomer = new MCustomer();
             _MCustomer.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            point = new Point(886, 70);
-            _MCustomer.Location = point;
+            _MCustomer.Location = new Point(886, 70);
             // Stays hidden until the tab's MouseEnter shows it.
             _MCustomer.Visible = false;
             this._Main.Controls.Add(_MCustomer);
@@ -164,10 +158,8 @@ namespace ALVOFEN.Main.Main360
         /// </summary>
         private void MCustomerHide()
         {
-            Point point1 = new Point();
             // The tab is 32 px wide, so at Width - 28 its right 4 px fall beyond the window width.
-            point1 = new Point(this._Main.Width - 28, 70);
-            this._BtnCustomer.Location = point1;
+            this._BtnCustomer.Location = new Point(this._Main.Width - 28, 70);
             this._MCustomer.Visible = false;
         }
 
@@ -176,14 +168,10 @@ namespace ALVOFEN.Main.Main360
         /// </summary>
         private void MCustomerShow()
         {
-            Point point1 = new Point();
-            Point point2 = new Point();
             // With Width 1200 the tab sits at 1023 and the panel at 1050. The panel is brought to
             // front and covers the tab's right 5 px.
-            point1 = new Point(this._Main.Width - 177, 70);
-            this._BtnCustomer.Location = point1;
-            point2 = new Point(this._Main.Width - 150, 70);
-            this._MCustomer.Location = point2;
+            this._BtnCustomer.Location = new Point(this._Main.Width - 177, 70);
+            this._MCustomer.Location = new Point(this._Main.Width - 150, 70);
             this._MCustomer.Visible = true;
             this._MCustomer.BringToFront();
 

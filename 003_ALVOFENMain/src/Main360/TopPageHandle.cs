@@ -122,15 +122,13 @@ namespace ALVOFEN.Main.Main360
 
                             if (_ucTopPageUnit.ItemMouseon != null)
                             {
-                                Point hclocation = _ucTopPageUnit.Location;
                                 // The 60 is the module bar's Y from CreateUCTopPageUnit. It turns
                                 // the item's bar-relative bounds into form client coordinates, the
                                 // same space as mouseposition and the submenu's Location.
-                                rectangle1 = new Rectangle(hclocation.X + _ucTopPageUnit.ItemMouseon.Bounds.X,
+                                rectangle1 = new Rectangle(_ucTopPageUnit.Location.X + _ucTopPageUnit.ItemMouseon.Bounds.X,
                                     60 + _ucTopPageUnit.ItemMouseon.Bounds.Y, _ucTopPageUnit.ItemMouseon.Bounds.Width, _ucTopPageUnit.ItemMouseon.Bounds.Height);
                             }
-                            Point locationSub = this._ucTopPageMenuUnit.Location;
-                            Rectangle rectangle2 = new Rectangle(locationSub.X,
+                            Rectangle rectangle2 = new Rectangle(this._ucTopPageMenuUnit.Location.X,
                                 this._ucTopPageMenuUnit.Location.Y, this._ucTopPageMenuUnit.Width, this._ucTopPageMenuUnit.Height);
 
                             if ((rectangle1.Contains(mouseposition) || rectangle2.Contains(mouseposition)))
@@ -187,8 +185,7 @@ namespace ALVOFEN.Main.Main360
             // OpenSpecilMenu supplies a control.
             if (menu.Child == null)
             {
-                Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
-                menu.Child = menuChild;
+                menu.Child = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
                 tips = menu.Name;
             }
 
@@ -210,8 +207,7 @@ namespace ALVOFEN.Main.Main360
             }
             // Only open tabs are searched, so a menu that is closed or was never opened returns
             // null.
-            var listitem = this._ucTopPageMenuHistory.ListItem;
-            var itemOpend = listitem.Find(m => (m.Data as MenuEntity).ID == menuid);
+            var itemOpend = this._ucTopPageMenuHistory.ListItem.Find(m => (m.Data as MenuEntity).ID == menuid);
 
             if (itemOpend == null)
             {
@@ -365,8 +361,7 @@ namespace ALVOFEN.Main.Main360
                     MenuEntity menu = bingdata.Data as MenuEntity;
                     // Unlike OpenMenu, a click here always asks the plugin for a fresh control and
                     // overwrites menu.Child.
-                    Control menuChild = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
-                    menu.Child = menuChild;
+                    menu.Child = MyPluginsManage.Singleton.SendMessage(menu.PluginID, EnumSendMsgToPluginType.GetMenu, menu.ID) as Control;
                     this.UCTopPageMenuHistoryDispaly(menu);
                 });
             this._Main.Controls.Add(_ucTopPageMenuUnit);

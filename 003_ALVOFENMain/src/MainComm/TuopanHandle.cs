@@ -418,9 +418,7 @@ namespace ALVOFEN.Main.MainComm
                 this._Main.ShowMain();
             };
 
-            YHW.SkinContextMenuStrip menu = this.CreateTupanMenu();
-
-            this._niTupan.ContextMenuStrip = menu;
+            this._niTupan.ContextMenuStrip = this.CreateTupanMenu();
 
             // Tags and the saved value are compared as decimals, so "0.5" and "0.50" match.
             decimal savedOpacity = YHU.StringEx.TryDec(YHB.GParamHelper.GetCommParmByEnum(YHB.EnumCommParam.MainTranPer), 1);
@@ -430,7 +428,7 @@ namespace ALVOFEN.Main.MainComm
             // fail the cast in this loop.
             foreach (ToolStripMenuItem checkItem in this.tsmTranPercent.DropDownItems)
             {
-                if (YHU.StringEx.TryDec(checkItem.Tag) == YHU.StringEx.TryDec(savedOpacity))
+                if (YHU.StringEx.TryDec(checkItem.Tag) == savedOpacity)
                 {
                     selMenu = checkItem;
                     break;

@@ -196,9 +196,8 @@ namespace ALVOFEN.Main.MainComm
             for (; index < count; index++)
             {
                 RecentMessage item = _listItem[index];
-                Rectangle rct = item.Bounds;
 
-                if (rct.Contains(_m_ptMousePos))
+                if (item.Bounds.Contains(_m_ptMousePos))
                 {
                     _itemmouseon = item;
                     Cursor = Cursors.Hand;
@@ -206,8 +205,7 @@ namespace ALVOFEN.Main.MainComm
                     findIndex++;
                     _mousebtnDel = MouseActionType.None;
 
-                    var rctbtnDel = item.Btnbounds;
-                    if (rctbtnDel.Contains(_m_ptMousePos))
+                    if (item.Btnbounds.Contains(_m_ptMousePos))
                     {
                         _itembtnDel = item;
                         _mousebtnDel = MouseActionType.Hover;
@@ -237,9 +235,8 @@ namespace ALVOFEN.Main.MainComm
             for (int i = 0, ic = _listItem.Count; i < ic; i++)
             {
                 RecentMessage msgInfo = _listItem[i];
-                var rctbtnDel = msgInfo.Bounds;
                 //点击处理
-                if (rctbtnDel.Contains(_m_ptMousePos))
+                if (msgInfo.Bounds.Contains(_m_ptMousePos))
                 {
                     if (msgInfo.Btnbounds.Contains(_m_ptMousePos))//右边点击
                     {

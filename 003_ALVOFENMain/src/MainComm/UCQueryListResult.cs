@@ -251,8 +251,7 @@ namespace ALVOFEN.Main.MainComm
             {
                 // While the pointer is over the scroll bar, all three hover flags are set and row
                 // hover is left unchanged.
-                Rectangle rectUp = _chatVScroll.Bounds;
-                if (rectUp.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -312,8 +311,7 @@ namespace ALVOFEN.Main.MainComm
             //Vscroll点击
             if (_chatVScroll.ShouldBeDraw)
             {
-                Rectangle rectUp = _chatVScroll.Bounds;
-                if (rectUp.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -353,10 +351,9 @@ namespace ALVOFEN.Main.MainComm
             this.Focus();
             _m_ptMousePos = e.Location;
             Point point = new Point(e.X, e.Y + _chatVScroll.Value);
-            Rectangle rectUp = _chatVScroll.SliderBounds;
             // Only a left press on the slider starts a drag. MouseDownY records where the drag
             // began for MoveSliderFromLocation.
-            if (rectUp.Contains(_m_ptMousePos))
+            if (_chatVScroll.SliderBounds.Contains(_m_ptMousePos))
             {
                 if (e.Button == MouseButtons.Left)
                 {

@@ -35,7 +35,7 @@ namespace ALVOFEN.Main.Sqlite
             // an existing table.
             if (!SqliteHelper.TabExists(ShopReadSqliteDb, "SoftUpdateLog"))
             {
-                SqliteHelper.ExecuteSql(ShopReadSqliteDb, sql.ToString());
+                SqliteHelper.ExecuteSql(ShopReadSqliteDb, sql);
             }
         }
 

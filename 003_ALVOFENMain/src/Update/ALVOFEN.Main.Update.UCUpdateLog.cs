@@ -190,13 +190,12 @@ namespace ALVOFEN.Main.Update
                 #endregion
 
                 #region 绘制滚动条
-                int v = itmeBounds.Y;
                 // The transform must be cleared before the scroll bar is drawn, or the bar would
                 // move with the content.
                 g.ResetTransform();
                 // The Y after the last item, which includes its trailing 10-pixel gap, becomes the
                 // total content height used for scrolling.
-                _chatVScroll.VirtualHeight = v;
+                _chatVScroll.VirtualHeight = itmeBounds.Y;
 
                 if (_chatVScroll.ShouldBeDraw)
                 {
@@ -239,9 +238,8 @@ namespace ALVOFEN.Main.Update
             int titleHeitht = 32;
             int drawtxtX = 0;
             int drawtxtY = 0;
-            Rectangle itemTitleBounds = info.Bounds;
             //明细标题区
-            Rectangle titlerect = new Rectangle(itemTitleBounds.X, info.Bounds.Y, info.Bounds.Size.Width, titleHeitht);
+            Rectangle titlerect = new Rectangle(info.Bounds.X, info.Bounds.Y, info.Bounds.Size.Width, titleHeitht);
             g.FillRectangle(new SolidBrush(itemTitleBackClr), titlerect);
             drawtxtX = titlerect.X;
             drawtxtY = info.Bounds.Y + titleHeitht;
@@ -348,10 +346,9 @@ namespace ALVOFEN.Main.Update
             // 首先是滚动条
             if (_chatVScroll.ShouldBeDraw)
             {
-                Rectangle vscrollrect = _chatVScroll.Bounds;
                 // Over the scroll bar, all three hover flags are set together and item hover is
                 // left unchanged.
-                if (vscrollrect.Contains(_m_ptMousePos))
+                if (_chatVScroll.Bounds.Contains(_m_ptMousePos))
                 {
                     _chatVScroll.IsMouseOnSlider = true;
                     _chatVScroll.IsMouseOnUp = true;
@@ -373,8 +370,7 @@ namespace ALVOFEN.Main.Update
             for (; ix < itemcount; ix++)
             {
                 BingData item = _listItem[ix];
-                Rectangle itemBounds = item.Bounds;
-                if (itemBounds.Contains(_m_ptMousePos))
+                if (item.Bounds.Contains(_m_ptMousePos))
                 {
                     // The field is written directly, so this path repaints through the Invalidate
                     // calls here, not through the ItemMouseon setter.
@@ -437,8 +433,7 @@ namespace ALVOFEN.Main.Update
             #region 滚动条按下
             // The slider is tested with the raw control point, while items below use the point
             // shifted by the scroll value.
-            Rectangle vscrollbtnrect = _chatVScroll.SliderBounds;
-            if (vscrollbtnrect.Contains(_m_ptMousePos))
+            if (_chatVScroll.SliderBounds.Contains(_m_ptMousePos))
             {
                 if (e.Button == MouseButtons.Left)
                 {
@@ -457,8 +452,7 @@ namespace ALVOFEN.Main.Update
             for (; itemix < itemcount; itemix++)
             {
                 BingData item = _listItem[itemix];
-                Rectangle itmerect = item.Bounds;
-                if (itmerect.Contains(realmousepos))
+                if (item.Bounds.Contains(realmousepos))
                 {
                     _itemSelected = item;
                 }

@@ -58,8 +58,7 @@ namespace ALVOFEN.Main.Update
         {
             // This is read at load, so the label shows the running build rather than the designer
             // text. "(2016)" is appended as fixed text.
-            string version = GAppInfo.VersionID;
-            lbVersion.Text = "Version " + version + "(2016)";
+            lbVersion.Text = "Version " + GAppInfo.VersionID + "(2016)";
             lbCopyright.Text = "Copyright @ 2012-2016 优户软件 All Rights Reserved.";
         }
         #endregion

@@ -187,7 +187,7 @@ namespace ALVOFEN.Main.Update
         /// </summary>
         private bool SetParm(ParamEnum.Param paramenum, string value)
         {
-            SuccessReult<bool> res = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value.ToString());
+            SuccessReult<bool> res = WSProvider.Singleton.ParamServer.SetValue(AppInfo.CurStore.StoreID, paramenum.ToString(), value);
             if (!res.IsSuccess)
             {
                 ShowMessage("参数保存失败:" + res.Message);
