@@ -322,7 +322,7 @@ namespace ALVOFEN.Main
             // width.
             Graphics g = e.Graphics;
 
-            //给头部画一层白色背景
+            //给底部画一层半透明白色背景
             g.FillRectangle(new SolidBrush(Color.FromArgb(200, 255, 255, 255)), new Rectangle(0, this.Height - 30, this.Width, 30));
 
             using (SolidBrush sb = new SolidBrush(Color.FromArgb(20, 20, 20)))

@@ -91,9 +91,9 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// 高速缓存
+        /// 后台保存线程
         /// </summary>
-        [Description("高速缓存")]
+        [Description("后台保存线程")]
         private Thread _BackTread;     
         #endregion
 
@@ -102,9 +102,9 @@ namespace ALVOFEN.Main.Bll
         #region private member
 
         /// <summary>
-        /// 消息池/最近30条消息,用于最近消息 按时间倒序排序
+        /// 消息池（启动时载入最近100条）,用于最近消息 按时间倒序排序
         /// </summary>
-        [Description("消息池/最近30条消息,用于最近消息 按时间倒序排序")]
+        [Description("消息池（启动时载入最近100条）,用于最近消息 按时间倒序排序")]
         private List<RecentMessage> _listRecentHistory = new List<RecentMessage>();
 
         /// <summary>
@@ -400,9 +400,9 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// 获取未读消息总数量
+        /// 获取消息池中的消息总数（不论是否已读）
         /// </summary>
-        [Description("获取未读消息总数量")]
+        [Description("获取消息池中的消息总数（不论是否已读）")]
         public int GetCount()
         {
             int curCount;
@@ -416,9 +416,9 @@ namespace ALVOFEN.Main.Bll
         }
 
         /// <summary>
-        /// 获取本地未读数据
+        /// 获取消息池的副本（含已读消息）
         /// </summary>
-        [Description("获取本地未读数据")]
+        [Description("获取消息池的副本（含已读消息）")]
         public List<RecentMessage> GetList()
         {
             // Returns a copy of the field's current list, taken under the lock.

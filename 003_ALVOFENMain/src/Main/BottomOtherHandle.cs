@@ -8,12 +8,10 @@ namespace ALVOFEN.Main.Main
 {
     /// <summary>
     /// 主窗体底部其他图标处理
+    /// Builds the bottom toolbar's plugin buttons on the main form's BottomFunc strip.
     /// </summary>
     public class BottomOtherHandle
     {
-        /// <summary>
-        /// Builds the bottom toolbar's plugin buttons on the main form's BottomFunc strip.
-        /// </summary>
         private FrmMainQQ _Main;
         private ALVOFEN.WinControl.SkinToolStrip tsbottom
         {

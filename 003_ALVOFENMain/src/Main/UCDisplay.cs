@@ -14,7 +14,7 @@ namespace ALVOFEN.Main.Main
         public UCDisplay()
         {
             InitializeComponent();
-            //双击缓冲
+            //双缓冲
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);

@@ -66,7 +66,7 @@ namespace ALVOFEN.Main.Main
         {
             InitializeComponent();
 
-            //双击缓冲
+            //双缓冲
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
@@ -208,7 +208,7 @@ namespace ALVOFEN.Main.Main
                 _chatVScroll.MoveSliderFromLocation(e.Y);
                 return;
             }
-            //计算resultset按钮的mouseon
+            //鼠标位于滚动条上时设置滚动条的悬停状态
             if (_chatVScroll.ShouldBeDraw)
             {
                 if (_chatVScroll.Bounds.Contains(_m_ptMousePos))

@@ -31,7 +31,7 @@ namespace ALVOFEN.Main.MainComm
         /// </summary>
         private static FrmNewsBox _NewBox;
 
-        //调色板
+        //托盘图标闪烁定时器
         private Timer timerMsg;
         /// <summary>
         /// Flips on each tick only while a message icon is set, so the tray alternates between the

@@ -73,7 +73,7 @@ namespace ALVOFEN.Main.MainComm
         {
             InitializeComponent();
 
-            //双击缓冲
+            //双缓冲
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);

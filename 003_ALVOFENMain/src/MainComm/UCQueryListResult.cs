@@ -139,7 +139,7 @@ namespace ALVOFEN.Main.MainComm
                 // The transform is reset before the scroll bar is drawn, so the bar stays in
                 // client coordinates and does not move with the content.
                 g.ResetTransform();
-                //滚动条宽度计算
+                //设置虚拟高度，滚动条使用
                 _chatVScroll.VirtualHeight = rectSubItem.Bottom - 60;
                 if (_chatVScroll.ShouldBeDraw)
                 {
