@@ -133,9 +133,9 @@ namespace ALVOFEN.Message.Business
         /// </summary>
         private bool EventsRemoved = false;
         /// <summary>
-        /// 心跳序号
+        /// 未应答的心跳数
         /// </summary>
-        private int HeartBeatIndex = 0;
+        private int UnansweredHeartBeats = 0;
         /// <summary>
         /// 获取心跳丢失次数
         /// </summary>
@@ -145,14 +145,14 @@ namespace ALVOFEN.Message.Business
             {
                 // Counts heartbeats sent since the last heartbeat reply, not time elapsed. A reply
                 // resets it to 0.
-                return HeartBeatIndex;
+                return UnansweredHeartBeats;
             }
         }
         /// <summary>
         /// A System.Timers.Timer raises Elapsed on a thread-pool thread, so ticks run concurrently
         /// with socket callbacks.
         /// </summary>
-        System.Timers.Timer timer1;
+        System.Timers.Timer heartBeatTimer;
 
         /// <summary>
         /// 客户端
@@ -258,7 +258,7 @@ namespace ALVOFEN.Message.Business
         /// </summary>
         /// <param name="sender">事件调用对象</param>
         /// <param name="e">事件参数</param>
-        void timer1_Tick(object sender, EventArgs e)
+        void heartBeatTimer_Elapsed(object sender, EventArgs e)
         {
             // Nothing happens before a successful login, and nothing happens after a logout or
             // disconnect.
@@ -266,7 +266,7 @@ namespace ALVOFEN.Message.Business
             {
                 // Up to 4 heartbeats may go unanswered. At a 10 s interval the fifth tick, about
                 // 40 s after the last reply, falls into the reconnect branch.
-                if (client.IsConnected && HeartBeatIndex < 4)
+                if (client.IsConnected && UnansweredHeartBeats < 4)
                 {
                     StreamPackage<HeartBeat> package = new StreamPackage<HeartBeat>();
                     package.Command = Command.HeartBeat.ToString();
@@ -274,7 +274,7 @@ namespace ALVOFEN.Message.Business
                     // Each heartbeat carries Status 1 under the HeartBeat command name.
                     byte[] data = package.DataBytes(true);
                     // Counted before sending, so that a reply arriving at once brings it back to 0.
-                    HeartBeatIndex++;
+                    UnansweredHeartBeats++;
                     client.Send(data);
                 }
                 else
@@ -282,7 +282,7 @@ namespace ALVOFEN.Message.Business
                     // Cleared before reconnecting so later ticks stay idle until a new login reply
                     // sets it again.
                     Login = false;
-                    HeartBeatIndex = 0;
+                    UnansweredHeartBeats = 0;
                     client.Connect(Server, true);
                 }
             }
@@ -307,15 +307,15 @@ namespace ALVOFEN.Message.Business
             Server = server;
 
             // The timer is created only once; later Connect calls reuse it.
-            if (timer1 == null)
+            if (heartBeatTimer == null)
             {
-                timer1 = new System.Timers.Timer();
-                timer1.Elapsed += new ElapsedEventHandler(timer1_Tick);
-                // The interval is 10 000 ms, which together with the limit of 4 in timer1_Tick
-                // sets the reconnect delay.
-                timer1.Interval = 10000;
+                heartBeatTimer = new System.Timers.Timer();
+                heartBeatTimer.Elapsed += new ElapsedEventHandler(heartBeatTimer_Elapsed);
+                // The interval is 10 000 ms, which together with the limit of 4 in
+                // heartBeatTimer_Elapsed sets the reconnect delay.
+                heartBeatTimer.Interval = 10000;
             }
-            timer1.Start();
+            heartBeatTimer.Start();
             // The socket client is created once, so the handlers below are attached only once and
             // repeated Connect calls never attach them twice.
             if (client == null)
@@ -346,7 +346,7 @@ namespace ALVOFEN.Message.Business
             {
                 try
                 {
-                    timer1.Stop();
+                    heartBeatTimer.Stop();
                     client.Disconnect();
                     // Unregisters every command handler; without them, received packages are no
                     // longer dispatched until Connect registers them again.
@@ -457,7 +457,7 @@ namespace ALVOFEN.Message.Business
             public void Process(INetPackage package, IAsyncSocketClient client)
             {
                 // Any heartbeat reply resets the missed count, even before any subscriber runs.
-                SocketClient.Instance.HeartBeatIndex = 0;
+                SocketClient.Instance.UnansweredHeartBeats = 0;
                 if (SocketClient.Instance.ClientHeartBeat != null)
                 {
                     foreach (ClientHeartBeatCallback handler in SocketClient.Instance.ClientHeartBeat.GetInvocationList())

@@ -218,20 +218,20 @@ namespace ALVOFEN.WinControl
             // That lines up because the DisplayImage setter stores a bitmap the size of the
             // control. A negative origin is clamped to 0 without shrinking the cut, and any part
             // outside the image stays white.
-            int li_Width = _curCut.Rect.X;
-            int li_Height = _curCut.Rect.Y;
+            int li_CutX = _curCut.Rect.X;
+            int li_CutY = _curCut.Rect.Y;
 
             int li_Cutwidth = _curCut.Rect.Width;
             int li_Cutheight = _curCut.Rect.Height;
             Bitmap mybitmap = new Bitmap(li_Cutwidth, li_Cutheight);
 
-            if (li_Width < 0)
+            if (li_CutX < 0)
             {
-                li_Width = 0;
+                li_CutX = 0;
             }
-            if (li_Height < 0)
+            if (li_CutY < 0)
             {
-                li_Height = 0;
+                li_CutY = 0;
             }
 
             using (Graphics mygraphics = Graphics.FromImage(mybitmap))
@@ -240,7 +240,7 @@ namespace ALVOFEN.WinControl
                 if (DisplayImage != null)
                 {
                     mygraphics.DrawImage(DisplayImage, new Rectangle(0, 0, li_Cutwidth, li_Cutheight),
-                        new Rectangle(li_Width, li_Height, li_Cutwidth, li_Cutheight), GraphicsUnit.Pixel);
+                        new Rectangle(li_CutX, li_CutY, li_Cutwidth, li_Cutheight), GraphicsUnit.Pixel);
                 }
             }
             return mybitmap;
@@ -255,42 +255,42 @@ namespace ALVOFEN.WinControl
         protected void RefreshCursor(Point mouse)
         {
             Point point = new Point(mouse.X - _curCut.Location.X, mouse.Y - _curCut.Location.Y);
-            int SelectSize_3 = 5;
+            int HitBandWidth = 5;
 
             // Hit bands are 5 pixels wide inside the frame edge. Corners are tested first, so they
             // win over edges. The tests are strict, so offsets of exactly 0 or 5 fall through to
             // ALL, the move mode.
-            if (point.X > 0 && point.X < SelectSize_3 && point.Y > 0 && point.Y < SelectSize_3)
+            if (point.X > 0 && point.X < HitBandWidth && point.Y > 0 && point.Y < HitBandWidth)
             {
                 CurCusrsors = CursorsType.SizeNW;
             }
-            else if (point.X > _curCut.Width - SelectSize_3 && point.X < _curCut.Width && point.Y > 0 && point.Y < SelectSize_3)
+            else if (point.X > _curCut.Width - HitBandWidth && point.X < _curCut.Width && point.Y > 0 && point.Y < HitBandWidth)
             {
                 CurCusrsors = CursorsType.SizeNE;
             }
-            else if (point.X > _curCut.Width - SelectSize_3 && point.X < _curCut.Width &&
-                        point.Y > _curCut.Height - SelectSize_3 && point.Y < _curCut.Height)
+            else if (point.X > _curCut.Width - HitBandWidth && point.X < _curCut.Width &&
+                        point.Y > _curCut.Height - HitBandWidth && point.Y < _curCut.Height)
             {
                 CurCusrsors = CursorsType.SizeSE;
             }
-            else if (point.X > 0 && point.X < SelectSize_3 && point.Y > _curCut.Height - SelectSize_3 && point.Y < _curCut.Height)
+            else if (point.X > 0 && point.X < HitBandWidth && point.Y > _curCut.Height - HitBandWidth && point.Y < _curCut.Height)
             {
                 CurCusrsors = CursorsType.SizeSW;
             }
-            else if (point.X > SelectSize_3 && point.X < _curCut.Width - SelectSize_3 && point.Y > 0 && point.Y < SelectSize_3)
+            else if (point.X > HitBandWidth && point.X < _curCut.Width - HitBandWidth && point.Y > 0 && point.Y < HitBandWidth)
             {
                 CurCusrsors = CursorsType.SizeN;
             }
-            else if (point.X > _curCut.Width - SelectSize_3 && point.X < _curCut.Width && point.Y > SelectSize_3 && point.Y < _curCut.Height - SelectSize_3)
+            else if (point.X > _curCut.Width - HitBandWidth && point.X < _curCut.Width && point.Y > HitBandWidth && point.Y < _curCut.Height - HitBandWidth)
             {
                 CurCusrsors = CursorsType.SizeE;
             }
-            else if (point.X > SelectSize_3 && point.X < _curCut.Width - SelectSize_3 &&
-                        point.Y > _curCut.Height - SelectSize_3 && point.Y < _curCut.Height)
+            else if (point.X > HitBandWidth && point.X < _curCut.Width - HitBandWidth &&
+                        point.Y > _curCut.Height - HitBandWidth && point.Y < _curCut.Height)
             {
                 CurCusrsors = CursorsType.SizeS;
             }
-            else if (point.X > 0 && point.X < SelectSize_3 && point.X < _curCut.Width && point.Y > SelectSize_3 && point.Y < _curCut.Height - SelectSize_3)
+            else if (point.X > 0 && point.X < HitBandWidth && point.X < _curCut.Width && point.Y > HitBandWidth && point.Y < _curCut.Height - HitBandWidth)
             {
                 CurCusrsors = CursorsType.SizeW;
             }

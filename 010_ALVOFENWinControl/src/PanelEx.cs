@@ -100,13 +100,11 @@ namespace ALVOFEN.WinControl
                 return;
             }
             Point mousePoint;
-            IntPtr mode;
 
-            mode = m.LParam;
             // LParam holds screen coordinates, with X in the low word and Y in the high word, each
             // signed, so a screen left of or above the primary one gives negative values. For
             // example, 0x00C80064 gives (100, 200).
-            mousePoint = new System.Drawing.Point((short)(mode.ToInt32() & 0XFFFF), (short)(m.LParam.ToInt32() >> 16));
+            mousePoint = new System.Drawing.Point((short)(m.LParam.ToInt32() & 0XFFFF), (short)(m.LParam.ToInt32() >> 16));
 
             mousePoint = PointToClient(mousePoint);
 

@@ -18,7 +18,7 @@ namespace ALVOFEN.Main.Dal
         /// </summary>
         public void CreateTable()
         {
-            string hr = @"CREATE TABLE FileData(
+            string strsql = @"CREATE TABLE FileData(
                      FlowID INTEGER  NOT NULL PRIMARY KEY AUTOINCREMENT,
                      FileType          int            NULL,
                      FileName          varchar(500)   NULL,
@@ -29,7 +29,7 @@ namespace ALVOFEN.Main.Dal
             // second run.
             if (!SqliteHelper.TabExists(ReadSqliteDb, "FileData"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, hr.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
             }
         }
 
@@ -67,17 +67,17 @@ namespace ALVOFEN.Main.Dal
             // Parameter names must match the placeholders built in GetInsertSql, and the indices
             // below follow this array's order. SQLite does not enforce varchar lengths, so 500 is
             // only a declared size.
-            SQLiteParameter[] model ={
+            SQLiteParameter[] parameters ={
 					        new SQLiteParameter("@FileType",System.Data.DbType.Int32,4),
 			            new SQLiteParameter("@FileName",System.Data.DbType.String,500),
 			            new SQLiteParameter("@Data",System.Data.DbType.Binary),
 			            new SQLiteParameter("@ModifyDate",System.Data.DbType.DateTime)             
               };
-            model[0].Value = entity.FileType;
-            model[1].Value = entity.FileName.TryStr();
-            model[2].Value = entity.Data;
-            model[3].Value = entity.ModifyDate;
-            return model;
+            parameters[0].Value = entity.FileType;
+            parameters[1].Value = entity.FileName.TryStr();
+            parameters[2].Value = entity.Data;
+            parameters[3].Value = entity.ModifyDate;
+            return parameters;
         }
 
         /// <summary>
@@ -86,11 +86,11 @@ namespace ALVOFEN.Main.Dal
         /// <returns></returns>
         public SQLiteParameter[] GetKeyParam(int FlowID)
         {
-            SQLiteParameter[] model ={
+            SQLiteParameter[] parameters ={
 					        new SQLiteParameter("@FlowID",System.Data.DbType.Int32,4)             
               };
-            model[0].Value = FlowID;
-            return model;
+            parameters[0].Value = FlowID;
+            return parameters;
         }
 
 

@@ -21,7 +21,7 @@ namespace ALVOFEN.Main.Dal
         {
             // UniqueID is left out here and added by the ALTER below, so new and older databases
             // reach the same schema through one path.
-            string hr = @"CREATE TABLE MessageInfo(
+            string strsql = @"CREATE TABLE MessageInfo(
                      FlowID INTEGER  NOT NULL PRIMARY KEY AUTOINCREMENT,
                      Sender           varchar(80)    NULL,
                      SenderID         varchar(40)    NULL,
@@ -35,7 +35,7 @@ namespace ALVOFEN.Main.Dal
 
             if (!SqliteHelper.TabExists(ReadSqliteDb, "MessageInfo"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, hr.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
             }
 
             #region 扩展 UniqueID
@@ -83,7 +83,7 @@ namespace ALVOFEN.Main.Dal
         {
             // Sizes are declared only, since SQLite does not enforce varchar lengths. The indices
             // below follow this array's order.
-            SQLiteParameter[] model ={
+            SQLiteParameter[] parameters ={
 					        new SQLiteParameter("@Sender",System.Data.DbType.String,80),
 			            new SQLiteParameter("@SenderID",System.Data.DbType.String,40),
 			            new SQLiteParameter("@Receiver",System.Data.DbType.String,80),
@@ -95,17 +95,17 @@ namespace ALVOFEN.Main.Dal
 			            new SQLiteParameter("@CreateDate",System.Data.DbType.DateTime) ,
                         new SQLiteParameter("@UniqueID",System.Data.DbType.String,500)           
               };
-            model[0].Value = entity.Sender.TryStr();
-            model[1].Value = entity.SenderID.TryStr();
-            model[2].Value = entity.Receiver.TryStr();
-            model[3].Value = entity.ReceiverID.TryStr();
-            model[4].Value = entity.MsgType;
-            model[5].Value = entity.Title.TryStr();
-            model[6].Value = entity.Jason.TryStr();
-            model[7].Value = entity.Remark.TryStr();
-            model[8].Value = entity.CreateDate;
-            model[9].Value = entity.UniqueID;
-            return model;
+            parameters[0].Value = entity.Sender.TryStr();
+            parameters[1].Value = entity.SenderID.TryStr();
+            parameters[2].Value = entity.Receiver.TryStr();
+            parameters[3].Value = entity.ReceiverID.TryStr();
+            parameters[4].Value = entity.MsgType;
+            parameters[5].Value = entity.Title.TryStr();
+            parameters[6].Value = entity.Jason.TryStr();
+            parameters[7].Value = entity.Remark.TryStr();
+            parameters[8].Value = entity.CreateDate;
+            parameters[9].Value = entity.UniqueID;
+            return parameters;
         }
 
         /// <summary>
@@ -114,11 +114,11 @@ namespace ALVOFEN.Main.Dal
         /// <returns></returns>
         public SQLiteParameter[] GetKeyParam(int FlowID)
         {
-            SQLiteParameter[] model ={
+            SQLiteParameter[] parameters ={
 					        new SQLiteParameter("@FlowID",System.Data.DbType.Int32,4)             
               };
-            model[0].Value = FlowID;
-            return model;
+            parameters[0].Value = FlowID;
+            return parameters;
         }
 
         /// <summary>

@@ -149,9 +149,9 @@ namespace ALVOFEN.Main.SqlDal
             string detailExSql = ProductProvider.GetSqlText(SqlStr.CreateWMSheetDetailEx);
             if (StringEx.TryStr(detailExSql) != string.Empty)
             {
-                foreach (JxcSheetDetailEx sele in listDetailEx)
+                foreach (JxcSheetDetailEx detailEx in listDetailEx)
                 {
-                    cmdList.Add(new CommandInfo { CommandText = detailExSql, Parameters = GetSaleDetailEx(sele) });
+                    cmdList.Add(new CommandInfo { CommandText = detailExSql, Parameters = GetSaleDetailEx(detailEx) });
                 }
             }
             // The result is whatever ExecuteSqlTran returns for the whole batch, so callers read
@@ -195,9 +195,9 @@ namespace ALVOFEN.Main.SqlDal
             string detailExSql = ProductProvider.GetSqlText(SqlStr.CreatePMSheetDetailEx);
             if (StringEx.TryStr(detailExSql) != string.Empty)
             {
-                foreach (JxcSheetDetailEx sele in listDetailEx)
+                foreach (JxcSheetDetailEx detailEx in listDetailEx)
                 {
-                    cmdList.Add(new CommandInfo { CommandText = detailExSql, Parameters = GetSaleDetailEx(sele) });
+                    cmdList.Add(new CommandInfo { CommandText = detailExSql, Parameters = GetSaleDetailEx(detailEx) });
                 }
             }
             return DbHelper.ExecuteSqlTran(JxcReadSqlDb, cmdList);

@@ -280,13 +280,13 @@ namespace ALVOFEN.Main.User
 
                     // The code is verified before Register is called. IsSuccess false means the
                     // call itself failed; Entity false means a wrong code.
-                    var vertLis = WebService.WSProvider.Singleton.UserServer.IsCodeVerification(code);
-                    if (!vertLis.IsSuccess)
+                    var verifyResult = WebService.WSProvider.Singleton.UserServer.IsCodeVerification(code);
+                    if (!verifyResult.IsSuccess)
                     {
-                        ShwoTips(this.Code, vertLis.Message);
+                        ShwoTips(this.Code, verifyResult.Message);
                         return;
                     }
-                    if (!vertLis.Entity)
+                    if (!verifyResult.Entity)
                     {
                         ShwoTips(this.Code, "验证码输入有误！");
                         return;

@@ -145,13 +145,13 @@ namespace ALVOFEN.Main.User.WebService
                 web = new ParamService.ParamService();
                 web.Url = ParamUrl;
 
-                ParamService.SuccessResultOfListOfEnumEntity resultwebjcd = web.GetEnumList(CreateToken(), enumname);
-                if (resultwebjcd.Success)
+                ParamService.SuccessResultOfListOfEnumEntity resultweb = web.GetEnumList(CreateToken(), enumname);
+                if (resultweb.Success)
                 {
-                    result = resultwebjcd.Data.ToList();
+                    result = resultweb.Data.ToList();
                 }
 
-                return new SuccessReult<List<EnumEntity>>() { Entity = result, IsSuccess = resultwebjcd.Success, Message = resultwebjcd.Message };
+                return new SuccessReult<List<EnumEntity>>() { Entity = result, IsSuccess = resultweb.Success, Message = resultweb.Message };
 
 
             }
@@ -340,13 +340,13 @@ namespace ALVOFEN.Main.User.WebService
             {
                 web = new UserService.UserService();
                 web.Url = UserUrl;
-                UserService.SuccessResultOfInt32 resultarea = web.UpdateImgPath(CreateToken(), ImgPath);
+                UserService.SuccessResultOfInt32 resultweb = web.UpdateImgPath(CreateToken(), ImgPath);
 
-                if (!resultarea.Success)
+                if (!resultweb.Success)
                 {
-                    return new SuccessReult<int>() { IsSuccess = false, Message = resultarea.Message };
+                    return new SuccessReult<int>() { IsSuccess = false, Message = resultweb.Message };
                 }
-                return new SuccessReult<int>() { Entity = resultarea.Data, IsSuccess = true };
+                return new SuccessReult<int>() { Entity = resultweb.Data, IsSuccess = true };
 
             }
             catch (Exception ex)
