@@ -32,7 +32,7 @@ namespace ALVOFEN.Base
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmLoading));
             this.lbTips = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.picBack = new ALVOFEN.WinControl.GixPictureBox(this.components);
+            this.picBack = new ALVOFEN.WinControl.GifPictureBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.picBack)).BeginInit();
             this.SuspendLayout();
             // 
@@ -56,7 +56,7 @@ namespace ALVOFEN.Base
             this.picBack.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("picBack.BackgroundImage")));
             this.picBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picBack.CutNumber = 6;
-            this.picBack.GixImage = global::ALVOFEN.Base.Properties.Resources.UpdateLoading;
+            this.picBack.GifImage = global::ALVOFEN.Base.Properties.Resources.UpdateLoading;
             this.picBack.IsRunning = true;
             this.picBack.Location = new System.Drawing.Point(19, 55);
             this.picBack.Name = "picBack";
@@ -88,6 +88,6 @@ namespace ALVOFEN.Base
 
         private System.Windows.Forms.Label lbTips;
         private System.Windows.Forms.Timer timer1;
-        private ALVOFEN.WinControl.GixPictureBox picBack;
+        private ALVOFEN.WinControl.GifPictureBox picBack;
     }
 }

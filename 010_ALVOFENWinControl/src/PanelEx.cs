@@ -14,7 +14,7 @@ namespace ALVOFEN.WinControl
         /// <summary>
         /// These are the standard Win32 hit-test message and result codes.
         /// </summary>
-        const int WM_NCHITTESY = 0x0084;
+        const int WM_NCHITTEST = 0x0084;
         const int HTCAPTION = 2;
         const int HTLEFT = 10;
         const int HTRIGHT = 11;
@@ -80,7 +80,7 @@ namespace ALVOFEN.WinControl
             {
                 // base.WndProc sets the default result first, and WndProChangeSize then replaces
                 // it when sizing is enabled.
-                case WM_NCHITTESY:
+                case WM_NCHITTEST:
                     base.WndProc(ref m);
                     WndProChangeSize(ref m);
                     break;

@@ -13,7 +13,7 @@ namespace ALVOFEN.Update
     {
         private IContainer components;
 
-        private const int WM_NCHITTESY = 0x0084;
+        private const int WM_NCHITTEST = 0x0084;
         private const int HTCAPTION = 0x0002;
         private const int HTLEFT = 0x000a;
         private const int HTRIGHT = 0x000b;
@@ -93,7 +93,7 @@ namespace ALVOFEN.Update
         {
             switch (m.Msg)
             {
-                case WM_NCHITTESY:
+                case WM_NCHITTEST:
                     WndProChangeSize(ref m);
                     break;
                 default:

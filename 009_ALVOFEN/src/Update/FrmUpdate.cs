@@ -307,7 +307,7 @@ namespace ALVOFEN.Update
         private System.Windows.Forms.Timer timerId;
         private ALVOFEN.WinControl.ButtonEx btnClose;
         private ALVOFEN.WinControl.ProgressBarEx pbUpdate;
-        private ALVOFEN.WinControl.GixPictureBox picBack;
+        private ALVOFEN.WinControl.GifPictureBox picBack;
 
         protected override void Dispose(bool disposing)
         {
@@ -328,7 +328,7 @@ namespace ALVOFEN.Update
             this.timerId = new System.Windows.Forms.Timer(this.components);
             this.btnClose = new ALVOFEN.WinControl.ButtonEx();
             this.pbUpdate = new ALVOFEN.WinControl.ProgressBarEx(this.components);
-            this.picBack = new ALVOFEN.WinControl.GixPictureBox(this.components);
+            this.picBack = new ALVOFEN.WinControl.GifPictureBox(this.components);
             this.plTitle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnStatusClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnStatusMin)).BeginInit();
@@ -429,7 +429,7 @@ namespace ALVOFEN.Update
             this.picBack.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("picBack.BackgroundImage")));
             this.picBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picBack.CutNumber = 6;
-            this.picBack.GixImage = global::ALVOFEN.Update.Properties.Resources.UpdateLoading;
+            this.picBack.GifImage = global::ALVOFEN.Update.Properties.Resources.UpdateLoading;
             this.picBack.IsRunning = true;
             this.picBack.Location = new System.Drawing.Point(31, 101);
             this.picBack.Name = "picBack";
