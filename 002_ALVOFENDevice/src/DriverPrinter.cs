@@ -71,10 +71,8 @@ namespace ALVOFEN.Device
         {
             // Every row is drawn on one page. HasMorePages is never set, so rows below the page
             // edge are not printed.
-            float yPos = 0;
+            float yPos = e.MarginBounds.Y;
             float itemHeight = 0;
-            System.Drawing.Rectangle r = e.MarginBounds;
-            yPos = r.Y;
             foreach (var item in _listStr)
             {
                 itemHeight = item.Font.GetHeight();

@@ -225,8 +225,7 @@ namespace ALVOFEN.Device
         /// </summary>
         public static void DriverPrint(string PrintName, List<PrintString> listStr)
         {
-            DriverPrinter drvPrint = new DriverPrinter();
-            drvPrint.PrintOut(PrintName, listStr);
+            new DriverPrinter().PrintOut(PrintName, listStr);
 
             return;
         }

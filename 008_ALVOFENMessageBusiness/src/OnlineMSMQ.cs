@@ -163,8 +163,7 @@ namespace ALVOFEN.Message.Business
         {
             // Built from FlowID alone to stay consistent with Equals. Example: two entries with
             // FlowID 7 give the same hash and compare equal.
-            int hashCode = _FlowID.GetHashCode();
-            return hashCode;
+            return _FlowID.GetHashCode();
         }
     }
 }

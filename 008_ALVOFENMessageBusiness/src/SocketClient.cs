@@ -380,8 +380,7 @@ namespace ALVOFEN.Message.Business
             StreamPackage<Result> package = new StreamPackage<Result>();
             package.Command = Command.Logout.ToString();
             package.Data.Status = 1;
-            byte[] data = package.DataBytes(true);
-            client.Send(data);
+            client.Send(package.DataBytes(true));
         }
         /// <summary>
         /// 发送流

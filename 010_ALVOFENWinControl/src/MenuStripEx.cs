@@ -76,9 +76,6 @@ namespace ALVOFEN.WinControl
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            Color DBeginColor = this.BeginColor;
-            Color DEndColor = this.EndColor;
-
             if (this.ShadowHeight > 0)
             {
                 int SH = this.ShadowHeight;

@@ -528,8 +528,7 @@ namespace ALVOFEN.WinControl
             {
                 get
                 {
-                    Point pt = Location;
-                    return new Rectangle(pt.X, Location.Y, Width, Height);
+                    return new Rectangle(Location, Size);
                 }
             }
         }

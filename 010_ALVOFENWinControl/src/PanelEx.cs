@@ -75,8 +75,7 @@ namespace ALVOFEN.WinControl
         /// <param name="m"></param>
         protected override void WndProc(ref Message m)
         {
-            int a = m.Msg;
-            switch (a)
+            switch (m.Msg)
             {
                 // base.WndProc sets the default result first, and WndProChangeSize then replaces
                 // it when sizing is enabled.

@@ -196,8 +196,6 @@ namespace ALVOFEN.WinControl
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Color color1 = this.BeginColor;
-            Color color2 = this.EndColor;
             int height = this.ShadowHeight;
             //渲染头部
             if (height > 0)
@@ -215,13 +213,11 @@ namespace ALVOFEN.WinControl
                 e.Graphics.FillRectangle(brush, new Rectangle(0, height, this.Width, this.Height - height));
             }
 
-            Color topLineColor = this.TopLineColor;
             using (Pen pen1 = new Pen(this.TopLineColor))
             {
                 e.Graphics.DrawLine(pen1, new Point(0, 0), new Point(this.Width, 0));
             }
 
-            Color downLineColor = this.DownLineColor;
             using (Pen pen2 = new Pen(this.DownLineColor))
             {
                 // Height - 1 is the last visible row, so the bottom line is drawn there.
@@ -229,7 +225,6 @@ namespace ALVOFEN.WinControl
             }
 
             #region 处理文字显示
-            Rectangle textRect = this.TextRect;
             // Text is drawn only when both a text area and a title are set. DrawString wraps and
             // clips it within TextRect.
             if (this.TextRect != Rectangle.Empty && this.Title != string.Empty)

@@ -29,7 +29,7 @@ namespace ALVOFEN.Main.Dal
             // second run.
             if (!SqliteHelper.TabExists(ReadSqliteDb, "FileData"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql);
             }
         }
 

@@ -35,7 +35,7 @@ namespace ALVOFEN.Main.Dal
 
             if (!SqliteHelper.TabExists(ReadSqliteDb, "MessageInfo"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql);
             }
 
             #region 扩展 UniqueID

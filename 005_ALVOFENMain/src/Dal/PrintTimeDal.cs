@@ -28,7 +28,7 @@ namespace ALVOFEN.Main.Dal
 
             if (!SqliteHelper.TabExists(ReadSqliteDb, "PrintTime"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql);
             }
         }
         #region 脚本
@@ -59,9 +59,9 @@ namespace ALVOFEN.Main.Dal
                     new SQLiteParameter("@PrintDate", DbType.String,10),
                     new SQLiteParameter("@PrintNum", DbType.Int32,4)
             };
-            // PrintDate and PrintNum are converted with TryStr and TryInt before binding.
+            // PrintDate is converted with TryStr before binding.
             paramters[0].Value = entity.PrintDate.TryStr();
-            paramters[1].Value = entity.PrintNum.TryInt();
+            paramters[1].Value = entity.PrintNum;
             return paramters;
         }
         /// <summary>

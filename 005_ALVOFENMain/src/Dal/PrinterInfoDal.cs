@@ -28,7 +28,7 @@ namespace ALVOFEN.Main.Dal
 
             if (!SqliteHelper.TabExists(ReadSqliteDb, "PrinterInfo"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql);
             }
         }
         #region 脚本
@@ -60,10 +60,9 @@ namespace ALVOFEN.Main.Dal
                     new SQLiteParameter("@PrintNum", DbType.Int32,4),
                     new SQLiteParameter("@ModifyDate", DbType.DateTime)
             };
-            // SheetNo and PrintNum pass through TryStr and TryInt before binding, so the values
-            // sent are converted ones and not the raw entity fields.
+            // SheetNo passes through TryStr before binding.
             paramters[0].Value = entity.SheetNo.TryStr();
-            paramters[1].Value = entity.PrintNum.TryInt();
+            paramters[1].Value = entity.PrintNum;
             paramters[2].Value = entity.ModifyDate;
             return paramters;
         }

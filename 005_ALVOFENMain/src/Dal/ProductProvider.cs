@@ -31,7 +31,7 @@ namespace ALVOFEN.Main.Dal
                 XmlNode node = doc.SelectSingleNode
                   (string.Format("/ApplicationSettings/ConnectionStrings/add[@name='JxcProductFile']"));
 
-                filePath = node.Attributes["connectionString"].Value.ToString();
+                filePath = node.Attributes["connectionString"].Value;
             }
             catch
             {
@@ -86,8 +86,6 @@ namespace ALVOFEN.Main.Dal
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);
 
-                var root = doc.DocumentElement;
-
                 // The XPath is relative to the document node, so Product must be the root element.
                 XmlNode node = doc.SelectSingleNode
                    (string.Format("Product"));
@@ -130,8 +128,6 @@ namespace ALVOFEN.Main.Dal
         {
             XmlReader reader = null;
 
-            string result = string.Empty;
-
             try
             {
                 // There is no existence check here, unlike GetEntity, so a missing file surfaces
@@ -139,8 +135,6 @@ namespace ALVOFEN.Main.Dal
                 reader = new XmlTextReader(productPath) { XmlResolver = null };
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);
-
-                var root = doc.DocumentElement;
 
                 // Product must be the root, while SqlStr may sit at any depth under it. When
                 // several elements share the id, the first in document order wins. strNode must
@@ -154,8 +148,7 @@ namespace ALVOFEN.Main.Dal
                     throw (new Exception(string.Format("[{0}]->[{1}],数据异常！", productPath, strNode)));
                 }
 
-                result = StringEx.TryStr(node.InnerText);
-                return result;
+                return node.InnerText;
             }
             catch
             {

@@ -32,7 +32,7 @@ namespace ALVOFEN.Main.Dal
                     XmlNode node = doc.SelectSingleNode
                       (string.Format("/ApplicationSettings/ConnectionStrings/add[@name='ReadSqliteDb']"));
 
-                    return node.Attributes["connectionString"].Value.ToString();
+                    return node.Attributes["connectionString"].Value;
                 }
                 catch
                 {
@@ -63,7 +63,7 @@ namespace ALVOFEN.Main.Dal
                     XmlNode node = doc.SelectSingleNode
                       (string.Format("/ApplicationSettings/ConnectionStrings/add[@name='ShopReadSqliteDb']"));
 
-                    return node.Attributes["connectionString"].Value.ToString();
+                    return node.Attributes["connectionString"].Value;
                 }
                 catch
                 {
@@ -95,7 +95,7 @@ namespace ALVOFEN.Main.Dal
                       (string.Format("/ApplicationSettings/ConnectionStrings/add[@name='JxcReadSqlDb']"));
 
                     // If the entry is missing, node is null and this line throws.
-                    return node.Attributes["connectionString"].Value.ToString();
+                    return node.Attributes["connectionString"].Value;
                 }
                 catch
                 {

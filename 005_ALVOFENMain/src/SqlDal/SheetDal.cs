@@ -232,8 +232,7 @@ namespace ALVOFEN.Main.SqlDal
                 // reader is closed by the using block.
                 while (dr.Read())
                 {
-                    string sheetNo = dr.GetString(0);
-                    return sheetNo;
+                    return dr.GetString(0);
                 }
             }
             // An empty string means the procedure returned no row.
@@ -249,9 +248,7 @@ namespace ALVOFEN.Main.SqlDal
             string sql = ProductProvider.GetSqlText(SqlStr.DefaultStock);
             // The raw scalar is returned as it is, so the caller must handle null or DBNull when
             // no default warehouse is configured.
-            object value = DbHelper.GetSingle(JxcReadSqlDb, sql);           
-
-            return value;
+            return DbHelper.GetSingle(JxcReadSqlDb, sql);
         }
         #endregion
 
@@ -272,15 +269,15 @@ namespace ALVOFEN.Main.SqlDal
             // same query object adds another % every time.
             if (!string.IsNullOrEmpty(query.SheetNo))
             {
-                query.SheetNo = query.SheetNo.TryStr() + "%";
+                query.SheetNo = query.SheetNo + "%";
             }
             if (!string.IsNullOrEmpty(query.StoreNo))
             {
-                query.StoreNo = query.StoreNo.TryStr() + "%";
+                query.StoreNo = query.StoreNo + "%";
             }
             if (!string.IsNullOrEmpty(query.Remark))
             {
-                query.Remark = query.Remark.TryStr() + "%";
+                query.Remark = query.Remark + "%";
             }
             // Empty filters are passed unchanged; the configured SQL has to treat them as "no
             // filter".
@@ -299,8 +296,7 @@ namespace ALVOFEN.Main.SqlDal
                 {
                     while (dr.Read())
                     {
-                        JxcSheetMaster master = GetModel(dr);
-                        list.Add(master);
+                        list.Add(GetModel(dr));
                     }
                 }
             }
@@ -323,15 +319,15 @@ namespace ALVOFEN.Main.SqlDal
             // Same prefix matching and in-place change of the query as in GetOrderList.
             if (!string.IsNullOrEmpty(query.SheetNo))
             {
-                query.SheetNo = query.SheetNo.TryStr() + "%";
+                query.SheetNo = query.SheetNo + "%";
             }
             if (!string.IsNullOrEmpty(query.StoreNo))
             {
-                query.StoreNo = query.StoreNo.TryStr() + "%";
+                query.StoreNo = query.StoreNo + "%";
             }
             if (!string.IsNullOrEmpty(query.Remark))
             {
-                query.Remark = query.Remark.TryStr() + "%";
+                query.Remark = query.Remark + "%";
             }
             SqlParameter[] arrParams ={
                                       new SqlParameter("@SheetNo",query.SheetNo),
@@ -348,8 +344,7 @@ namespace ALVOFEN.Main.SqlDal
                 {
                     while (dr.Read())
                     {
-                        JxcSheetMaster master = GetModel(dr);
-                        list.Add(master);
+                        list.Add(GetModel(dr));
                     }
                 }
             }

@@ -28,15 +28,15 @@ namespace ALVOFEN.Main.SqlDal
             // anywhere in the text; for example "abc" turns into "%abc%".
             if (!string.IsNullOrEmpty(query.SupcustNo))
             {
-                query.SupcustNo = query.SupcustNo.TryStr() + "%";
+                query.SupcustNo = query.SupcustNo + "%";
             }
             if (!string.IsNullOrEmpty(query.SupcustName))
             {
-                query.SupcustName = "%" + query.SupcustName.TryStr() + "%";
+                query.SupcustName = "%" + query.SupcustName + "%";
             }
             if (!string.IsNullOrEmpty(query.Address))
             {
-                query.Address = "%" + query.Address.TryStr() + "%";
+                query.Address = "%" + query.Address + "%";
             }
             // These three names have to appear in the configured supplier SQL, and an empty filter
             // is passed through unchanged.
@@ -52,8 +52,7 @@ namespace ALVOFEN.Main.SqlDal
                 {
                     while (dr.Read())
                     {
-                        JxcSupplier supplier = GetModel(dr);
-                        list.Add(supplier);
+                        list.Add(GetModel(dr));
                     }
                 }
             }

@@ -34,7 +34,7 @@ namespace ALVOFEN.Main.SqliteDal
 
             if (!SqliteHelper.TabExists(ReadSqliteDb, "ColumnInfo"))
             {
-                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql.ToString());
+                SqliteHelper.ExecuteSql(ReadSqliteDb, strsql);
             }
         }
         #region 脚本

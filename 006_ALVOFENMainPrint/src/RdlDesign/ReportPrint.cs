@@ -281,7 +281,6 @@ namespace ALVOFEN.Main.Print.RdlDesign
             try
             {
                 doc.Load(rdlcPaht);
-                XmlElement xex = doc.DocumentElement;
                 XmlNamespaceManager xmlNsTable = new XmlNamespaceManager(doc.NameTable);
                 // Only the 2005 report-definition namespace is matched. A template in any other
                 // namespace finds no nodes and is reported as malformed.
@@ -292,7 +291,7 @@ namespace ALVOFEN.Main.Print.RdlDesign
                 {
                     // A DataSet without a Name attribute throws here, and the catch reports it as
                     // a format error.
-                    res.Data = parameters[0].Attributes["Name"].Value.ToString();
+                    res.Data = parameters[0].Attributes["Name"].Value;
                 }
                 else
                 {
@@ -323,7 +322,6 @@ namespace ALVOFEN.Main.Print.RdlDesign
             try
             {
                 doc.Load(rdlcPaht);
-                XmlElement xex = doc.DocumentElement;
                 XmlNamespaceManager xmlNsTable = new XmlNamespaceManager(doc.NameTable);
                 xmlNsTable.AddNamespace("ns", "http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition");
 
@@ -333,7 +331,7 @@ namespace ALVOFEN.Main.Print.RdlDesign
                 if (parameters.Count > 0)
                 {
                     foreach (XmlNode item in parameters)
-                        res.Data.Add(item.Attributes["Name"].Value.ToString());
+                        res.Data.Add(item.Attributes["Name"].Value);
                 }
                 else
                 {

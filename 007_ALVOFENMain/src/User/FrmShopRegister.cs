@@ -174,8 +174,7 @@ namespace ALVOFEN.Main.User
             }
             finally
             {
-                string file = AppInfo.BaiduMapFile;
-                WebMap.Url = new Uri(file);
+                WebMap.Url = new Uri(AppInfo.BaiduMapFile);
                 // Under Mono the WebBrowser has no engine and Document stays null: no map, no handler.
                 if (WebMap.Document != null)
                 {

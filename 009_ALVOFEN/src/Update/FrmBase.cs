@@ -150,8 +150,7 @@ namespace ALVOFEN.Update
             base.OnPaint(e);
 
             GraphicsPath path = GetGraphicsPath(new Rectangle(0, 0, Width - 1, Height - 1), 2);
-            Graphics graphics1 = e.Graphics;
-            graphics1.DrawPath(new Pen(Color.Gray), path);
+            e.Graphics.DrawPath(new Pen(Color.Gray), path);
         }
         #region Windows Form Designer generated code
 

@@ -156,8 +156,7 @@ namespace ALVOFEN.Update
         {
             try
             {
-                ZipHelper zipHelper = new ZipHelper();
-                zipHelper.UnZip(_updateInfo.ZipName, _updateInfo.DicTemp);
+                new ZipHelper().UnZip(_updateInfo.ZipName, _updateInfo.DicTemp);
             }
             catch (Exception ex)
             {
