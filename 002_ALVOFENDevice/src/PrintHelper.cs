@@ -254,12 +254,6 @@ namespace ALVOFEN.Device
                         portPrint.PrintOut(str.Text, Encoding.Default);
                 }
             }
-            catch
-            {
-                // Rethrows with the original stack trace. The catch exists only so that the
-                // finally block runs first and closes the port.
-                throw;
-            }
             finally
             {
                 if (portPrint!=null)
@@ -328,8 +322,9 @@ namespace ALVOFEN.Device
                     int sum = Encoding.Default.GetByteCount(text);
                     if (sum > len)
                         text = StringEx.LeftB(text, len);
-                    // sum is measured again after each space is added, so it always matches the
-                    // text, and the loop stops when the text is exactly len bytes.
+                    // sum is measured again after each space is added, so it matches the text
+                    // except after the cut above, and the loop stops when the text is exactly len
+                    // bytes. A cut text gets no padding, even when it ends a byte short of len.
                     // Example: "abc" with len 6 becomes "   abc".
                     // Text already len bytes or longer gets no padding.
                     while (sum < len)

@@ -47,12 +47,6 @@ namespace ALVOFEN.Main.Dal
                 writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
             }
-            catch 
-            {
-                // The rethrow passes the exception on unchanged; the catch exists only so the
-                // finally block closes the writer.
-                throw;
-            }
             finally
             {
                 if (writer != null)
@@ -105,10 +99,6 @@ namespace ALVOFEN.Main.Dal
                 writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
             }
-            catch 
-            {
-                throw;
-            }
             finally
             {
                 if (writer != null)
@@ -140,10 +130,6 @@ namespace ALVOFEN.Main.Dal
 
                 writer = new XmlTextWriter(Path.Combine(AppInfo.AppDir, "ParamConfig.xml"), Encoding.UTF8);
                 doc.Save(writer);
-            }
-            catch 
-            {
-                throw;
             }
             finally
             {

@@ -191,7 +191,7 @@ namespace ALVOFEN.Main.SqlDal
                 }
             }
 
-            // Extended lines come last; an empty or null list adds no commands.
+            // Extended lines come last; an empty list adds no commands (a null list throws).
             string detailExSql = ProductProvider.GetSqlText(SqlStr.CreatePMSheetDetailEx);
             if (StringEx.TryStr(detailExSql) != string.Empty)
             {
@@ -255,7 +255,7 @@ namespace ALVOFEN.Main.SqlDal
         #region 查询单据
 
         /// <summary>
-        /// 获取订单明细
+        /// 获取订单列表
         /// </summary>
         /// <param name="query"></param>
         /// <returns></returns>
@@ -308,7 +308,7 @@ namespace ALVOFEN.Main.SqlDal
         }
 
         /// <summary>
-        /// 获取销售明细
+        /// 获取销售单列表
         /// </summary>
         /// <param name="query"></param>
         /// <returns></returns>
