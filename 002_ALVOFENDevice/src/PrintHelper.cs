@@ -321,10 +321,13 @@ namespace ALVOFEN.Device
                     // byte width rather than by character count.
                     int sum = Encoding.Default.GetByteCount(text);
                     if (sum > len)
+                    {
                         text = StringEx.LeftB(text, len);
-                    // sum is measured again after each space is added, so it matches the text
-                    // except after the cut above, and the loop stops when the text is exactly len
-                    // bytes. A cut text gets no padding, even when it ends a byte short of len.
+                        sum = Encoding.Default.GetByteCount(text);
+                    }
+                    // sum is measured again after the cut and after each space is added, so it
+                    // always matches the text, and the loop stops when the text is exactly len
+                    // bytes; a cut that ends a byte short of len gets one space.
                     // Example: "abc" with len 6 becomes "   abc".
                     // Text already len bytes or longer gets no padding.
                     while (sum < len)
