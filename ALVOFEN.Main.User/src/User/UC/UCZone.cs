@@ -16,8 +16,6 @@ namespace ALVOFEN.Main.User.UC
     public class UCZone : Base.UserControlBase
     {
         object _lockobj = new object();
-        // Latest parent id requested for each child level; older loads are not shown.
-        volatile int _cityParent, _distParent, _zoneParent;
 
         public UCZone()
         {
@@ -49,9 +47,6 @@ namespace ALVOFEN.Main.User.UC
                     City.SelectedIndexChanged -= new EventHandler(City_SelectedIndexChanged);
                     District.SelectedIndexChanged -= new EventHandler(District_SelectedIndexChanged);
 
-                    _cityParent = proID;
-                    _distParent = cityID;
-                    _zoneParent = distID;
                     SetProvince(proID);
                     // Each level is fetched with the caller's parent id, not the parent combo's
                     // current selection.
@@ -127,7 +122,6 @@ namespace ALVOFEN.Main.User.UC
             // SelectedValue is read here on the UI thread because the pool thread must not touch
             // the control.
             int seletedvalue = Province.SelectedValue.TryInt();
-            _cityParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -140,7 +134,6 @@ namespace ALVOFEN.Main.User.UC
         void City_SelectedIndexChanged(object sender, EventArgs e)
         {
             int seletedvalue = City.SelectedValue.TryInt();
-            _distParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -151,7 +144,6 @@ namespace ALVOFEN.Main.User.UC
         void District_SelectedIndexChanged(object sender, EventArgs e)
         {
             int seletedvalue = District.SelectedValue.TryInt();
-            _zoneParent = seletedvalue;
 
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -210,7 +202,8 @@ namespace ALVOFEN.Main.User.UC
             listcity.Insert(0, new Area { AreaID = 0, AreaName = "请选择市" });
             InvokeMethod(delegate
             {
-                if (proid != _cityParent) return;
+                // A load for a province that is no longer selected is not shown.
+                if (proid != Province.SelectedValue.TryInt()) return;
                 City.SetEntity(listcity, "AreaName", "AreaID");
                 // With handlers attached, an index change caused by this line fires
                 // City_SelectedIndexChanged and reloads the districts.
@@ -244,7 +237,7 @@ namespace ALVOFEN.Main.User.UC
             InvokeMethod(delegate
             {
 
-                if (cityid != _distParent) return;
+                if (cityid != City.SelectedValue.TryInt()) return;
                 District.SetEntity(listdist, "AreaName", "AreaID");
                 District.SelectedValue = distid;
             });
@@ -274,7 +267,7 @@ namespace ALVOFEN.Main.User.UC
 
             InvokeMethod(delegate
             {
-                if (distid != _zoneParent) return;
+                if (distid != District.SelectedValue.TryInt()) return;
                 Zone.SetEntity(listzone, "AreaName", "AreaID");
                 Zone.SelectedValue = zoneid;
             });
