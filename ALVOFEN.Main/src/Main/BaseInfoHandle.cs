@@ -52,7 +52,7 @@ namespace ALVOFEN.Main.Main
             string strwebpath = string.Empty;
 
 
-            if (GParamHelper.GetCommParmByEnum(EnumCommParam.DisplyShopImage) == "1" && AppInfo.CurShop != null)
+            if (GParamHelper.GetCommParmByEnum(EnumCommParam.DisplyShopImage) == "1" && AppInfo.CurStore != null)
             {
                 strwebpath = AppInfo.CurStore.PicPath;
             }
