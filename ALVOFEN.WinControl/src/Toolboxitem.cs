@@ -178,13 +178,13 @@ namespace ALVOFEN.WinControl
                 // Hover and selection share one highlight, and either is enough to show it.
                 if (_isMouseEnter || IsSelect)
                 {
-                    using (Pen borderPen = new Pen(BorderColor))
-                    {
-                        g.DrawRectangle(borderPen, e.ClipRectangle);
-                    }
                     using (SolidBrush selectedBrush = new SolidBrush(SelectedColor))
                     {
                         g.FillRectangle(selectedBrush, e.ClipRectangle);
+                    }
+                    using (Pen borderPen = new Pen(BorderColor))
+                    {
+                        g.DrawRectangle(borderPen, e.ClipRectangle);
                     }
                 }
                 // With no icon set, only the text is drawn.
