@@ -73,6 +73,17 @@ namespace User.Tests
             Assert.True(created.IsSuccess, created.Message);
         }
 
+        [Fact]
+        public void The_shop_form_shows_its_opening_hours_as_hours_and_minutes()
+        {
+            AppInfo.BaiduMapFile = Path.GetTempFileName();
+            using (FrmShopRegister frm = new FrmShopRegister(new Shop()))
+            {
+                Assert.Equal("00:00", frm.Controls.Find("OpenTime", true)[0].Text);
+                Assert.Equal("23:59", frm.Controls.Find("CloseTime", true)[0].Text);
+            }
+        }
+
         /// <summary>FrmPerson's picture -> FrmImage crop and upload -> UpdateImgPath; then the picture at its sizes.</summary>
         [Fact]
         public void An_uploaded_avatar_is_stored_with_the_user_and_shown()

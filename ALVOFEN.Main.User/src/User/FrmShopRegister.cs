@@ -97,6 +97,7 @@ namespace ALVOFEN.Main.User
             ShopName.KeyUp += new KeyEventHandler(Text_KeyUp);
             OpenTime.KeyUp += new KeyEventHandler(Text_KeyUp);
             CloseTime.KeyUp += new KeyEventHandler(Text_KeyUp);
+            WebMap.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(WebMap_DocumentCompleted);
         }
 
         private void InitData(Shop shop)
@@ -113,7 +114,7 @@ namespace ALVOFEN.Main.User
                 lat = 22.549021,
                 lon = 114.114426,
                 OpenTime = new DateTime(1900, 1, 1, 0, 0, 1),
-                CloseTime = new DateTime(1900, 1, 1, 23, 23, 59)
+                CloseTime = new DateTime(1900, 1, 1, 23, 59, 59)
             };
             InitControlValue(shop, _store);
 
@@ -127,8 +128,8 @@ namespace ALVOFEN.Main.User
             ShopName.Text = shop.ShopName;
             LinkMan.Text = shop.Linkman;
             PhoneNo.Text = shop.PhoneNo;
-            OpenTime.Text = store.OpenTime.ToString("HH:ss");
-            CloseTime.Text = store.CloseTime.ToString("HH:ss");
+            OpenTime.Text = store.OpenTime.ToString("HH:mm");
+            CloseTime.Text = store.CloseTime.ToString("HH:mm");
             DeliveryAmount.Text = store.DeliveryAmount.ToString("0.00");
             DeliverAddress.Text = store.DeliverAddress;
             DeliveryCosts.Text = store.DeliveryCosts.ToString("0.00");
@@ -175,16 +176,18 @@ namespace ALVOFEN.Main.User
             finally
             {
                 WebMap.Url = new Uri(AppInfo.BaiduMapFile);
-                // Under Mono the WebBrowser has no engine and Document stays null: no map, no handler.
-                if (WebMap.Document != null)
-                {
-                    WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
-                    WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
-                }
             }
         }
 
         #endregion
+
+        void WebMap_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            // Navigation is asynchronous, so the handler goes on each document once it has loaded;
+            // removing before adding keeps exactly one Window_Error handler on it.
+            WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
+            WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+        }
 
         /// <summary>
         /// 屏蔽百度地图javascript的错误关闭地图

@@ -34,6 +34,7 @@ namespace ALVOFEN.Main.User
             ShopName.KeyUp += new KeyEventHandler(Text_KeyUp);
             OpenTime.KeyUp += new KeyEventHandler(Text_KeyUp);
             CloseTime.KeyUp += new KeyEventHandler(Text_KeyUp);
+            WebMap.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(WebMap_DocumentCompleted);
         }
         private void InitData()
         { 
@@ -58,7 +59,7 @@ namespace ALVOFEN.Main.User
                 lat = 22.549021,
                 lon =  114.114426, 
                 OpenTime = new DateTime(1900,1,1,0,0,1),
-                CloseTime = new DateTime(1900, 1, 1, 23,23,59)
+                CloseTime = new DateTime(1900, 1, 1, 23,59,59)
             };
             InitControlValue(shop, _store);
             InitBaiduMap(_store);
@@ -69,8 +70,8 @@ namespace ALVOFEN.Main.User
             ShopName.Text = shop.ShopName;
             LinkMan.Text = shop.Linkman;
             PhoneNo.Text = shop.PhoneNo;
-            OpenTime.Text = store.OpenTime.ToString("HH:ss");
-            CloseTime.Text = store.CloseTime.ToString("HH:ss");
+            OpenTime.Text = store.OpenTime.ToString("HH:mm");
+            CloseTime.Text = store.CloseTime.ToString("HH:mm");
             DeliveryAmount.Text = store.DeliveryAmount.ToString("0.00");
             DeliverAddress.Text = store.DeliverAddress;
             DeliveryCosts.Text = store.DeliveryCosts.ToString("0.00");
@@ -123,15 +124,14 @@ namespace ALVOFEN.Main.User
                 // This runs even after a failed rebuild, so the browser always loads whatever file
                 // is there.
                 WebMap.Url = new Uri(AppInfo.BaiduMapFile);
-                // Removing before adding keeps exactly one Window_Error handler on the document,
-                // however often the map is rebuilt.
-                // Under Mono the WebBrowser has no engine and Document stays null: no map, no handler.
-                if (WebMap.Document != null)
-                {
-                    WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
-                    WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
-                }
             }
+        }
+        void WebMap_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            // Navigation is asynchronous, so the handler goes on each document once it has loaded;
+            // removing before adding keeps exactly one Window_Error handler on it.
+            WebMap.Document.Window.Error -= new HtmlElementErrorEventHandler(Window_Error);
+            WebMap.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
         }
         void Window_Error(object sender, HtmlElementErrorEventArgs e)
         {
